@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 
 using InTheHand.Net.Sockets;
-using InTheHand.Net.Ports;
-using InTheHand.Net.Devices;
 using InTheHand.Net;
 
 

@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Builds the library, the stand-ins and the program, then runs every test under Mono (Xvfb).
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+flock /tmp/build.lock dotnet build -nologo -v q tests/Tests.csproj
+out=tests/bin/Debug/net48
+cc -shared -fPIC -o "$out/tiocm_shim.so" stubs/reader/tiocm_shim.c -ldl
+runner=$(find "$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: //')/xunit.runner.console/2.9.3" -path '*net48*' -name xunit.console.exe | head -1)
+cd "$out"
+LD_PRELOAD=$PWD/tiocm_shim.so xvfb-run -a mono "$runner" Valbelio.Tests.dll -parallel none "$@"

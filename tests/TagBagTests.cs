@@ -1,0 +1,79 @@
+using System;
+using System.IO;
+using System.Linq;
+using Valbelio.GarlaFen.Collections;
+using Valbelio.Tag;
+using Xunit;
+
+namespace Valbelio.Tests
+{
+    /// <summary>J9: the tag bag as ctrlTagBag and frmMain use it (load, backup, restore).</summary>
+    public class TagBagTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "tagbag" + Guid.NewGuid().ToString("N"));
+
+        public TagBagTests()
+        {
+            Directory.CreateDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        private string Write(string name, params string[] lines)
+        {
+            string path = Path.Combine(dir, name);
+            File.WriteAllLines(path, lines);
+            return path;
+        }
+
+        [Fact]
+        public void CsvLoadsTagsSkipsDuplicatesAndSurvivesTheBackup()
+        {
+            EIDTagBag bag = new EIDTagBag();
+            string csv = Write("bag.csv", "'A1','982000123456789','Red 1','Cow 7'", "'A1','982000123456790'", "'B2','982000123456789','Dup'");
+            Assert.Equal(0, bag.FromFile(csv));
+            Assert.Equal(2, bag.Count);
+            EarTag first = bag[new EIDTag("982000123456789")];
+            Assert.Equal("A1", first.Bag_ID);
+            Assert.Equal("Red 1", first.Ear_tag);
+            Assert.Equal("Cow 7", first.Ear_Tag2);
+
+            string backup = Path.Combine(dir, "TagBagBkup.xml");
+            bag.Save(backup);
+            EIDTagBag restored = new EIDTagBag();
+            Assert.Equal(0, restored.FromFile(backup));
+            Assert.Equal(bag.Keys.Select(k => k.ToString()).OrderBy(k => k), restored.Keys.Select(k => k.ToString()).OrderBy(k => k));
+            Assert.Equal("Cow 7", restored[new EIDTag("982000123456789")].Ear_Tag2);
+        }
+
+        [Fact]
+        public void XmlLoadTakesTheBagIdFromItsBag()
+        {
+            EIDTagBag bag = new EIDTagBag();
+            string xml = Write("bag.xml", "<?xml version=\"1.0\"?>",
+                "<bags><bag><bag_id>C3</bag_id><tags>",
+                "<tag><tag_id>982000000000001</tag_id><assn1>V1</assn1><assn2>V2</assn2></tag>",
+                "<tag><tag_id>982000000000001</tag_id><assn1>again</assn1></tag>",
+                "</tags></bag></bags>");
+            Assert.Equal(0, bag.FromFile(xml));
+            EarTag tag = bag.Values.Single();
+            Assert.Equal("C3", tag.Bag_ID);
+            Assert.Equal("V1", tag.Ear_tag);
+        }
+
+        [Fact]
+        public void ErrorCodesForMissingFileMalformedCsvAndUnknownType()
+        {
+            EIDTagBag bag = new EIDTagBag();
+            Assert.Equal(2, bag.FromFile(Path.Combine(dir, "none.csv")));
+            string csv = Write("bad.csv", "'A1','982000000000007'", "A1;982000000000008");
+            Assert.Equal(3, bag.FromFile(csv));
+            Assert.Single(bag);
+            Assert.Equal(6, bag.FromFile(Write("bad.xml", "<bags><bag>")));
+            Assert.Equal(1, bag.FromFile(Write("bag.txt", "x")));
+        }
+    }
+}
