@@ -18,7 +18,7 @@ namespace Valbelio.EidTagManager
     public partial class ctrlSortMode : UserControl
     {
         // device instance
-        private GarlaFen device2 = null;
+        private Valbelio.GarlaFen.GarlaFen device2 = null;
         private FileInfo _ordersFile = null;
         private bool AlreadyLoaded = false;
         private List<string> NumberEIDFile = new List<string>();
@@ -72,7 +72,7 @@ namespace Valbelio.EidTagManager
         }
 
 
-        public void SendDevice(GarlaFen device)
+        public void SendDevice(Valbelio.GarlaFen.GarlaFen device)
         {
             //We pass the reader component to the control
             device2 = device;

@@ -125,9 +125,9 @@ namespace Valbelio.EidTagManager
         {
             if (!automatic)
                 return true;
-            if (Properties.Settings.Default.Application_Update == GarlaFen.Update_freq.always)
+            if (Properties.Settings.Default.Application_Update == GarlaFen.Update_freq.Update_Always)
                 return true;
-            if ((Properties.Settings.Default.Application_Update == GarlaFen.Update_freq.week) || (Properties.Settings.Default.Application_Update == GarlaFen.Update_freq.month))
+            if ((Properties.Settings.Default.Application_Update == GarlaFen.Update_freq.Update_Weekly) || (Properties.Settings.Default.Application_Update == GarlaFen.Update_freq.Update_Monthly))
             {
                 // If the stored date is missing or unreadable, GetDate stores and returns the
                 // current time. That makes the delta zero, so no check is due on that call.
@@ -135,9 +135,9 @@ namespace Valbelio.EidTagManager
                 DateTime cur_date = DateTime.Now;
                 TimeSpan leltemp = cur_date - compare_date;
                 double deltadays = leltemp.TotalDays;
-                if ((Properties.Settings.Default.Application_Update == Valbelio.GarlaFen.Update_freq.week) && (deltadays > 7))
+                if ((Properties.Settings.Default.Application_Update == Valbelio.GarlaFen.Update_freq.Update_Weekly) && (deltadays > 7))
                     return true;
-                else if ((Properties.Settings.Default.Application_Update == Valbelio.GarlaFen.Update_freq.month) && (deltadays > 29))
+                else if ((Properties.Settings.Default.Application_Update == Valbelio.GarlaFen.Update_freq.Update_Monthly) && (deltadays > 29))
                     return true;
             }
             return false;

@@ -9,7 +9,6 @@ using Valbelio.EidTagManager.Properties;
 
 namespace Valbelio.EidTagManager
 {
-	public delegate void OnReaderConfigClear();
 
 	// @Classe ctrlDefinedConfigs
 	public class ctrlDefinedConfigs : System.Windows.Forms.UserControl
@@ -143,7 +142,7 @@ namespace Valbelio.EidTagManager
 					AddConfig4Type(id);
 					gb.Controls.Add(lb);
 					pb = new System.Windows.Forms.PictureBox();
-					pb.ImageLocation = Application.StartupPath + @"\Config\" + im;
+					pb.ImageLocation = System.IO.Path.Combine(Application.StartupPath, "Config", im);
 					pb.Location = new System.Drawing.Point(5, 20);
 					pb.Height = 50;
 					pb.Width = 50;

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Valbelio.EidTagManager.HID_Download;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinDataSource;
 using Valbelio.EidTagManager;
@@ -13,7 +12,6 @@ using Microsoft.VisualBasic.CompilerServices;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using System.Data.SqlClient;
 using HIDBootLoader;
-using Valbelio.EidTagManager.Language;
 
 
 

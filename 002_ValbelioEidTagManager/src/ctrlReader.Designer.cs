@@ -545,7 +545,7 @@ namespace Valbelio.EidTagManager {
             this.m_oReader.BluetoothName = null;
             this.m_oReader.BluetoothPaired = false;
             this.m_oReader.BluetoothPort = null;
-            this.m_oReader.Link = Valbelio.GarlaFen.GarlaFen.LinkType.COM;
+            this.m_oReader.Link = Valbelio.GarlaFen.GarlaFen.LinkType.RS232;
             this.m_oReader.Nickname = "Valbelio Reader 1";
             // 
             // ctrlReader

@@ -90,35 +90,35 @@ namespace Valbelio.EidTagManager
             m_comboTimeOn.Items.Add(255 ,"255 sec");
             m_comboTimeOn.Items.Add(0 , LangManager.GetLabel("ReaderConfig_TimeOn_AllwaysOn"));
 
-            m_comboDuplicatesRead.Items.Add(Valbelio.GarlaFen.SendDuplicatesNew.DoNotSend, LangManager.GetLabel("ReaderConfig_SendDup_DoNotSend"));
-            m_comboDuplicatesRead.Items.Add(Valbelio.GarlaFen.SendDuplicatesNew.Send, LangManager.GetLabel("ReaderConfig_SendDup_Send"));
-            m_comboDuplicatesRead.Items.Add(Valbelio.GarlaFen.SendDuplicatesNew.SendReRead, LangManager.GetLabel("ReaderConfig_SendDup_SendReRead"));
+            m_comboDuplicatesRead.Items.Add(Valbelio.GarlaFen.SendDuplicatesNew.Do_Not_Send_Repeats, LangManager.GetLabel("ReaderConfig_SendDup_DoNotSend"));
+            m_comboDuplicatesRead.Items.Add(Valbelio.GarlaFen.SendDuplicatesNew.Send_Repeats, LangManager.GetLabel("ReaderConfig_SendDup_Send"));
+            m_comboDuplicatesRead.Items.Add(Valbelio.GarlaFen.SendDuplicatesNew.Send_Upond_ReRead, LangManager.GetLabel("ReaderConfig_SendDup_SendReRead"));
 
-            m_comboDuplicatesSearch.Items.Add(Valbelio.GarlaFen.SearchDuplicatesLevel.Last, LangManager.GetLabel("ReaderConfig_SearchDup_Last"));
-            m_comboDuplicatesSearch.Items.Add(Valbelio.GarlaFen.SearchDuplicatesLevel.Last25, LangManager.GetLabel("ReaderConfig_SearchDup_Last25"));
-            m_comboDuplicatesSearch.Items.Add(Valbelio.GarlaFen.SearchDuplicatesLevel.Last50, LangManager.GetLabel("ReaderConfig_SearchDup_Last50"));
-            m_comboDuplicatesSearch.Items.Add(Valbelio.GarlaFen.SearchDuplicatesLevel.Last75, LangManager.GetLabel("ReaderConfig_SearchDup_Last75"));
-            m_comboDuplicatesSearch.Items.Add(Valbelio.GarlaFen.SearchDuplicatesLevel.Last100, LangManager.GetLabel("ReaderConfig_SearchDup_Last100"));
-            m_comboDuplicatesSearch.Items.Add(Valbelio.GarlaFen.SearchDuplicatesLevel.Last200, LangManager.GetLabel("ReaderConfig_SearchDup_Last200"));
-            m_comboDuplicatesSearch.Items.Add(Valbelio.GarlaFen.SearchDuplicatesLevel.Last500, LangManager.GetLabel("ReaderConfig_SearchDup_Last500"));
-            m_comboDuplicatesSearch.Items.Add(Valbelio.GarlaFen.SearchDuplicatesLevel.Last1000, LangManager.GetLabel("ReaderConfig_SearchDup_Last1000"));
-            m_comboDuplicatesSearch.Items.Add(Valbelio.GarlaFen.SearchDuplicatesLevel.All, LangManager.GetLabel("ReaderConfig_SearchDup_All"));
+            m_comboDuplicatesSearch.Items.Add(Valbelio.GarlaFen.SearchDuplicatesLevel.Last_Tag, LangManager.GetLabel("ReaderConfig_SearchDup_Last"));
+            m_comboDuplicatesSearch.Items.Add(Valbelio.GarlaFen.SearchDuplicatesLevel.Last_25, LangManager.GetLabel("ReaderConfig_SearchDup_Last25"));
+            m_comboDuplicatesSearch.Items.Add(Valbelio.GarlaFen.SearchDuplicatesLevel.Last_50, LangManager.GetLabel("ReaderConfig_SearchDup_Last50"));
+            m_comboDuplicatesSearch.Items.Add(Valbelio.GarlaFen.SearchDuplicatesLevel.Last_75, LangManager.GetLabel("ReaderConfig_SearchDup_Last75"));
+            m_comboDuplicatesSearch.Items.Add(Valbelio.GarlaFen.SearchDuplicatesLevel.Last_100, LangManager.GetLabel("ReaderConfig_SearchDup_Last100"));
+            m_comboDuplicatesSearch.Items.Add(Valbelio.GarlaFen.SearchDuplicatesLevel.Last_200, LangManager.GetLabel("ReaderConfig_SearchDup_Last200"));
+            m_comboDuplicatesSearch.Items.Add(Valbelio.GarlaFen.SearchDuplicatesLevel.Last_500, LangManager.GetLabel("ReaderConfig_SearchDup_Last500"));
+            m_comboDuplicatesSearch.Items.Add(Valbelio.GarlaFen.SearchDuplicatesLevel.Last_1000, LangManager.GetLabel("ReaderConfig_SearchDup_Last1000"));
+            m_comboDuplicatesSearch.Items.Add(Valbelio.GarlaFen.SearchDuplicatesLevel.All_Tags, LangManager.GetLabel("ReaderConfig_SearchDup_All"));
 
-            m_comboInitialCharacter.Items.Add(Valbelio.GarlaFen.InitialCharacterValues.Sharp, LangManager.GetLabel("ReaderConfig_InitialCharacter_Sharp"));
-            m_comboInitialCharacter.Items.Add(Valbelio.GarlaFen.InitialCharacterValues.L, LangManager.GetLabel("ReaderConfig_InitialCharacter_L"));
-            m_comboInitialCharacter.Items.Add(Valbelio.GarlaFen.InitialCharacterValues.X, LangManager.GetLabel("ReaderConfig_InitialCharacter_X"));
-            m_comboInitialCharacter.Items.Add(Valbelio.GarlaFen.InitialCharacterValues.G, LangManager.GetLabel("ReaderConfig_InitialCharacter_G"));
-            m_comboInitialCharacter.Items.Add(Valbelio.GarlaFen.InitialCharacterValues.None, LangManager.GetLabel("ReaderConfig_InitialCharacter_None"));
+            m_comboInitialCharacter.Items.Add(Valbelio.GarlaFen.InitialCharacterValues.init_Sharp, LangManager.GetLabel("ReaderConfig_InitialCharacter_Sharp"));
+            m_comboInitialCharacter.Items.Add(Valbelio.GarlaFen.InitialCharacterValues.init_L, LangManager.GetLabel("ReaderConfig_InitialCharacter_L"));
+            m_comboInitialCharacter.Items.Add(Valbelio.GarlaFen.InitialCharacterValues.init_X, LangManager.GetLabel("ReaderConfig_InitialCharacter_X"));
+            m_comboInitialCharacter.Items.Add(Valbelio.GarlaFen.InitialCharacterValues.init_G, LangManager.GetLabel("ReaderConfig_InitialCharacter_G"));
+            m_comboInitialCharacter.Items.Add(Valbelio.GarlaFen.InitialCharacterValues.init_None, LangManager.GetLabel("ReaderConfig_InitialCharacter_None"));
 
             m_comboTagTypeID.Items.Add(Valbelio.GarlaFen.TagTypeIdentifierValues.Valbelio, LangManager.GetLabel("ReaderConfig_TagType_Valbelio"));
             m_comboTagTypeID.Items.Add(Valbelio.GarlaFen.TagTypeIdentifierValues.TIRIS, LangManager.GetLabel("ReaderConfig_TagType_Tiris"));
-            m_comboTagTypeID.Items.Add(Valbelio.GarlaFen.TagTypeIdentifierValues.None, LangManager.GetLabel("ReaderConfig_InitialCharacter_None"));
+            m_comboTagTypeID.Items.Add(Valbelio.GarlaFen.TagTypeIdentifierValues.none, LangManager.GetLabel("ReaderConfig_InitialCharacter_None"));
 
             m_comboFieldDelimiter.Items.Add(Valbelio.GarlaFen.RecordDelimiterCharacterValues.Tabulator, LangManager.GetLabel("ReaderConfig_FieldDelimiter_Tabulator"));
             m_comboFieldDelimiter.Items.Add(Valbelio.GarlaFen.RecordDelimiterCharacterValues.Semicolon, LangManager.GetLabel("ReaderConfig_FieldDelimiter_Semicolon"));
             m_comboFieldDelimiter.Items.Add(Valbelio.GarlaFen.RecordDelimiterCharacterValues.Comma, LangManager.GetLabel("ReaderConfig_FieldDelimiter_Comma"));
             m_comboFieldDelimiter.Items.Add(Valbelio.GarlaFen.RecordDelimiterCharacterValues.Space, LangManager.GetLabel("ReaderConfig_FieldDelimiter_Space"));
-            m_comboFieldDelimiter.Items.Add(Valbelio.GarlaFen.RecordDelimiterCharacterValues.None, LangManager.GetLabel("ReaderConfig_InitialCharacter_None"));
+            m_comboFieldDelimiter.Items.Add(Valbelio.GarlaFen.RecordDelimiterCharacterValues.none, LangManager.GetLabel("ReaderConfig_InitialCharacter_None"));
         }
 
         /// <summary>

@@ -172,7 +172,7 @@ namespace Valbelio.EidTagManager
                     hardwarepart = device1.x_hardwareVersion;
                     this.state = 1;
                 }
-                if ((AutomaticUpdate) && (device1.Link != GarlaFen.GarlaFen.LinkType.LinkUSB))
+                if ((AutomaticUpdate) && (device1.Link != GarlaFen.GarlaFen.LinkType.USB))
                 {
                     this.state = 0;
                 }
@@ -367,7 +367,7 @@ namespace Valbelio.EidTagManager
                 {
                     for (int i = 0, l = Firmwares.Count; i < l; i++)
                     {
-                        if (Firmwares[i].localization == LangManager.GetLabel("Update_Global"))
+                        if (Firmwares[i].localization == LangManager.GetLabel("Update_Region_Global"))
                         {
                             Firmwares.Remove(Firmwares[i]);
                             i--;
@@ -685,7 +685,7 @@ namespace Valbelio.EidTagManager
             if (state == 1)
             {
                 buttonpressed = 1;
-                if (device1.Link != GarlaFen.GarlaFen.LinkType.LinkUSB)
+                if (device1.Link != GarlaFen.GarlaFen.LinkType.USB)
                 {
                     if (!AutomaticUpdate)
                     {
@@ -807,7 +807,7 @@ namespace Valbelio.EidTagManager
 
         private void DownLoad_Firmware_Click(object sender, EventArgs e)
         {
-            if ((state == 1) && (device1.Link != GarlaFen.GarlaFen.LinkType.LinkUSB))
+            if ((state == 1) && (device1.Link != GarlaFen.GarlaFen.LinkType.USB))
             {
                 MessageBox.Show(LangManager.GetLabel("Update_notUSB"), LangManager.GetLabel("Update_General"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

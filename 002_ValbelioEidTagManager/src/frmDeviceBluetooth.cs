@@ -6,7 +6,6 @@ using Valbelio.EidTagManager;
 
 using Infragistics.Win.Misc;
 using Valbelio.GarlaFen;
-using Valbelio.EidTagManager.Localization;
 using Valbelio.EidTagManager.Properties;
 using Microsoft.VisualBasic;
 
@@ -199,7 +198,7 @@ namespace Valbelio.EidTagManager
             else
             {
                 device.PortName = _PortCom;
-                device.Link = Valbelio.GarlaFen.GarlaFen.LinkType.BlueTooth;
+                device.Link = Valbelio.GarlaFen.GarlaFen.LinkType.Bluetooth;
                 CommCmd = "connect_reader";
                 try
                 {
@@ -299,7 +298,7 @@ namespace Valbelio.EidTagManager
                         if (device.gPing())
                         {
 
-                            if (device.Link == Valbelio.GarlaFen.GarlaFen.LinkType.BlueTooth || device.Link == Valbelio.GarlaFen.GarlaFen.LinkType.USB)
+                            if (device.Link == Valbelio.GarlaFen.GarlaFen.LinkType.Bluetooth || device.Link == Valbelio.GarlaFen.GarlaFen.LinkType.USB)
                             {
                                 e.Result = device.gGetConfig(true);
                                 return;
@@ -426,7 +425,7 @@ namespace Valbelio.EidTagManager
 
 
 				device.PortName = _PortCom;
-				device.Link = Valbelio.GarlaFen.GarlaFen.LinkType.BlueTooth;
+				device.Link = Valbelio.GarlaFen.GarlaFen.LinkType.Bluetooth;
 				m_buttProtocol.Enabled = false;
 				m_buttDisconnect.Enabled = false;
 

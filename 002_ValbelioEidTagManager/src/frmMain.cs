@@ -86,7 +86,7 @@ namespace Valbelio.EidTagManager
             FTP_State = 0;
             // The reachability check starts in the background during construction, unless
             // automatic updates are set to NEVER.
-            if (Valbelio.EidTagManager.Properties.Settings.Default.Application_Update != Valbelio.GarlaFen.Update_freq.NEVER)
+            if (Valbelio.EidTagManager.Properties.Settings.Default.Application_Update != Valbelio.GarlaFen.Update_freq.Update_Never)
                 if (!BGW_FtpState.IsBusy)
                     BGW_FtpState.RunWorkerAsync();
 
@@ -369,7 +369,7 @@ namespace Valbelio.EidTagManager
         {
             // Only a USB detach while the link is USB resets the UI. A detach during a Bluetooth
             // or serial session is ignored.
-            if (device.Link == Valbelio.GarlaFen.GarlaFen.LinkType.Usb)
+            if (device.Link == Valbelio.GarlaFen.GarlaFen.LinkType.USB)
             {
                 if (device.mode3x == false)
                     DisconnectionUpdate();               
@@ -390,7 +390,7 @@ namespace Valbelio.EidTagManager
             {
                 try
                 {
-                    device.Link = Valbelio.GarlaFen.GarlaFen.LinkType.Usb;
+                    device.Link = Valbelio.GarlaFen.GarlaFen.LinkType.USB;
 
                     connectiontoolstripButton.Image = USBLinktoolStripMenuItem.Image;
                     toolStripStatusLabel3.Text = device.UsbPortname;
@@ -990,7 +990,7 @@ namespace Valbelio.EidTagManager
 
             // The port is only remembered for non-USB links. A USB port name is taken from
             // device.UsbPortname at each start in Form1_Load instead.
-            if (device.Link != Valbelio.GarlaFen.GarlaFen.LinkType.Usb)
+            if (device.Link != Valbelio.GarlaFen.GarlaFen.LinkType.USB)
                 Valbelio.EidTagManager.Properties.Settings.Default.COM_Configure = device.PortName;
 
             Valbelio.EidTagManager.Properties.Settings.Default.Save();
@@ -1164,7 +1164,7 @@ namespace Valbelio.EidTagManager
         private void USBLinktoolStripMenuItem_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             DisconnectionUpdate();
-            device.Link = Valbelio.GarlaFen.GarlaFen.LinkType.Usb;
+            device.Link = Valbelio.GarlaFen.GarlaFen.LinkType.USB;
             connectiontoolstripButton.Image = USBLinktoolStripMenuItem.Image;
             connexion_DropDownItemClicked(sender, e);
         }
@@ -1393,7 +1393,7 @@ namespace Valbelio.EidTagManager
                                     toolStripProgressBarConection.Visible = false;
 
                                     device.SetTypeafterSearch();
-                                    if (device.Link == Valbelio.GarlaFen.GarlaFen.LinkType.Usb)
+                                    if (device.Link == Valbelio.GarlaFen.GarlaFen.LinkType.USB)
                                         connectiontoolstripButton.Image = USBLinktoolStripMenuItem.Image;
                                     else if (device.Link== Valbelio.GarlaFen.GarlaFen.LinkType.RS232)
                                         connectiontoolstripButton.Image = RS232LinkStripMenuItem.Image;
@@ -1572,7 +1572,7 @@ namespace Valbelio.EidTagManager
 
             // Runs when automatic updates are enabled and the server was reachable, or always when
             // the reader reports bootloader mode, whatever the update setting.
-            if ((Valbelio.EidTagManager.Properties.Settings.Default.Application_Update != Valbelio.GarlaFen.Update_freq.NEVER && FTP_State == 1) || device.ReaderInBootloaderMode())
+            if ((Valbelio.EidTagManager.Properties.Settings.Default.Application_Update != Valbelio.GarlaFen.Update_freq.Update_Never && FTP_State == 1) || device.ReaderInBootloaderMode())
             {
                 bool blnUpdated = false;
 

@@ -10,7 +10,6 @@ using System.Drawing;
 using Valbelio.EidTagManager.Properties;
 using Infragistics.Win.UltraWinToolTip;
 using System.ComponentModel;
-using Valbelio.EidTagManager.PocketTagUtilities;
 
 namespace Valbelio.EidTagManager
 {

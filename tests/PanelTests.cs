@@ -1,0 +1,180 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Valbelio.EidTagManager;
+using Valbelio.GarlaFen.Collections;
+using Valbelio.Tag;
+using Xunit;
+
+namespace Valbelio.Tests
+{
+    // TEMPORARY: stands in for helper-2's fixture until tests/ReaderTests.cs lands.
+    public class PanelReaderFixture : IDisposable
+    {
+        private readonly Process reader;
+        public readonly GarlaFen.GarlaFen Device;
+
+        public PanelReaderFixture()
+        {
+            string script = Path.GetFullPath(Path.Combine(Environment.CurrentDirectory, "../../../../stubs/reader/reader.py"));
+            reader = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" --dir . --name COM7") { UseShellExecute = false, RedirectStandardOutput = true });
+            reader.StandardOutput.ReadLine();
+            Device = new GarlaFen.GarlaFen(9600, "None", 8, "1", "None");
+            Device.PortName = "COM7";
+            Device.Connect();
+            Device.gPing();
+            Device.gGetConfig(true);
+        }
+
+        public void Dispose()
+        {
+            Device.ClosePort();
+            reader.Kill();
+        }
+    }
+
+    /// <summary>J5, J6, J8: the download, upload and virtual keyboard panels against the reader stand-in.</summary>
+    public class PanelTests : IClassFixture<PanelReaderFixture>
+    {
+        private readonly GarlaFen.GarlaFen device;
+        private bool busy;
+
+        public PanelTests(PanelReaderFixture fixture)
+        {
+            device = fixture.Device;
+        }
+
+        private static T Field<T>(object panel, string name)
+        {
+            return (T)panel.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+        }
+
+        /// <summary>A shown form holding the panel, so that its grids bind and its workers report back.</summary>
+        private static Form Host(Control panel)
+        {
+            Form form = new Form();
+            panel.Dock = DockStyle.Fill;
+            form.Controls.Add(panel);
+            form.Show();
+            return form;
+        }
+
+        /// <summary>Clicks, then pumps messages until the panel reports the end of its reader operation.</summary>
+        private void Run(object panel, string button)
+        {
+            busy = true;
+            Field<Button>(panel, button).PerformClick();
+            WaitIdle();
+        }
+
+        private void WaitIdle()
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (busy && watch.ElapsedMilliseconds < 30000)
+                Application.DoEvents();
+            Assert.False(busy);
+        }
+
+        [Fact]
+        public void SessionIsListedDownloadedWithItsVisualIdsAndSaved()
+        {
+            EIDTagBag bag = new EIDTagBag();
+            bag.Add(new EIDTag("982000123456789"), new EarTag("A1", "982000123456789", "Red 1", "Cow 7", "", ""));
+            ctrlDownloadReader panel = new ctrlDownloadReader();
+            panel.TagBag = bag;
+            panel.OnStartStop += delegate (bool starting) { busy = starting; };
+            using (Form form = Host(panel))
+            {
+                busy = true;
+                panel.SendDevice(device);
+                WaitIdle();
+                DataTable sessions = (DataTable)Field<UltraGrid>(panel, "m_gridHeader").DataSource;
+                DataRow penA = sessions.Rows.Cast<DataRow>().Single(r => (string)r["Session"] == "Pen A");
+                Assert.Equal("12", penA["Tags"]);
+
+                panel.BindingContext[sessions].Position = sessions.Rows.IndexOf(penA);
+                Run(panel, "m_buttDownloadStart");
+                DataTable tags = (DataTable)Field<UltraGrid>(panel, "m_gridTags").DataSource;
+                Assert.Equal(12, tags.Rows.Count);
+                Assert.Equal(new object[] { "982000123456789", "Red 1", "Cow 7", "A1", "Angus", "Pen A", "Bull", "" },
+                    tags.Rows[0].ItemArray.Where((v, i) => i != 1).ToArray());
+
+                string file = Path.GetTempFileName();
+                Field<SaveFileDialog>(panel, "m_oSaveResult").FileName = file;
+                panel.GetType().GetMethod("Save_CSV", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, null);
+                string[] lines = File.ReadAllLines(file);
+                File.Delete(file);
+                Assert.Equal(13, lines.Length);
+                Assert.StartsWith("982000123456789" + Tools.GetSeparator(), lines[1]);
+            }
+        }
+
+        [Fact]
+        public void TableIsUploadedAsANewSessionAndReadBack()
+        {
+            DataTable table = new DataTable();
+            foreach (string column in new[] { "EID_Tag", "Ear_tag", "Ear_Tag2", "Ear_Tag3" })
+                table.Columns.Add(column);
+            table.Rows.Add("982000000000001", "Red 1", "Cow 7", "A1");
+            table.Rows.Add("98200000000000X", "bad", "", "");
+            table.Rows.Add("826000000000002", "Blue 2", "", "B2");
+            ctrlUpload panel = new ctrlUpload();
+            panel.OnStartStop += delegate (bool starting) { busy = starting; };
+            using (Form form = Host(panel))
+            {
+                panel.SendDevice(device);
+                panel.ReconfigureColumns();
+                panel.SetDataSource(table, "test");
+                Field<TextBox>(panel, "m_txtSessionName").Text = "Uploaded";
+                Run(panel, "m_buttUploadStart");
+                Assert.StartsWith(LangManager.GetLabel("up_succ") + ": 2. ", Field<Label>(panel, "m_lblStatus").Text);
+            }
+
+            Assert.True(device.xRetrieveReaderMemoryHeaders());
+            string[] header = device.reader_header.Single(h => h.Contains("\"Uploaded\"")).Split(',');
+            Assert.Equal("2", header[2]);
+            Assert.Equal(int.Parse(header[0]), device.compare_session);
+            Assert.True(device.xRetrieveReaderMemoryTags(int.Parse(header[0])));
+            Assert.Equal(new[] { "982000000000001", "Red 1", "Cow 7", "A1" }, device.reader_data[0].Split('|').Where((v, i) => i != 1 && i < 5));
+            Assert.Equal("826000000000002", device.reader_data[1].Split('|')[0]);
+        }
+
+        [Fact]
+        public void ReportedTagIsTypedAsTheWedgeLineOnce()
+        {
+            EIDTagBag bag = new EIDTagBag();
+            bag.Add(new EIDTag("982000123456789"), new EarTag("A1", "982000123456789", "Red 1", "Cow 7", "", ""));
+            ctrlVirtualKeyboard panel = new ctrlVirtualKeyboard();
+            panel.TagBag = bag;
+            panel.FieldSeparator = ";";
+            panel.TagSeparator = "Enter";
+            panel.OutPutFormat = "yyyy";
+            panel.OnStartStop += delegate (bool starting) { busy = starting; };
+            using (Form form = Host(panel))
+            {
+                TextBox target = new TextBox { Multiline = true, Dock = DockStyle.Top };
+                form.Controls.Add(target);
+                panel.SendDevice(device);
+                Field<Button>(panel, "m_buttStart").PerformClick();
+                Assert.True(busy);
+                target.Focus();
+
+                // Mono never raises SerialPort.DataReceived, so the reader's IdReveived is raised as it would.
+                Delegate reported = (Delegate)typeof(GarlaFen.GarlaFen).GetField("IdReveived", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(device);
+                for (int i = 0; i < 2; i++)
+                    reported.DynamicInvoke(device, new GarlaFen.IdReveivedEventArgs("982000123456789"));
+                Stopwatch watch = Stopwatch.StartNew();
+                while (watch.ElapsedMilliseconds < 2000)
+                    Application.DoEvents();
+                Field<Button>(panel, "m_buttStart").PerformClick();
+                Assert.False(busy);
+                Assert.Equal("982000123456789;Red 1;Cow 7;A1;" + DateTime.Now.Year + Environment.NewLine, target.Text);
+            }
+        }
+    }
+}

@@ -1,0 +1,201 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Valbelio.EidTagManager;
+using Valbelio.EidTagManager.Properties;
+using Valbelio.GarlaFen;
+using Xunit;
+
+namespace Valbelio.Tests
+{
+    /// <summary>
+    /// The update server stand-in (stubs/ftp/serve.py) on 127.0.0.1:2121, and its eid_update.config
+    /// where the program reads it: Application.StartupPath, which under the xunit runner is the
+    /// runner's own folder. The file found there before is put back afterwards.
+    /// </summary>
+    public class FtpServerFixture : IDisposable
+    {
+        public readonly string Dir;
+        private readonly Process server;
+        private readonly string config = Path.Combine(Application.StartupPath, "eid_update.config");
+        private readonly byte[] saved;
+
+        public FtpServerFixture()
+        {
+            // CodeBase, not Location: the xunit runner runs a shadow copy of the assembly.
+            string dir = Path.GetDirectoryName(new Uri(typeof(FtpServerFixture).Assembly.CodeBase).LocalPath);
+            while (!File.Exists(Path.Combine(dir, "stubs/ftp/serve.py")))
+                dir = Path.GetDirectoryName(dir);
+            Dir = Path.Combine(dir, "stubs/ftp");
+            if (File.Exists(config))
+                saved = File.ReadAllBytes(config);
+            File.Copy(Path.Combine(Dir, "eid_update.config"), config, true);
+            server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(Dir, "serve.py") + "\" 2121") { UseShellExecute = false, RedirectStandardError = true });
+            server.ErrorDataReceived += delegate { };
+            server.BeginErrorReadLine();
+            for (int i = 0; ; i++)
+            {
+                try
+                {
+                    new TcpClient("127.0.0.1", 2121).Close();
+                    break;
+                }
+                catch (SocketException)
+                {
+                    if (server.HasExited || i == 200)
+                        throw new InvalidOperationException("the FTP stand-in did not start");
+                    Thread.Sleep(100);
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            server.Kill();
+            server.WaitForExit();
+            if (saved != null)
+                File.WriteAllBytes(config, saved);
+            else
+                File.Delete(config);
+        }
+    }
+
+    /// <summary>J20 and J21: the firmware and application updates against the FTP stand-in.</summary>
+    public class UpdateTests : IClassFixture<FtpServerFixture>
+    {
+        private readonly FtpServerFixture ftp;
+
+        public UpdateTests(FtpServerFixture ftp)
+        {
+            this.ftp = ftp;
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        [Fact]
+        public void SoftwareUpdateFindsTheNewerVersionAndDownloadsItsInstaller()
+        {
+            Update_freq freq = Settings.Default.Application_Update;
+            Settings.Default.Application_Update = Update_freq.Update_Always;
+            try
+            {
+                // The automatic check after connecting: FindVersion and the release notes.
+                using (frmUpdatesSoftware frm = new frmUpdatesSoftware(true))
+                {
+                    Assert.True(frm.UpdatesExist);
+                    Assert.Equal("1.1.0.0", Field<string>(frm, "version"));
+                    Assert.Contains("1.1.0.0", Field<RichTextBox>(frm, "release_notes").Text);
+
+                    // Install's worker, without its completion, which starts the installer.
+                    frm.GetType().GetField("bgw_cmd", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, "download");
+                    DoWorkEventArgs work = new DoWorkEventArgs(null);
+                    Call(frm, "BGW_CheckUpdate_DoWork", null, work);
+                    Assert.True((bool)work.Result);
+                    Assert.Equal(File.ReadAllBytes(Path.Combine(ftp.Dir, "root/RS420/TagManager/EidTagManagerSetup.exe")),
+                        File.ReadAllBytes(Field<string>(frm, "tempPath")));
+                }
+            }
+            finally
+            {
+                Settings.Default.Application_Update = freq;
+            }
+        }
+
+        private static string[] FirmwareList(GarlaFen.GarlaFen device)
+        {
+            // The automatic check after connecting: GetUpdates, then checkxmlversions.
+            using (frmAdvanced frm = new frmAdvanced(device, true))
+            {
+                Assert.True(frm.UpdatesExist);
+                return Field<ListBox>(frm, "listFirmware").Items.Cast<string>().ToArray();
+            }
+        }
+
+        [Fact]
+        public void FirmwareListHoldsNewerFirmwareOfThisCompanyRegionAndPartOnly()
+        {
+            Region_code region = Settings.Default.Application_Region;
+            using (StandInReader reader = new StandInReader("COM7"))
+            using (GarlaFen.GarlaFen device = new GarlaFen.GarlaFen(9600, "None", 8, "1", "None"))
+            {
+                device.PortName = reader.Name;
+                Assert.True(device.Connect() && device.gPing());
+                device.Link = GarlaFen.GarlaFen.LinkType.USB;
+                try
+                {
+                    // Reader 1.10.00, P/N 420-001: older, other-part and other-company entries go.
+                    Assert.Equal(new[] { "Valbeli 1.11.00 Global" }, FirmwareList(device));
+                    // An entry for the user's region replaces the global ones.
+                    Settings.Default.Application_Region = Region_code.Region_USA;
+                    Assert.Equal(new[] { "Valbeli 1.11.00 USA" }, FirmwareList(device));
+                }
+                finally
+                {
+                    Settings.Default.Application_Region = region;
+                    device.ClosePort();
+                }
+            }
+        }
+
+        [Fact]
+        public void BadHexIsRefusedOnceTheReaderIsInItsBootloader()
+        {
+            string table = Path.GetTempFileName();
+            string hex = Path.GetTempFileName();
+            File.WriteAllLines(hex, new[] { ":020000040000FA", ":100000005253343230206669726D776172652073A6", ":00000001FF" });
+            string oldTable = Environment.GetEnvironmentVariable("STUB_DEVICE_TABLE");
+            Environment.SetEnvironmentVariable("STUB_DEVICE_TABLE", table);
+            string status = null;
+            int ticks = 0;
+            System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 100 };
+            watch.Tick += delegate
+            {
+                // The reader restarts into its loader once frmFwUpdate has sent "boot"; then the
+                // flashing tool's verdict is read and the tool closed.
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault();
+                if (form is HIDBootLoader.Form1)
+                {
+                    status = form.Controls["status"].Text;
+                    form.Close();
+                }
+                else if (form is frmFwUpdate)
+                {
+                    File.WriteAllText(table, "usb 25E5 0001 HIDClass -\n");
+                    if (++ticks == 100)
+                        form.Close();
+                }
+            };
+            try
+            {
+                GarlaFen.GarlaFen device = new GarlaFen.GarlaFen(9600, "None", 8, "1", "None");
+                using (frmAdvanced frm = new frmAdvanced(device, false))
+                {
+                    watch.Start();
+                    Call(frm, "LoadFirmware", hex);
+                }
+            }
+            finally
+            {
+                watch.Dispose();
+                Environment.SetEnvironmentVariable("STUB_DEVICE_TABLE", oldTable);
+                File.Delete(table);
+                File.Delete(hex);
+            }
+            Assert.Equal("Write failed: line 2, checksum error.", status);
+        }
+    }
+}
