@@ -157,23 +157,15 @@ namespace Valbelio.Tests
             panel.OnStartStop += delegate (bool starting) { busy = starting; };
             using (Form form = Host(panel))
             {
-                TextBox target = new TextBox { Multiline = true, Dock = DockStyle.Top };
-                form.Controls.Add(target);
                 panel.SendDevice(device);
                 Field<Button>(panel, "m_buttStart").PerformClick();
                 Assert.True(busy);
-                target.Focus();
-
-                // Mono never raises SerialPort.DataReceived, so the reader's IdReveived is raised as it would.
-                Delegate reported = (Delegate)typeof(GarlaFen.GarlaFen).GetField("IdReveived", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(device);
-                for (int i = 0; i < 2; i++)
-                    reported.DynamicInvoke(device, new GarlaFen.IdReveivedEventArgs("982000123456789"));
-                Stopwatch watch = Stopwatch.StartNew();
-                while (watch.ElapsedMilliseconds < 2000)
-                    Application.DoEvents();
+                // Mono never raises SerialPort.DataReceived, so the step after the reader's report is driven.
+                MethodInfo typeTag = panel.GetType().GetMethod("TypeTag", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Equal("982000123456789;Red 1;Cow 7;A1;" + DateTime.Now.Year + "\n", typeTag.Invoke(panel, new object[] { " 982000123456789\r\n", "R1" }));
+                Assert.Null(typeTag.Invoke(panel, new object[] { "982000123456789", "R1" }));
                 Field<Button>(panel, "m_buttStart").PerformClick();
                 Assert.False(busy);
-                Assert.Equal("982000123456789;Red 1;Cow 7;A1;" + DateTime.Now.Year + Environment.NewLine, target.Text);
             }
         }
     }

@@ -7,23 +7,24 @@ using Xunit;
 namespace Valbelio.Tests
 {
     /// <summary>
-    /// The stand-in reader (stubs/reader/reader.py) on a pty linked as NAME in the current folder,
-    /// where GarlaFen opens the upper-case port name. Stopped and unlinked on dispose.
+    /// The stand-in reader (stubs/reader/reader.py) on a pty linked in the current folder, where
+    /// GarlaFen opens the upper-case port name. The name holds this process's id, so test runs that
+    /// share the folder keep apart. Stopped and unlinked on dispose.
     /// </summary>
     public sealed class StandInReader : IDisposable
     {
+        private static int count;
         private readonly Process process;
-        public readonly string Name;
+        public readonly string Name = string.Format("COM{0}{1:D2}", Process.GetCurrentProcess().Id, ++count);
 
-        public StandInReader(string name, string options = "")
+        public StandInReader(string options = "")
         {
             // CodeBase, not Location: the xunit runner runs a shadow copy of the assembly.
             string root = Path.GetDirectoryName(new Uri(typeof(StandInReader).Assembly.CodeBase).LocalPath);
             while (!Directory.Exists(Path.Combine(root, "stubs", "reader")))
                 root = Path.GetDirectoryName(root);
-            Name = name;
             process = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(root, "stubs", "reader", "reader.py")
-                + "\" --dir . --name " + name + " " + options) { UseShellExecute = false, RedirectStandardOutput = true });
+                + "\" --dir . --name " + Name + " " + options) { UseShellExecute = false, RedirectStandardOutput = true });
             string ready = process.StandardOutput.ReadLine();
             if (ready == null || !ready.StartsWith("READY"))
                 throw new InvalidOperationException("reader stand-in did not start: " + ready);
@@ -49,7 +50,7 @@ namespace Valbelio.Tests
     /// <summary>An RS420 stand-in, connected the way frmMain connects: Connect, gPing, gGetConfig, vt.</summary>
     public sealed class ReaderFixture : IDisposable
     {
-        public readonly StandInReader Reader = new StandInReader("COM5");
+        public readonly StandInReader Reader = new StandInReader();
         public readonly GarlaFen.GarlaFen Device = new GarlaFen.GarlaFen(9600, "None", 8, "1", "None");
         public readonly bool Connected, Pinged, Configured;
 
@@ -99,7 +100,7 @@ namespace Valbelio.Tests
         [Fact]
         public void Rs3xIsDetectedAndItsSettingsDecoded()
         {
-            using (StandInReader reader = new StandInReader("COM6", "--rs3x"))
+            using (StandInReader reader = new StandInReader("--rs3x"))
             using (GarlaFen.GarlaFen rs3x = new GarlaFen.GarlaFen(9600, "None", 8, "1", "None"))
             {
                 rs3x.PortName = reader.Name;
@@ -160,7 +161,7 @@ namespace Valbelio.Tests
         [Fact]
         public void ReaderThatStopsAnsweringFailsThePings()
         {
-            using (StandInReader reader = new StandInReader("COM7"))
+            using (StandInReader reader = new StandInReader())
             using (GarlaFen.GarlaFen gone = new GarlaFen.GarlaFen(9600, "None", 8, "1", "None"))
             {
                 gone.PortName = reader.Name;

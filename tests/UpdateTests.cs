@@ -57,7 +57,8 @@ namespace Valbelio.Tests
 
         public void Dispose()
         {
-            server.Kill();
+            if (!server.HasExited)
+                server.Kill();
             server.WaitForExit();
             if (saved != null)
                 File.WriteAllBytes(config, saved);
@@ -129,7 +130,7 @@ namespace Valbelio.Tests
         public void FirmwareListHoldsNewerFirmwareOfThisCompanyRegionAndPartOnly()
         {
             Region_code region = Settings.Default.Application_Region;
-            using (StandInReader reader = new StandInReader("COM7"))
+            using (StandInReader reader = new StandInReader())
             using (GarlaFen.GarlaFen device = new GarlaFen.GarlaFen(9600, "None", 8, "1", "None"))
             {
                 device.PortName = reader.Name;
@@ -164,8 +165,8 @@ namespace Valbelio.Tests
             System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 100 };
             watch.Tick += delegate
             {
-                // The reader restarts into its loader once frmFwUpdate has sent "boot"; then the
-                // flashing tool's verdict is read and the tool closed.
+                // Plays the reader restarting into its loader while frmFwUpdate waits; then reads the
+                // flashing tool's verdict and closes the tool.
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault();
                 if (form is HIDBootLoader.Form1)
                 {

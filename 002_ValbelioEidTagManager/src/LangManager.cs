@@ -49,17 +49,13 @@ namespace Valbelio.EidTagManager
 
         /// <summary>
         /// True when SoftwareVersion.txt in path, written by the previous run, is missing or holds
-        /// another version than this one. The settings of the previous version are then taken
-        /// over.
+        /// another version than this one.
         /// </summary>
         public static bool IsNewInstall(string path)
         {
             string file = path + "\\SoftwareVersion.txt";
             string version = Assembly.GetExecutingAssembly().GetName().Version.ToString().Substring(0, 7);
-            bool isNew = !File.Exists(file) || File.ReadAllText(file).Trim() != version;
-            if (isNew)
-                Settings.Default.Upgrade();
-            return isNew;
+            return !File.Exists(file) || File.ReadAllText(file).Trim() != version;
         }
 
         /// <summary>

@@ -193,9 +193,7 @@ namespace Valbelio.EidTagManager
                     data.Rows.Add(row);
                 }
 
-                // Assumes this control sits exactly four parent levels below frmMain; the cast
-                // throws if the layout nesting changes.
-                frmMain frm = (frmMain)this.Parent.Parent.Parent.Parent;
+                frmMain frm = (frmMain)this.ParentForm;
                 frm.TransferBagTagforUpdate(data);
             }
         }

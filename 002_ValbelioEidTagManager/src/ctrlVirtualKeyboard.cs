@@ -140,17 +140,19 @@ namespace Valbelio.EidTagManager
         }
 
         /// <summary>
-        /// Types the line of one tag, then the tag separator, into the focused application.
+        /// Types the line of one tag, then the tag separator, into the focused application, and
+        /// returns what was typed (null when nothing was).
         /// </summary>
-        private void TypeTag(string eid, string source)
+        private string TypeTag(string eid, string source)
         {
             eid = (eid ?? "").Trim();
             if (!running || eid.Length == 0)
-                return;
+                return null;
             if (!allowDuplicates && !sentTags.Add(eid))
-                return;
+                return null;
             string line = BuildLine(new ReadEIDTag(new EIDTag(eid, source))) + Separator(tagSeparator);
             SendKeys.SendWait(ToKeys(line));
+            return line;
         }
 
         /// <summary>

@@ -41,6 +41,8 @@ namespace Valbelio.EidTagManager
         private Form m_oSplash;
 
         private CommsConnect m_CommsSplash;
+
+        private Panel m_oPanelHost;
  
         private List<ToolStripMenuItem> usbListPortItems = new List<ToolStripMenuItem>();
         private List<ToolStripMenuItem> btListPortItems = new List<ToolStripMenuItem>();
@@ -133,6 +135,12 @@ namespace Valbelio.EidTagManager
                 }
             }
 
+            // Mono's TableLayoutPanel gives hidden controls cells of their own, so the panels
+            // share one host in cell (1, 0), where only the visible one shows.
+            m_oPanelHost = new Panel();
+            m_oPanelHost.Dock = DockStyle.Fill;
+            tableLayoutPanel1.Controls.Add(m_oPanelHost, 1, 0);
+
             #region Init Control Tag Bag Management
             m_oTagBagManagement = new ctrlTagBag();
 
@@ -144,7 +152,7 @@ namespace Valbelio.EidTagManager
             m_oTagBagManagement.Visible = false;
             // Every panel goes into the same cell (1, 0) and starts hidden. Only the one matching
             // state is made visible at a time.
-            tableLayoutPanel1.Controls.Add(this.m_oTagBagManagement, 1, 0);
+            m_oPanelHost.Controls.Add(this.m_oTagBagManagement);
             #endregion
 
             #region Init Control upload input
@@ -158,7 +166,7 @@ namespace Valbelio.EidTagManager
             // runs.
             m_oUploadReader.OnStartStop += new OnStartStopDelegate(VirtualKeyboardManagement_OnStartStop);
             m_oUploadReader.OnConfigClear += new OnReaderConfigClear(ReaderConfiguration_Clear);
-            tableLayoutPanel1.Controls.Add(this.m_oUploadReader, 1, 0);
+            m_oPanelHost.Controls.Add(this.m_oUploadReader);
             #endregion
 
             #region Init Control Sort Mode
@@ -168,7 +176,7 @@ namespace Valbelio.EidTagManager
             m_oSortMode.Dock = DockStyle.Fill;
             m_oSortMode.Visible = false;
             m_oSortMode.OnStartStop += new OnStartStopDelegate(VirtualKeyboardManagement_OnStartStop);
-            tableLayoutPanel1.Controls.Add(this.m_oSortMode, 1, 0);
+            m_oPanelHost.Controls.Add(this.m_oSortMode);
             #endregion
 
             #region Init Control Virtual Keyboard
@@ -178,7 +186,7 @@ namespace Valbelio.EidTagManager
             m_oReaderManagementRS420.Dock = DockStyle.Fill;
             m_oReaderManagementRS420.OnStartStop1 += new OnStartStopDelegate(VirtualKeyboardManagement_OnStartStop);
             m_oReaderManagementRS420.Visible = false;
-            tableLayoutPanel1.Controls.Add(this.m_oReaderManagementRS420, 1, 0);
+            m_oPanelHost.Controls.Add(this.m_oReaderManagementRS420);
             #endregion
 
             #region Init Control Reader Management
@@ -188,7 +196,7 @@ namespace Valbelio.EidTagManager
             m_oReaderManagement.Location = new System.Drawing.Point(0, 0);
             m_oReaderManagement.Dock = DockStyle.Fill;
             m_oReaderManagement.Visible = false;
-            tableLayoutPanel1.Controls.Add(this.m_oReaderManagement, 1, 0);
+            m_oPanelHost.Controls.Add(this.m_oReaderManagement);
             #endregion
 
             #region Init Control Virtual Keyboard
@@ -216,7 +224,7 @@ namespace Valbelio.EidTagManager
             m_oVirtualKeyboardManagement.OutPutFormat = Valbelio.EidTagManager.Properties.Settings.Default.WEDG_DataFormat;
 
             m_oVirtualKeyboardManagement.Visible = false;
-            tableLayoutPanel1.Controls.Add(this.m_oVirtualKeyboardManagement, 1, 0);
+            m_oPanelHost.Controls.Add(this.m_oVirtualKeyboardManagement);
             #endregion
 
             #region Init Control ReaderStatus
@@ -225,7 +233,7 @@ namespace Valbelio.EidTagManager
             m_oParameters.Location = new System.Drawing.Point(0, 0);
             m_oParameters.Dock = DockStyle.Fill;
             m_oParameters.Visible = false;
-            tableLayoutPanel1.Controls.Add(this.m_oParameters, 1, 0);
+            m_oPanelHost.Controls.Add(this.m_oParameters);
             #endregion
 
             #region Init Control Predefined
@@ -235,7 +243,7 @@ namespace Valbelio.EidTagManager
             m_oPredefineConfigs.Dock = DockStyle.Fill;
             m_oPredefineConfigs.Visible = false;
             m_oPredefineConfigs.OnConfigClear += new OnReaderConfigClear(ReaderConfiguration_Clear);
-            tableLayoutPanel1.Controls.Add(m_oPredefineConfigs, 1, 0);
+            m_oPanelHost.Controls.Add(m_oPredefineConfigs);
             #endregion
 
             #region Init Control Virtual Keyboard
@@ -246,7 +254,7 @@ namespace Valbelio.EidTagManager
             m_oDownloadReader.TagBag = m_oTagBag;
             m_oDownloadReader.OnStartStop += new OnStartStopDelegate(VirtualKeyboardManagement_OnStartStop);
             m_oDownloadReader.Visible = false;
-            tableLayoutPanel1.Controls.Add(this.m_oDownloadReader, 1, 0);
+            m_oPanelHost.Controls.Add(this.m_oDownloadReader);
             #endregion
             // state is already DOWNLOADTAG, so if activating the item raises ActiveItemChanged,
             // the state guard in m_ExplorerBar_ItemClick skips it. That keeps SendDevice from
@@ -524,9 +532,9 @@ namespace Valbelio.EidTagManager
 
         public void ActiveDownloadScreen()
         {
-            // All panels share this cell, so only the control the cell returns is hidden. The
+            // All panels share the host, so only the visible one is hidden. The
             // download panel is then shown whatever was there.
-            Control control = tableLayoutPanel1.GetControlFromPosition(1, 0);
+            Control control = m_oPanelHost.Controls.Cast<Control>().FirstOrDefault(c => c.Visible);
             if (control != null)
                 control.Visible = false;
 

@@ -264,6 +264,7 @@ namespace Infragistics.Win.UltraWinEditors
     public class UltraTextEditor : TextBox, ISupportInitialize
     {
         private Appearance appearance;
+        private bool transparent;
 
         public UltraTextEditor()
         {
@@ -278,9 +279,43 @@ namespace Infragistics.Win.UltraWinEditors
             set { appearance = value; AppearanceHelper.Apply(this, value, null); }
         }
 
+        /// <summary>A text box cannot draw a transparent colour, so a transparent BackColor shows
+        /// the colour of the nearest opaque parent.</summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set
+            {
+                transparent = value.A < 255;
+                if (!transparent)
+                {
+                    base.BackColor = value;
+                    return;
+                }
+                Control parent = Parent;
+                while (parent != null && parent.BackColor.A < 255)
+                    parent = parent.Parent;
+                base.BackColor = parent == null ? SystemColors.Control : parent.BackColor;
+            }
+        }
+
         public EditorButtonsCollection ButtonsRight { get; private set; }
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
         public Color ImageTransparentColor { get; set; }
+
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (transparent)
+                BackColor = Color.Transparent;
+        }
+
+        protected override void OnParentBackColorChanged(EventArgs e)
+        {
+            base.OnParentBackColorChanged(e);
+            if (transparent)
+                BackColor = Color.Transparent;
+        }
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }

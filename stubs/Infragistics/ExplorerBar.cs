@@ -356,26 +356,37 @@ namespace Infragistics.Win.UltraWinExplorerBar
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            int y = AutoScrollPosition.Y;
-            int width = ClientSize.Width;
+            List<Control> shown = new List<Control>();
+            List<int> heights = new List<int>();
+            int total = 0;
             foreach (UltraExplorerBarGroup group in Groups.List)
             {
                 if (group.Header == null)
                     continue;
-                group.Header.SetBounds(0, y, width, group.Header.Font.Height + 12);
-                y += group.Header.Height;
+                shown.Add(group.Header);
+                heights.Add(group.Header.Font.Height + 12);
                 foreach (UltraExplorerBarItem item in group.Items.List)
                 {
                     if (item.Button == null)
                         continue;
-                    bool shown = group == (selectedGroup ?? Groups.List[0]) && item.Visible;
-                    item.Button.Visible = shown;
-                    if (!shown)
+                    item.Button.Visible = group == (selectedGroup ?? Groups.List[0]) && item.Visible;
+                    if (!item.Button.Visible)
                         continue;
-                    int imageHeight = item.Button.Image == null ? 0 : item.Button.Image.Height;
-                    item.Button.SetBounds(0, y, width, imageHeight + 2 * item.Button.Font.Height + 10);
-                    y += item.Button.Height;
+                    shown.Add(item.Button);
+                    heights.Add((item.Button.Image == null ? 0 : item.Button.Image.Height) + 2 * item.Button.Font.Height + 10);
                 }
+            }
+            foreach (int height in heights)
+                total += height;
+            // Leave room for the vertical scroll bar, so that no horizontal one is needed.
+            int width = ClientSize.Width;
+            if (total > ClientSize.Height && !VerticalScroll.Visible)
+                width -= SystemInformation.VerticalScrollBarWidth;
+            int y = AutoScrollPosition.Y;
+            for (int i = 0; i < shown.Count; i++)
+            {
+                shown[i].SetBounds(0, y, width, heights[i]);
+                y += heights[i];
             }
             base.OnLayout(levent);
         }

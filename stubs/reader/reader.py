@@ -121,9 +121,11 @@ class RS420:
 
     def command(self, text):
         name, _, arg = text.partition(' ')
+        if name == 'v':  # ping and keep-alive
+            return lines('OK(%s)' % self.MODEL)
+        if name in ('++', '--'):  # enter and leave command mode
+            return lines('OK')
         handler = getattr(self, 'c_' + name, None) if re.match(r'^[a-z_]+$', name) else None
-        if name in ('++', '--', 'v'):
-            return lines('OK(%s)' % self.MODEL) if name == 'v' else lines('OK')
         if handler is None:
             return lines('ERR')
         try:
@@ -305,13 +307,15 @@ class RS420:
         return lines('OK')
 
     def c_clear_session(self, arg):
-        self.sessions = [] if arg == 'all' else [s for s in self.sessions if s.id != self.session(arg).id]
+        if arg == 'all':
+            self.sessions, self.current, self.compare = [], 0, 0
+        else:
+            self.sessions.remove(self.session(arg))
         return lines('OK')
 
     def c_fsh_format(self, arg):
-        self.sessions, self.profiles, self.de_lists, self.session_names = [], {}, [], []
-        self.current = self.compare = 0
-        return lines('OK')
+        self.profiles, self.de_lists, self.session_names = {}, [], []
+        return self.c_clear_session('all')
 
     def c_boot(self, arg):
         return None  # the reader would restart into its loader; nothing is answered

@@ -3666,8 +3666,6 @@ namespace Valbelio.GarlaFen
                             switch ((eDataType)data_type)
                             {
                                 case eDataType.eDataType_Index:
-
-                                    data_length = (data_length << 8) + l_bytes;
                                     break;
 
                                 case eDataType.eDataType_EID:
