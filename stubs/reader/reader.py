@@ -62,6 +62,7 @@ def lines(*texts):
 class RS420:
     """RS420 text protocol: commands end in \\r, replies are \\r\\n lines."""
     MODEL, SERIAL, CAPACITY = 'RS420', '0012345', 10000
+    on_boot = staticmethod(lambda: None)
     # id, location, type, min, max, name, value; type-8 entries are the options of the type 7 above
     VARIABLES = [
         (1, '1.1', 7, 1, 3, 'Output format', '1 (ISO)'),
@@ -318,7 +319,7 @@ class RS420:
         return self.c_clear_session('all')
 
     def c_boot(self, arg):
-        return None  # the reader would restart into its loader; nothing is answered
+        self.on_boot()  # the reader restarts into its USB HID loader; nothing is answered
 
 
 class RS3x:
@@ -443,6 +444,9 @@ def main():
         sys.exit('--usb and --bt need STUB_DEVICE_TABLE')
     for entry in entries:
         edit_table(table, entry, True)
+    if table:  # after boot the loader shows in the table until the stand-in stops
+        entries.append('usb 25E5 0001 HIDClass -')
+        reader.on_boot = lambda: edit_table(table, entries[-1], True)
     if args.registry:
         key = os.path.join(os.environ.get('MONO_REGISTRY_PATH', '/etc/mono/registry'),
                            'LocalMachine', 'hardware', 'devicemap', 'serialcomm')
