@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
@@ -13,38 +14,13 @@ using Xunit;
 
 namespace Valbelio.Tests
 {
-    // TEMPORARY: stands in for helper-2's fixture until tests/ReaderTests.cs lands.
-    public class PanelReaderFixture : IDisposable
-    {
-        private readonly Process reader;
-        public readonly GarlaFen.GarlaFen Device;
-
-        public PanelReaderFixture()
-        {
-            string script = Path.GetFullPath(Path.Combine(Environment.CurrentDirectory, "../../../../stubs/reader/reader.py"));
-            reader = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" --dir . --name COM7") { UseShellExecute = false, RedirectStandardOutput = true });
-            reader.StandardOutput.ReadLine();
-            Device = new GarlaFen.GarlaFen(9600, "None", 8, "1", "None");
-            Device.PortName = "COM7";
-            Device.Connect();
-            Device.gPing();
-            Device.gGetConfig(true);
-        }
-
-        public void Dispose()
-        {
-            Device.ClosePort();
-            reader.Kill();
-        }
-    }
-
     /// <summary>J5, J6, J8: the download, upload and virtual keyboard panels against the reader stand-in.</summary>
-    public class PanelTests : IClassFixture<PanelReaderFixture>
+    public class PanelTests : IClassFixture<ReaderFixture>
     {
         private readonly GarlaFen.GarlaFen device;
         private bool busy;
 
-        public PanelTests(PanelReaderFixture fixture)
+        public PanelTests(ReaderFixture fixture)
         {
             device = fixture.Device;
         }
@@ -80,6 +56,20 @@ namespace Valbelio.Tests
             Assert.False(busy);
         }
 
+        /// <summary>Lists the reader's sessions in the panel, then downloads the named one into its tag grid.</summary>
+        private DataTable Download(ctrlDownloadReader panel, GarlaFen.GarlaFen reader, string session, string count)
+        {
+            busy = true;
+            panel.SendDevice(reader);
+            WaitIdle();
+            DataTable sessions = (DataTable)Field<UltraGrid>(panel, "m_gridHeader").DataSource;
+            DataRow row = sessions.Rows.Cast<DataRow>().Single(r => (string)r["Session"] == session);
+            Assert.Equal(count, row["Tags"]);
+            panel.BindingContext[sessions].Position = sessions.Rows.IndexOf(row);
+            Run(panel, "m_buttDownloadStart");
+            return (DataTable)Field<UltraGrid>(panel, "m_gridTags").DataSource;
+        }
+
         [Fact]
         public void SessionIsListedDownloadedWithItsVisualIdsAndSaved()
         {
@@ -90,16 +80,7 @@ namespace Valbelio.Tests
             panel.OnStartStop += delegate (bool starting) { busy = starting; };
             using (Form form = Host(panel))
             {
-                busy = true;
-                panel.SendDevice(device);
-                WaitIdle();
-                DataTable sessions = (DataTable)Field<UltraGrid>(panel, "m_gridHeader").DataSource;
-                DataRow penA = sessions.Rows.Cast<DataRow>().Single(r => (string)r["Session"] == "Pen A");
-                Assert.Equal("12", penA["Tags"]);
-
-                panel.BindingContext[sessions].Position = sessions.Rows.IndexOf(penA);
-                Run(panel, "m_buttDownloadStart");
-                DataTable tags = (DataTable)Field<UltraGrid>(panel, "m_gridTags").DataSource;
+                DataTable tags = Download(panel, device, "Pen A", "12");
                 Assert.Equal(12, tags.Rows.Count);
                 Assert.Equal(new object[] { "982000123456789", "Red 1", "Cow 7", "A1", "Angus", "Pen A", "Bull", "" },
                     tags.Rows[0].ItemArray.Where((v, i) => i != 1).ToArray());
@@ -111,6 +92,44 @@ namespace Valbelio.Tests
                 File.Delete(file);
                 Assert.Equal(13, lines.Length);
                 Assert.StartsWith("982000123456789" + Tools.GetSeparator(), lines[1]);
+            }
+        }
+
+        [Fact]
+        public void DuplicatesRemoveKeepsTheFirstRecordOfEachTag()
+        {
+            DateTime time = new DateTime(2024, 3, 15, 10, 20, 30);
+            Assert.True(device.xCreateHeader("Twice", new List<string> { "Pen" }));
+            foreach (string pen in new[] { "first", "again" })
+                Assert.True(device.xCreateTags(1, "982000000000077", time, new List<string> { pen }));
+            ctrlDownloadReader panel = new ctrlDownloadReader();
+            panel.OnStartStop += delegate (bool starting) { busy = starting; };
+            using (Form form = Host(panel))
+            {
+                Field<ComboBox>(panel, "m_comboDuplicatesSearchDuringDownload").SelectedIndex = 1;
+                DataTable tags = Download(panel, device, "Twice", "2");
+                Assert.Equal("first", tags.Rows.Cast<DataRow>().Single()["Data1"]);
+            }
+        }
+
+        [Fact]
+        public void Rs3xMemoryIsSplitIntoSessionsAndOneDownloaded()
+        {
+            using (StandInReader reader = new StandInReader("--rs3x"))
+            using (GarlaFen.GarlaFen rs3x = new GarlaFen.GarlaFen(9600, "None", 8, "1", "None"))
+            {
+                rs3x.PortName = reader.Name;
+                rs3x.Connect();
+                rs3x.gPing();
+                rs3x.gGetConfig(true);
+                ctrlDownloadReader panel = new ctrlDownloadReader();
+                panel.OnStartStop += delegate (bool starting) { busy = starting; };
+                using (Form form = Host(panel))
+                {
+                    DataTable tags = Download(panel, rs3x, "SESSION2", "3");
+                    Assert.Equal(new[] { "982000123457000", "982000123457001", "982000123457002" }, tags.Rows.Cast<DataRow>().Select(r => (string)r["EID_Tag"]));
+                }
+                rs3x.ClosePort();
             }
         }
 
@@ -166,6 +185,33 @@ namespace Valbelio.Tests
                 Assert.Null(typeTag.Invoke(panel, new object[] { "982000123456789", "R1" }));
                 Field<Button>(panel, "m_buttStart").PerformClick();
                 Assert.False(busy);
+            }
+        }
+
+        [Fact]
+        public void WedgePortsAreOpenedOnStartAndClosedOnStop()
+        {
+            using (StandInReader gate = new StandInReader())
+            {
+                ctrlVirtualKeyboard panel = new ctrlVirtualKeyboard();
+                panel.NbReaders = 2;
+                panel.Reader1_COM = gate.Name;
+                panel.Reader1_Name = "Gate";
+                panel.Reader2_COM = "COMNONE";
+                panel.Reader2_Name = "Chute";
+                panel.OnStartStop += delegate (bool starting) { busy = starting; };
+                using (Form form = Host(panel))
+                {
+                    panel.SendDevice(device);
+                    Field<Button>(panel, "m_buttStart").PerformClick();
+                    Assert.True(busy);
+                    Assert.Equal(new[] { "Gate: " + LangManager.GetLabel("WedgeKb_ConnectedOn_1") + " " + gate.Name, "Chute (COMNONE): " + LangManager.GetLabel("WedgeKb_FailedDetect_1") },
+                        Field<ListBox>(panel, "m_listReaders").Items.Cast<string>());
+                    GarlaFen.GarlaFen opened = Field<List<GarlaFen.GarlaFen>>(panel, "wedgeReaders").Single();
+                    Field<Button>(panel, "m_buttStart").PerformClick();
+                    Assert.False(busy);
+                    Assert.False(opened.IsOpen);
+                }
             }
         }
     }

@@ -378,9 +378,10 @@ namespace Infragistics.Win.UltraWinExplorerBar
             }
             foreach (int height in heights)
                 total += height;
-            // Leave room for the vertical scroll bar, so that no horizontal one is needed.
+            // Leave room for the vertical scroll bar, so that no horizontal one is needed. The
+            // client area may or may not already leave out that bar, depending on the platform.
             int width = ClientSize.Width;
-            if (total > ClientSize.Height && !VerticalScroll.Visible)
+            if (total > ClientSize.Height && Width - width < SystemInformation.VerticalScrollBarWidth)
                 width -= SystemInformation.VerticalScrollBarWidth;
             int y = AutoScrollPosition.Y;
             for (int i = 0; i < shown.Count; i++)
