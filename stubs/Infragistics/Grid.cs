@@ -37,6 +37,17 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get { return base.Rows; }
         }
+
+        /// <summary>Headers show the captions of a bound DataTable's columns.</summary>
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            System.Data.DataTable table = DataSource as System.Data.DataTable;
+            if (table != null)
+                foreach (DataGridViewColumn column in Columns)
+                    if (table.Columns.Contains(column.DataPropertyName))
+                        column.HeaderText = table.Columns[column.DataPropertyName].Caption;
+        }
     }
 
     public class UltraGridLayout
