@@ -54,7 +54,6 @@ namespace Valbelio.EidTagManager
                 ShowMessage("MessageBoxDataEntry_RetrieveListsError", MessageBoxIcon.Error);
                 return;
             }
-            list.DataEntries = items;
             m_listItems.Items.AddRange(items.ToArray());
         }
 
