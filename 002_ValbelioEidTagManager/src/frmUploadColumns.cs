@@ -192,10 +192,10 @@ namespace Valbelio.EidTagManager
             resources.ApplyResources(this.m_txtHeaderCaption_DataField1, "m_txtHeaderCaption_DataField1");
             this.m_txtHeaderCaption_DataField1.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", global::Valbelio.EidTagManager.Properties.Settings.Default, "UpColumn_Ear_1_Visible", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.m_txtHeaderCaption_DataField1.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::Valbelio.EidTagManager.Properties.Settings.Default, "UpColumn_Ear_1_Header", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.m_txtHeaderCaption_DataField1.Enabled = global::Valbelio.EidTagManager.Properties.Settings.Default.Column_EID_Visible;
+            this.m_txtHeaderCaption_DataField1.Enabled = global::Valbelio.EidTagManager.Properties.Settings.Default.UpColumn_Ear_1_Visible;
             this.m_txtHeaderCaption_DataField1.MaxLength = 3;
             this.m_txtHeaderCaption_DataField1.Name = "m_txtHeaderCaption_DataField1";
-            this.m_txtHeaderCaption_DataField1.Text = global::Valbelio.EidTagManager.Properties.Settings.Default.Column_EID_Header;
+            this.m_txtHeaderCaption_DataField1.Text = global::Valbelio.EidTagManager.Properties.Settings.Default.UpColumn_Ear_1_Header;
             // 
             // ultraLabel5
             // 
@@ -216,7 +216,7 @@ namespace Valbelio.EidTagManager
             this.m_checkEarTag1.BackColorInternal = System.Drawing.Color.Transparent;
             this.m_checkEarTag1.ButtonStyle = Infragistics.Win.UIElementButtonStyle.Office2003CheckBoxButton;
             this.m_checkEarTag1.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.m_checkEarTag1.Checked = global::Valbelio.EidTagManager.Properties.Settings.Default.Column_EID_Visible;
+            this.m_checkEarTag1.Checked = global::Valbelio.EidTagManager.Properties.Settings.Default.UpColumn_Ear_1_Visible;
             this.m_checkEarTag1.CheckState = System.Windows.Forms.CheckState.Checked;
             this.m_checkEarTag1.DataBindings.Add(new System.Windows.Forms.Binding("Checked", global::Valbelio.EidTagManager.Properties.Settings.Default, "UpColumn_Ear_1_Visible", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.m_checkEarTag1.Name = "m_checkEarTag1";
@@ -278,10 +278,10 @@ namespace Valbelio.EidTagManager
             resources.ApplyResources(this.m_txtHeaderCaption_DataField2, "m_txtHeaderCaption_DataField2");
             this.m_txtHeaderCaption_DataField2.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", global::Valbelio.EidTagManager.Properties.Settings.Default, "UpColumn_Ear_2_Visible", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.m_txtHeaderCaption_DataField2.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::Valbelio.EidTagManager.Properties.Settings.Default, "UpColumn_Ear_2_Header", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.m_txtHeaderCaption_DataField2.Enabled = global::Valbelio.EidTagManager.Properties.Settings.Default.Column_EID_Visible;
+            this.m_txtHeaderCaption_DataField2.Enabled = global::Valbelio.EidTagManager.Properties.Settings.Default.UpColumn_Ear_2_Visible;
             this.m_txtHeaderCaption_DataField2.MaxLength = 3;
             this.m_txtHeaderCaption_DataField2.Name = "m_txtHeaderCaption_DataField2";
-            this.m_txtHeaderCaption_DataField2.Text = global::Valbelio.EidTagManager.Properties.Settings.Default.Column_EID_Header;
+            this.m_txtHeaderCaption_DataField2.Text = global::Valbelio.EidTagManager.Properties.Settings.Default.UpColumn_Ear_2_Header;
             // 
             // ultraLabel7
             // 
@@ -302,7 +302,7 @@ namespace Valbelio.EidTagManager
             this.m_checkEarTag2.BackColorInternal = System.Drawing.Color.Transparent;
             this.m_checkEarTag2.ButtonStyle = Infragistics.Win.UIElementButtonStyle.Office2003CheckBoxButton;
             this.m_checkEarTag2.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.m_checkEarTag2.Checked = global::Valbelio.EidTagManager.Properties.Settings.Default.Column_EID_Visible;
+            this.m_checkEarTag2.Checked = global::Valbelio.EidTagManager.Properties.Settings.Default.UpColumn_Ear_2_Visible;
             this.m_checkEarTag2.CheckState = System.Windows.Forms.CheckState.Checked;
             this.m_checkEarTag2.DataBindings.Add(new System.Windows.Forms.Binding("Checked", global::Valbelio.EidTagManager.Properties.Settings.Default, "UpColumn_Ear_2_Visible", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.m_checkEarTag2.Name = "m_checkEarTag2";
@@ -364,10 +364,10 @@ namespace Valbelio.EidTagManager
             resources.ApplyResources(this.m_txtHeaderCaption_DataField3, "m_txtHeaderCaption_DataField3");
             this.m_txtHeaderCaption_DataField3.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", global::Valbelio.EidTagManager.Properties.Settings.Default, "UpColumn_Ear_3_Visible", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.m_txtHeaderCaption_DataField3.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::Valbelio.EidTagManager.Properties.Settings.Default, "UpColumn_Ear_3_Header", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.m_txtHeaderCaption_DataField3.Enabled = global::Valbelio.EidTagManager.Properties.Settings.Default.Column_EID_Visible;
+            this.m_txtHeaderCaption_DataField3.Enabled = global::Valbelio.EidTagManager.Properties.Settings.Default.UpColumn_Ear_3_Visible;
             this.m_txtHeaderCaption_DataField3.MaxLength = 3;
             this.m_txtHeaderCaption_DataField3.Name = "m_txtHeaderCaption_DataField3";
-            this.m_txtHeaderCaption_DataField3.Text = global::Valbelio.EidTagManager.Properties.Settings.Default.Column_EID_Header;
+            this.m_txtHeaderCaption_DataField3.Text = global::Valbelio.EidTagManager.Properties.Settings.Default.UpColumn_Ear_3_Header;
             // 
             // ultraLabel9
             // 
@@ -388,7 +388,7 @@ namespace Valbelio.EidTagManager
             this.m_checkEarTag3.BackColorInternal = System.Drawing.Color.Transparent;
             this.m_checkEarTag3.ButtonStyle = Infragistics.Win.UIElementButtonStyle.Office2003CheckBoxButton;
             this.m_checkEarTag3.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.m_checkEarTag3.Checked = global::Valbelio.EidTagManager.Properties.Settings.Default.Column_EID_Visible;
+            this.m_checkEarTag3.Checked = global::Valbelio.EidTagManager.Properties.Settings.Default.UpColumn_Ear_3_Visible;
             this.m_checkEarTag3.CheckState = System.Windows.Forms.CheckState.Checked;
             this.m_checkEarTag3.DataBindings.Add(new System.Windows.Forms.Binding("Checked", global::Valbelio.EidTagManager.Properties.Settings.Default, "UpColumn_Ear_3_Visible", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.m_checkEarTag3.Name = "m_checkEarTag3";
