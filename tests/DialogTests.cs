@@ -87,49 +87,35 @@ namespace Valbelio.Tests
         }
 
         /// <summary>
-        /// ctrlConfigureReader reads ConfigBasic.xml and ConfigAdvanced.xml in Application.StartupPath,
-        /// the runner's folder here, so they are put there for the test. Apply asks Yes/No and then
-        /// reports "Update Settings": a timer answers both boxes.
+        /// Apply asks Yes/No and then reports "Update Settings": a timer answers both boxes.
         /// </summary>
         [Fact]
         public void EditorValueIsWrittenToTheReaderByTheBasicApply()
         {
-            string bin = Path.GetDirectoryName(new Uri(typeof(DialogTests).Assembly.CodeBase).LocalPath);
-            string[] copied = new[] { "ConfigBasic.xml", "ConfigAdvanced.xml" }.Where(f => !File.Exists(Path.Combine(Application.StartupPath, f))).ToArray();
-            foreach (string file in copied)
-                File.Copy(Path.Combine(bin, file), Path.Combine(Application.StartupPath, file));
-            try
+            using (Form host = new Form())
+            using (Timer answer = new Timer { Interval = 100 })
             {
-                using (Form host = new Form())
-                using (Timer answer = new Timer { Interval = 100 })
-                {
-                    ctrlConfigureReader panel = new ctrlConfigureReader();
-                    host.Controls.Add(panel);
-                    host.Show();
-                    panel.SendDevice(device);
-                    while (Field<BackgroundWorker>(panel, "bkw_ConfigRS420Basic").IsBusy)
-                        Application.DoEvents();
-                    LabeledBox volume = (LabeledBox)Field<GroupBox>(panel, "m_GroupSettings").Controls["40"];
-                    Assert.Equal("5", volume.Value);
-                    volume.Value = "7";
+                ctrlConfigureReader panel = new ctrlConfigureReader();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.SendDevice(device);
+                while (Field<BackgroundWorker>(panel, "bkw_ConfigRS420Basic").IsBusy)
+                    Application.DoEvents();
+                LabeledBox volume = (LabeledBox)Field<GroupBox>(panel, "m_GroupSettings").Controls["40"];
+                Assert.Equal("5", volume.Value);
+                volume.Value = "7";
 
-                    answer.Tick += delegate
-                    {
-                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != host).ToList())
-                            box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes" || b.Text == "OK")?.PerformClick();
-                    };
-                    answer.Start();
-                    Click(panel, "m_buttApply_Click");
-                    answer.Stop();
-                }
-                device.xConfiguratorandStore();
-                Assert.Equal("7", device.var_tree.First(v => v.id == 40).value);
+                answer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != host).ToList())
+                        box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes" || b.Text == "OK")?.PerformClick();
+                };
+                answer.Start();
+                Click(panel, "m_buttApply_Click");
+                answer.Stop();
             }
-            finally
-            {
-                foreach (string file in copied)
-                    File.Delete(Path.Combine(Application.StartupPath, file));
-            }
+            device.xConfiguratorandStore();
+            Assert.Equal("7", device.var_tree.First(v => v.id == 40).value);
         }
 
         [Fact]

@@ -16,15 +16,13 @@ namespace Valbelio.Tests
 {
     /// <summary>
     /// The update server stand-in (stubs/ftp/serve.py) on 127.0.0.1:2121, and its eid_update.config
-    /// where the program reads it: Application.StartupPath, which under the xunit runner is the
-    /// runner's own folder. The file found there before is put back afterwards.
+    /// where the program reads it: Application.StartupPath, the test output folder.
     /// </summary>
     public class FtpServerFixture : IDisposable
     {
         public readonly string Dir;
         private readonly Process server;
         private readonly string config = Path.Combine(Application.StartupPath, "eid_update.config");
-        private readonly byte[] saved;
 
         public FtpServerFixture()
         {
@@ -33,8 +31,6 @@ namespace Valbelio.Tests
             while (!File.Exists(Path.Combine(dir, "stubs/ftp/serve.py")))
                 dir = Path.GetDirectoryName(dir);
             Dir = Path.Combine(dir, "stubs/ftp");
-            if (File.Exists(config))
-                saved = File.ReadAllBytes(config);
             File.Copy(Path.Combine(Dir, "eid_update.config"), config, true);
             server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(Dir, "serve.py") + "\" 2121") { UseShellExecute = false, RedirectStandardError = true });
             server.ErrorDataReceived += delegate { };
@@ -60,10 +56,7 @@ namespace Valbelio.Tests
             if (!server.HasExited)
                 server.Kill();
             server.WaitForExit();
-            if (saved != null)
-                File.WriteAllBytes(config, saved);
-            else
-                File.Delete(config);
+            File.Delete(config);
         }
     }
 
