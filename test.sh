@@ -3,9 +3,9 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
-flock /tmp/build.lock dotnet build -nologo -v q tests/Tests.csproj
 out=tests/bin/Debug/net48
-cc -shared -fPIC -o "$out/tiocm_shim.so" stubs/reader/tiocm_shim.c -ldl
+flock /tmp/build.lock sh -c "dotnet build -nologo -v q tests/Tests.csproj &&
+  cc -shared -fPIC -o $out/tiocm_shim.so stubs/reader/tiocm_shim.c -ldl"
 # The runner runs from the output folder, so Application.StartupPath holds the program's data files.
 runner=$(find "$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: //')/xunit.runner.console/2.9.3" -path '*net48*' -name xunit.console.exe | head -1)
 cp "$(dirname "$runner")"/* "$out/"

@@ -1,0 +1,198 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Valbelio.EidTagManager;
+using Xunit;
+
+namespace Valbelio.Tests
+{
+    /// <summary>J10, J12-J14, J19: the reader configuration jobs through their forms and panels, against the reader stand-in.</summary>
+    public class ConfigJobTests : IClassFixture<ReaderFixture>
+    {
+        private readonly GarlaFen.GarlaFen device;
+
+        public ConfigJobTests(ReaderFixture fixture)
+        {
+            device = fixture.Device;
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void Click(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Runs the action while a timer answers every other open form: Yes/OK, or the given answer.</summary>
+        private static void Answering(Action action, Form keep, Func<Form, bool> answer = null)
+        {
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != keep).ToList())
+                        if (answer == null || !answer(box))
+                            box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes" || b.Text == "OK")?.PerformClick();
+                };
+                timer.Start();
+                action();
+            }
+        }
+
+        private static void Wait(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 30000)
+                Application.DoEvents();
+            Assert.True(done());
+        }
+
+        private string Value(int id)
+        {
+            return device.var_tree.First(v => v.id == id).value;
+        }
+
+        [Fact]
+        public void ProfileIsSavedListedLoadedAndDeleted()
+        {
+            using (frmProfiles form = new frmProfiles(device))
+            {
+                int changes = 0;
+                form.OnConfigChange += delegate { changes++; };
+                form.Show();
+                ListView list = Field<ListView>(form, "listProfiles");
+                string saved = Value(2);
+                Field<TextBox>(form, "textBox1").Text = "Winter";
+                Answering(() => Click(form, "m_proSave_Click"), form);
+                ListViewItem row = list.Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == "Winter");
+
+                Assert.True(device.xSaveConfigSettingsRS420(2, saved == "20" ? "30" : "20"));
+                row.Selected = true;
+                Answering(() => Click(form, "m_proLoad_Click"), form);
+                Assert.Equal(1, changes);
+                Assert.Equal(saved, Value(2));
+
+                row.Selected = true;
+                Answering(() => Click(form, "m_proDelete_Click"), form);
+                Assert.DoesNotContain(list.Items.Cast<ListViewItem>(), i => i.SubItems[2].Text == "Winter");
+                Assert.True(device.xRetrieveProfiles());
+                Assert.DoesNotContain(device.reader_data, p => p.Contains("\"Winter\""));
+            }
+        }
+
+        [Fact]
+        public void PredefinedConfigurationWritesItsDifferingVariables()
+        {
+            Assert.True(device.xSaveConfigSettingsRS420(1, "1 (ISO)"));
+            Assert.True(device.xSaveConfigSettingsRS420(3, "1"));
+            ctrlDefinedConfigs panel = new ctrlDefinedConfigs();
+            bool cleared = false;
+            panel.OnConfigClear += delegate { cleared = true; };
+            using (Form host = new Form())
+            {
+                host.Controls.Add(panel);
+                host.Show();
+                panel.SendDevice(device);
+                GroupBox output = Field<Panel>(panel, "panel2").Controls.OfType<GroupBox>().Single(g => g.Name == "OUTPUT");
+                ((ListBox)output.Controls["OUTPUT"]).SelectedItem = "Hexadecimal output";
+                BackgroundWorker worker = Field<BackgroundWorker>(panel, "bgw_Predefined");
+                Answering(delegate
+                {
+                    output.Controls.OfType<Button>().Single().PerformClick();
+                    Wait(() => cleared && !worker.IsBusy);
+                }, host);
+            }
+            device.xConfiguratorandStore();
+            Assert.Equal("2 (HEX)", Value(1));
+            Assert.Equal("0", Value(3));
+        }
+
+        [Fact]
+        public void RestoreDefaultsBringsBackAChangedVariable()
+        {
+            Assert.True(device.xSaveConfigSettingsRS420(40, "9"));
+            using (frmAdvanced form = new frmAdvanced(device, false))
+            {
+                int defaults = 0;
+                form.OnConfigDefault += delegate { defaults++; };
+                form.Show();
+                Answering(() => Click(form, "button4_Click"), form);
+                Assert.Equal(1, defaults);
+            }
+            Assert.Equal("5", Value(40));
+        }
+
+        [Fact]
+        public void Rs3xSettingChangedInThePanelIsSavedAndReadBack()
+        {
+            using (StandInReader reader = new StandInReader("--rs3x"))
+            using (GarlaFen.GarlaFen rs3x = new GarlaFen.GarlaFen(9600, "None", 8, "1", "None"))
+            using (Form host = new Form())
+            {
+                rs3x.PortName = reader.Name;
+                Assert.True(rs3x.Connect() && rs3x.gPing() && rs3x.gGetConfig(true));
+                ctrlReader panel = new ctrlReader();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.SendDevice(rs3x);
+                Infragistics.Win.UltraWinEditors.UltraComboEditor timeOn = Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(panel, "m_comboTimeOn");
+                Assert.Equal(30, timeOn.Value);
+                timeOn.Value = 120;
+                // Leaving the editor validates it, which writes the bound setting.
+                timeOn.DataBindings["Value"].WriteValue();
+                Assert.True(rs3x.Settings.TimeOn_HasChanged);
+
+                Click(panel, "SaveConfig_Click");
+                Wait(() => !Field<BackgroundWorker>(panel, "bgW_RS320").IsBusy);
+                Assert.False(rs3x.Settings.TimeOn_HasChanged);
+                Assert.Equal(120, rs3x.Settings.TimeOn);
+                Assert.Equal(120, timeOn.Value);
+            }
+        }
+
+        [Fact]
+        public void ExportedConfigurationIsImportedIntoTheAdvancedEditors()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            Assert.True(device.xSaveConfigSettingsRS420(40, "3"));
+            ctrlConfigureReader panel = new ctrlConfigureReader();
+            using (Form host = new Form())
+            {
+                host.Controls.Add(panel);
+                host.Show();
+                panel.SendDevice(device);
+                Wait(() => !Field<BackgroundWorker>(panel, "bkw_ConfigRS420Basic").IsBusy);
+                // The file dialogs are Mono's own forms: the file name box gets the path, then Save or Open.
+                Func<Form, bool> header = delegate (Form box)
+                {
+                    if (box is frmXMLData)
+                        Field<TextBox>(box, "m_txtTitle").Text = "Pen & chute";
+                    ComboBox name = box.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (name == null)
+                        return false;
+                    name.Text = file;
+                    box.Controls.OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                    return true;
+                };
+                Answering(() => Click(panel, "SaveConfigtoFile"), host, header);
+                Assert.Contains("<TITLE>Pen &amp; chute</TITLE>", File.ReadAllText(file));
+
+                Assert.True(device.xSaveConfigSettingsRS420(40, "8"));
+                device.xConfiguratorandStore();
+                TabControl tabs = Field<TabControl>(panel, "tabMainadvanced");
+                Func<Control> volume = () => tabs.TabPages.Cast<TabPage>().Select(p => p.Controls["40"]).SingleOrDefault(c => c != null);
+                Answering(() => Click(panel, "toolStripLoadConfig_Click"), host, header);
+                Wait(() => volume() != null && tabs.Visible);
+                Assert.Equal("3", ((LabeledBox)volume()).Value);
+                File.Delete(file);
+            }
+        }
+    }
+}
