@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Valbelio.EidTagManager;
 using Xunit;
+using static Valbelio.Tests.Private;
 
 namespace Valbelio.Tests
 {
@@ -18,16 +18,6 @@ namespace Valbelio.Tests
         public ConfigJobTests(ReaderFixture fixture)
         {
             device = fixture.Device;
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        private static void Click(object owner, string handler)
-        {
-            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
         }
 
         /// <summary>Runs the action while a timer answers every other open form: Yes/OK, or the given answer.</summary>

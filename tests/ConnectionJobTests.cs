@@ -5,7 +5,6 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
@@ -15,6 +14,7 @@ using Valbelio.EidTagManager;
 using Valbelio.EidTagManager.Properties;
 using Valbelio.GarlaFen;
 using Xunit;
+using static Valbelio.Tests.Private;
 
 namespace Valbelio.Tests
 {
@@ -27,16 +27,6 @@ namespace Valbelio.Tests
         public ConnectionJobTests(ReaderFixture fixture)
         {
             device = fixture.Device;
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
-
-        private static void Call(object target, string method, params object[] args)
-        {
-            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
 
         private static void PumpUntil(Func<bool> done)

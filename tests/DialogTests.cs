@@ -2,12 +2,12 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Valbelio.EidTagManager;
 using Valbelio.EidTagManager.Properties;
 using Valbelio.GarlaFen;
 using Xunit;
+using static Valbelio.Tests.Private;
 
 namespace Valbelio.Tests
 {
@@ -19,16 +19,6 @@ namespace Valbelio.Tests
         public DialogTests(ReaderFixture fixture)
         {
             device = fixture.Device;
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static void Click(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
         [Fact]

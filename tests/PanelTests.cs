@@ -11,6 +11,7 @@ using Valbelio.EidTagManager;
 using Valbelio.GarlaFen.Collections;
 using Valbelio.Tag;
 using Xunit;
+using static Valbelio.Tests.Private;
 
 namespace Valbelio.Tests
 {
@@ -23,11 +24,6 @@ namespace Valbelio.Tests
         public PanelTests(ReaderFixture fixture)
         {
             device = fixture.Device;
-        }
-
-        private static T Field<T>(object panel, string name)
-        {
-            return (T)panel.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
         }
 
         /// <summary>A shown form holding the panel, so that its grids bind and its workers report back.</summary>
@@ -87,7 +83,7 @@ namespace Valbelio.Tests
 
                 string file = Path.GetTempFileName();
                 Field<SaveFileDialog>(panel, "m_oSaveResult").FileName = file;
-                panel.GetType().GetMethod("Save_CSV", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, null);
+                Call(panel, "Save_CSV");
                 string[] lines = File.ReadAllLines(file);
                 File.Delete(file);
                 Assert.Equal(13, lines.Length);

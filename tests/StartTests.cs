@@ -1,10 +1,10 @@
 using System;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Valbelio.EidTagManager;
 using Valbelio.EidTagManager.Properties;
 using Xunit;
+using static Valbelio.Tests.Private;
 
 namespace Valbelio.Tests
 {
@@ -18,17 +18,16 @@ namespace Valbelio.Tests
             {
                 Settings.Default.COM_Configure = reader.Name;
                 frmMain form = new frmMain();
-                FieldInfo connected = typeof(frmMain).GetField("b_connected", BindingFlags.NonPublic | BindingFlags.Instance);
                 try
                 {
                     form.Show();
                     DateTime until = DateTime.Now.AddSeconds(30);
-                    while (!(bool)connected.GetValue(form) && DateTime.Now < until)
+                    while (!Field<bool>(form, "b_connected") && DateTime.Now < until)
                     {
                         Application.DoEvents();
                         Thread.Sleep(20);
                     }
-                    Assert.True((bool)connected.GetValue(form));
+                    Assert.True(Field<bool>(form, "b_connected"));
                     Assert.Equal(reader.Name, form.device.PortName);
                     Assert.Equal("RS420", form.device.Protocol_RS420);
                     Assert.True(form.device.IsOpen);

@@ -11,6 +11,7 @@ using Valbelio.EidTagManager;
 using Valbelio.EidTagManager.Properties;
 using Valbelio.GarlaFen;
 using Xunit;
+using static Valbelio.Tests.Private;
 
 namespace Valbelio.Tests
 {
@@ -68,16 +69,6 @@ namespace Valbelio.Tests
         public UpdateTests(FtpServerFixture ftp)
         {
             this.ftp = ftp;
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        private static void Call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
         }
 
         [Fact]
