@@ -111,6 +111,51 @@ namespace Valbelio.Tests
         }
 
         [Fact]
+        public void ConnectingWithAutomaticUpdatesOffersTheNewerFirmware()
+        {
+            Update_freq freq = Settings.Default.Application_Update;
+            string[] offered = null;
+            bool softwareOffered = false;
+            System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 100 };
+            watch.Tick += delegate
+            {
+                // Closes the update dialogs that frmMain shows after connecting, noting what they offer.
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (form is frmAdvanced)
+                        offered = Field<ListBox>(form, "listFirmware").Items.Cast<string>().ToArray();
+                    softwareOffered |= form is frmUpdatesSoftware;
+                    if (form is frmAdvanced || form is frmUpdatesSoftware)
+                        form.Close();
+                }
+            };
+            using (StandInReader reader = new StandInReader())
+            {
+                Settings.Default.COM_Configure = reader.Name;
+                Settings.Default.Application_Update = Update_freq.Update_Always;
+                frmMain main = new frmMain();
+                try
+                {
+                    watch.Start();
+                    main.Show();
+                    Stopwatch time = Stopwatch.StartNew();
+                    while (!softwareOffered && time.ElapsedMilliseconds < 30000)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    Assert.Equal(new[] { "Valbeli 1.11.00 Global" }, offered);
+                }
+                finally
+                {
+                    watch.Dispose();
+                    main.Close();
+                    Settings.Default.Application_Update = freq;
+                }
+            }
+        }
+
+        [Fact]
         public void FirmwareListHoldsNewerFirmwareOfThisCompanyRegionAndPartOnly()
         {
             Region_code region = Settings.Default.Application_Region;

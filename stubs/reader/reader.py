@@ -451,8 +451,10 @@ def main():
         key = os.path.join(os.environ.get('MONO_REGISTRY_PATH', '/etc/mono/registry'),
                            'LocalMachine', 'hardware', 'devicemap', 'serialcomm')
         os.makedirs(key, exist_ok=True)
+        # the kind of device name GarlaFen types the port's link by: a USB, Bluetooth or serial port
+        kind = 'USBSER000' if args.usb else 'BthModem0' if args.bt else 'Serial0'
         with open(os.path.join(key, 'values.xml'), 'w') as f:
-            f.write('<values><value name="\\Device\\Serial0" type="string">%s</value></values>' % args.name)
+            f.write('<values><value name="\\Device\\%s" type="string">%s</value></values>' % (kind, args.name))
     signal.signal(signal.SIGTERM, lambda *a: sys.exit(0))
     print('READY ' + link, flush=True)
 

@@ -120,9 +120,16 @@ namespace Valbelio.EidTagManager
             this.device3 = device;
             this.m_Textmodel.Text = device3.stickName;
             this.m_Textmemory.Text = device3.MemoryLevel;
-            // Headers preloaded at connect time stand in for the first reader query.
+            // Headers preloaded at connect time stand in for the first reader query. They are read
+            // before returning, so that the caller finds the reader free.
             this.AlreadyLoaded = device3.datapreloaded;
-            this.RunCommand("Headers");
+            this.s_command = "Headers";
+            DoWorkEventArgs work = new DoWorkEventArgs(null);
+            if (device3.Protocol_RS420 == "RS3x")
+                this.Bgw_DownloadTags3x_DoWork(this, work);
+            else
+                this.Bgw_DownloadTags4x_DoWork(this, work);
+            this.Bgw_DownloadTags_RunWorkerCompleted(this, new RunWorkerCompletedEventArgs(work.Result, null, false));
         }
 
         /// <summary>
