@@ -8,6 +8,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinGrid;
 using Microsoft.Win32;
 using Valbelio.EidTagManager;
@@ -174,6 +175,39 @@ namespace Valbelio.Tests
                 string.Join(s, "999000000000001", "", "", ""),
             }, File.ReadAllLines(csv));
             File.Delete(csv);
+        }
+
+        [Fact]
+        public void SyncClockTickedInTheParametersPanelAppliesOnceTheMainWindowLeavesIt()
+        {
+            int sync = Settings.Default.APP_sync_clock;
+            Settings.Default.APP_sync_clock = 0;
+            try
+            {
+                WithMainWindow(form =>
+                {
+                    UltraExplorerBar bar = Field<UltraExplorerBar>(form, "m_ExplorerBar");
+                    bar.GetItemByKey("Parameters").Active = true;
+                    Field<CheckBox>(Field<ctrlPred>(form, "m_oParameters"), "cb_sync").Checked = true;
+                    using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 })
+                    {
+                        // Leaving tells that the change applies: its message box is answered.
+                        answer.Tick += delegate
+                        {
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                                box.Close();
+                        };
+                        answer.Start();
+                        bar.GetItemByKey("DownloadTags").Active = true;
+                    }
+                    Assert.Equal(1, Settings.Default.APP_sync_clock);
+                });
+            }
+            finally
+            {
+                Settings.Default.APP_sync_clock = sync;
+                Settings.Default.Save();
+            }
         }
 
         [Fact]

@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Valbelio.EidTagManager;
+using Valbelio.EidTagManager.Properties;
 using Valbelio.GarlaFen.Collections;
 using Valbelio.Tag;
 using Xunit;
@@ -92,19 +93,27 @@ namespace Valbelio.Tests
         }
 
         [Fact]
-        public void DuplicatesRemoveKeepsTheFirstRecordOfEachTag()
+        public void RepeatedTagsAreHighlightedWhenDuplicatesAreAllowedAndDroppedWhenRemoved()
         {
             DateTime time = new DateTime(2024, 3, 15, 10, 20, 30);
             Assert.True(device.xCreateHeader("Twice", new List<string> { "Pen" }));
-            foreach (string pen in new[] { "first", "again" })
-                Assert.True(device.xCreateTags(1, "982000000000077", time, new List<string> { pen }));
+            foreach (string[] tag in new[] { new[] { "982000000000077", "first" }, new[] { "982000000000078", "other" }, new[] { "982000000000077", "again" } })
+                Assert.True(device.xCreateTags(1, tag[0], time, new List<string> { tag[1] }));
             ctrlDownloadReader panel = new ctrlDownloadReader();
             panel.OnStartStop += delegate (bool starting) { busy = starting; };
             using (Form form = Host(panel))
             {
+                // Allowed: the first row of the repeated tag, the other tag on the background, the repeat.
+                Download(panel, device, "Twice", "3");
+                DataGridView grid = Field<UltraGrid>(panel, "m_gridTags");
+                Assert.Equal(new[] { Settings.Default.Color_High1, Settings.Default.Color_BCK, Settings.Default.Color_High2 },
+                    grid.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor));
+                Assert.Equal(Settings.Default.Color_BCK, grid.BackgroundColor);
+
                 Field<ComboBox>(panel, "m_comboDuplicatesSearchDuringDownload").SelectedIndex = 1;
-                DataTable tags = Download(panel, device, "Twice", "2");
-                Assert.Equal("first", tags.Rows.Cast<DataRow>().Single()["Data1"]);
+                DataTable tags = Download(panel, device, "Twice", "3");
+                Assert.Equal(new[] { "first", "other" }, tags.Rows.Cast<DataRow>().Select(r => r["Data1"]));
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(Settings.Default.Color_BCK, r.DefaultCellStyle.BackColor));
             }
         }
 

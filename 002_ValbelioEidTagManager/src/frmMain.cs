@@ -574,7 +574,8 @@ namespace Valbelio.EidTagManager
                     break;
 
                 case (int)ApplicationState.READERSTATUS:
-                    // The parameters panel is told it is leaving before it is hidden.
+                    // The parameters panel keeps its changes and is told it is leaving before it is hidden.
+                    m_oParameters.SaveChanges();
                     m_oParameters.GoingAway();
                     m_oParameters.Visible = false;
                     break;

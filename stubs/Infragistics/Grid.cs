@@ -209,9 +209,18 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class UltraGridRow
     {
+        private readonly DataGridViewRow row;
+
         internal UltraGridRow(DataGridViewRow row)
         {
+            this.row = row;
             Cells = new CellsCollection(row);
+        }
+
+        /// <summary>Its BackColor fills the row's cells.</summary>
+        public Appearance Appearance
+        {
+            set { row.DefaultCellStyle.BackColor = value.BackColor; }
         }
 
         public CellsCollection Cells { get; private set; }

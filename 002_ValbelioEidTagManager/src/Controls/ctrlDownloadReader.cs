@@ -306,6 +306,22 @@ namespace Valbelio.EidTagManager
             }
             table.AcceptChanges();
             this.m_gridTags.DataSource = table;
+            // The colours chosen in Parameters: the background, and with duplicates allowed the first
+            // row of an EID that repeats, then each later repeat.
+            this.m_gridTags.DisplayLayout.Appearance = new Infragistics.Win.Appearance { BackColor = Properties.Settings.Default.Color_BCK };
+            Dictionary<object, UltraGridRow> firstRows = new Dictionary<object, UltraGridRow>();
+            for (int iRow = 0; iRow < this.m_gridTags.Rows.Count; iRow++)
+            {
+                UltraGridRow oRow = this.m_gridTags.Rows[iRow];
+                oRow.Appearance = this.m_gridTags.DisplayLayout.Appearance;
+                if (!firstRows.ContainsKey(oRow.Cells[0].Value))
+                    firstRows.Add(oRow.Cells[0].Value, oRow);
+                else
+                {
+                    firstRows[oRow.Cells[0].Value].Appearance = new Infragistics.Win.Appearance { BackColor = Properties.Settings.Default.Color_High1 };
+                    oRow.Appearance = new Infragistics.Win.Appearance { BackColor = Properties.Settings.Default.Color_High2 };
+                }
+            }
         }
 
         /// <summary>The header row the grid is on, or null when the list is empty.</summary>
