@@ -74,6 +74,14 @@ namespace Valbelio.Tests
                 Assert.DoesNotContain(list.Items.Cast<ListViewItem>(), i => i.SubItems[2].Text == "Winter");
                 Assert.True(device.xRetrieveProfiles());
                 Assert.DoesNotContain(device.reader_data, p => p.Contains("\"Winter\""));
+
+                // A profile saved with no name is listed as "Profile" and its slot.
+                Field<TextBox>(form, "textBox1").Text = "";
+                Answering(() => Click(form, "m_proSave_Click"), form);
+                row = list.Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text.StartsWith("Profile "));
+                Assert.Equal("Profile " + row.SubItems[1].Text, row.SubItems[2].Text);
+                row.Selected = true;
+                Answering(() => Click(form, "m_proDelete_Click"), form);
             }
         }
 
@@ -145,6 +153,37 @@ namespace Valbelio.Tests
                 Assert.Equal(120, rs3x.Settings.TimeOn);
                 Assert.Equal(120, timeOn.Value);
             }
+        }
+
+        [Fact]
+        public void IntegerVariableChangedAloneInTheAdvancedViewIsCheckedAndWritten()
+        {
+            ctrlConfigureReader panel = new ctrlConfigureReader();
+            using (Form host = new Form())
+            {
+                host.Controls.Add(panel);
+                host.Show();
+                panel.SendDevice(device);
+                Wait(() => !Field<BackgroundWorker>(panel, "bkw_ConfigRS420Basic").IsBusy);
+                // Apply starts enabled in the basic view, so the switch asks first: answered Yes.
+                Answering(() => Click(panel, "m_buttChange_Click"), host);
+                TabControl tabs = Field<TabControl>(panel, "tabMainadvanced");
+                Func<LabeledBox> timeOut = () => tabs.TabPages.Cast<TabPage>().Select(p => p.Controls["21"]).OfType<LabeledBox>().SingleOrDefault();
+                Wait(() => timeOut() != null && !Field<BackgroundWorker>(panel, "bkw_ConfigRS420Advanced").IsBusy);
+                Button apply = Field<Button>(panel, "m_buttApply");
+
+                // Above the variable's maximum (86400): marked as an error, Apply stays off.
+                timeOut().Value = "90000";
+                Assert.True(timeOut().Error);
+                Assert.False(apply.Enabled);
+
+                timeOut().Value = "600";
+                Assert.False(timeOut().Error);
+                Assert.True(apply.Enabled);
+                Answering(() => apply.PerformClick(), host);
+            }
+            device.xConfiguratorandStore();
+            Assert.Equal("600", Value(21));
         }
 
         [Fact]

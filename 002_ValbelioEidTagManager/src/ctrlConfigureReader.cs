@@ -303,8 +303,6 @@ namespace Valbelio.EidTagManager
                             ((LabeledBox)control).BackColor = System.Drawing.SystemColors.Control;
                             ((LabeledBox)control).ValueChanged += new EventHandler(shortBox_ValueChanged);
                             break;
-                        // No change handler is attached here. Editing an integer box neither marks
-                        // it nor enables Apply, but the save still sends it if its text differs.
                         case 4: // Secur Integer for Session Time out in session management
                             //INTEGER VALUE 3|
                             //MIN VALUE 3|
@@ -312,6 +310,7 @@ namespace Valbelio.EidTagManager
                             control = new LabeledBox();
                             ((LabeledBox)control).Value = section.value;
                             ((LabeledBox)control).BackColor = System.Drawing.SystemColors.Control;
+                            ((LabeledBox)control).ValueChanged += new EventHandler(shortBox_ValueChanged);
                             break;
                         case 6: // BYTE ARRAY
                             control = new LabeledMaskBox();
@@ -498,6 +497,7 @@ namespace Valbelio.EidTagManager
                         control = new LabeledBox();
                         ((LabeledBox)control).Value = section.value;
                         ((LabeledBox)control).BackColor = System.Drawing.SystemColors.Control;
+                        ((LabeledBox)control).ValueChanged += new EventHandler(shortBox_ValueChanged);
                         break;
                     case 6: // BYTE ARRAY
                         control = new LabeledMaskBox();

@@ -179,7 +179,9 @@ class RS420:
 
     # profiles: up to four slots holding the variable values
     def c_read_profiles(self, arg):
-        return lines(*['%d,%d,"%s"' % (slot, slot, p[0]) for slot, p in sorted(self.profiles.items())] + ['OK'])
+        # a profile saved with no name has an empty name field
+        return lines(*['%d,%d,%s' % (slot, slot, '"%s"' % p[0] if p[0] else '') for slot, p in sorted(self.profiles.items())]
+                     + ['OK'])
 
     def c_save_profile(self, arg):
         free = [slot for slot in range(1, 5) if slot not in self.profiles]
