@@ -44,6 +44,17 @@ namespace Valbelio.Tests
             Assert.True(done());
         }
 
+        /// <summary>The RS420 configuration panel in the shown host, its basic view built.</summary>
+        private ctrlConfigureReader ConfigurePanel(Form host)
+        {
+            ctrlConfigureReader panel = new ctrlConfigureReader();
+            host.Controls.Add(panel);
+            host.Show();
+            panel.SendDevice(device);
+            Wait(() => !Field<BackgroundWorker>(panel, "bkw_ConfigRS420Basic").IsBusy);
+            return panel;
+        }
+
         private string Value(int id)
         {
             return device.var_tree.First(v => v.id == id).value;
@@ -158,13 +169,9 @@ namespace Valbelio.Tests
         [Fact]
         public void IntegerVariableChangedAloneInTheAdvancedViewIsCheckedAndWritten()
         {
-            ctrlConfigureReader panel = new ctrlConfigureReader();
             using (Form host = new Form())
             {
-                host.Controls.Add(panel);
-                host.Show();
-                panel.SendDevice(device);
-                Wait(() => !Field<BackgroundWorker>(panel, "bkw_ConfigRS420Basic").IsBusy);
+                ctrlConfigureReader panel = ConfigurePanel(host);
                 // Apply starts enabled in the basic view, so the switch asks first: answered Yes.
                 Answering(() => Click(panel, "m_buttChange_Click"), host);
                 TabControl tabs = Field<TabControl>(panel, "tabMainadvanced");
@@ -191,13 +198,9 @@ namespace Valbelio.Tests
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
             Assert.True(device.xSaveConfigSettingsRS420(40, "3"));
-            ctrlConfigureReader panel = new ctrlConfigureReader();
             using (Form host = new Form())
             {
-                host.Controls.Add(panel);
-                host.Show();
-                panel.SendDevice(device);
-                Wait(() => !Field<BackgroundWorker>(panel, "bkw_ConfigRS420Basic").IsBusy);
+                ctrlConfigureReader panel = ConfigurePanel(host);
                 // The file dialogs are Mono's own forms: the file name box gets the path, then Save or Open.
                 Func<Form, bool> header = delegate (Form box)
                 {
