@@ -313,12 +313,13 @@ namespace Valbelio.EidTagManager
             for (int iRow = 0; iRow < this.m_gridTags.Rows.Count; iRow++)
             {
                 UltraGridRow oRow = this.m_gridTags.Rows[iRow];
+                UltraGridRow firstRow;
                 oRow.Appearance = this.m_gridTags.DisplayLayout.Appearance;
-                if (!firstRows.ContainsKey(oRow.Cells[0].Value))
+                if (!firstRows.TryGetValue(oRow.Cells[0].Value, out firstRow))
                     firstRows.Add(oRow.Cells[0].Value, oRow);
                 else
                 {
-                    firstRows[oRow.Cells[0].Value].Appearance = new Infragistics.Win.Appearance { BackColor = Properties.Settings.Default.Color_High1 };
+                    firstRow.Appearance = new Infragistics.Win.Appearance { BackColor = Properties.Settings.Default.Color_High1 };
                     oRow.Appearance = new Infragistics.Win.Appearance { BackColor = Properties.Settings.Default.Color_High2 };
                 }
             }
