@@ -172,12 +172,13 @@ namespace Valbelio.Tests
             using (Form host = new Form())
             {
                 ctrlConfigureReader panel = ConfigurePanel(host);
-                // Apply starts enabled in the basic view, so the switch asks first: answered Yes.
-                Answering(() => Click(panel, "m_buttChange_Click"), host);
+                Button apply = Field<Button>(panel, "m_buttApply");
+                // Nothing changed yet: Apply is off, so the switch asks nothing.
+                Assert.False(apply.Enabled);
+                Click(panel, "m_buttChange_Click");
                 TabControl tabs = Field<TabControl>(panel, "tabMainadvanced");
                 Func<LabeledBox> timeOut = () => tabs.TabPages.Cast<TabPage>().Select(p => p.Controls["21"]).OfType<LabeledBox>().SingleOrDefault();
                 Wait(() => timeOut() != null && !Field<BackgroundWorker>(panel, "bkw_ConfigRS420Advanced").IsBusy);
-                Button apply = Field<Button>(panel, "m_buttApply");
 
                 // Above the variable's maximum (86400): marked as an error, Apply stays off.
                 timeOut().Value = "90000";
