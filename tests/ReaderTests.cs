@@ -100,7 +100,7 @@ namespace Valbelio.Tests
         [Fact]
         public void Rs3xIsDetectedAndItsSettingsDecoded()
         {
-            using (StandInReader reader = new StandInReader("--rs3x"))
+            using (StandInReader reader = new StandInReader("--rs3x --fill 980"))
             using (GarlaFen.GarlaFen rs3x = new GarlaFen.GarlaFen(9600, "None", 8, "1", "None"))
             {
                 rs3x.PortName = reader.Name;
@@ -111,6 +111,7 @@ namespace Valbelio.Tests
                 Assert.Equal("*Valbelio RS320", rs3x.stickName);
                 Assert.Equal(0x8203C4, rs3x.Settings.IdCodeFormat);
                 Assert.Equal(30, rs3x.Settings.TimeOn);
+                Assert.Equal(1000, rs3x.rGetMemory3xFilleLevel());
                 rs3x.ClosePort();
             }
         }
@@ -149,13 +150,47 @@ namespace Valbelio.Tests
             Assert.True(device.xCreateHeader("Upload", new List<string> { "Breed", "Sex" }));
             int id = int.Parse(device.reader_data[0]);
             Assert.True(device.xCreateTags(1, "982123456789012", time, new List<string> { "Angus", "Bull" }));
-            Assert.True(device.xCreateTags(2, "000000000000042", time, new List<string> { "", "" }));
+            Assert.True(device.xCreateTags(2, "982123456789013", time, new List<string>()));
+            Assert.True(device.xCreateTags(3, "000000000000042", time, new List<string> { "", "" }));
 
             Assert.True(device.xRetrieveReaderMemoryHeaders());
-            Assert.Contains(device.reader_header, h => h.StartsWith(id + "," + id + ",2,\"Upload\""));
+            Assert.Contains(device.reader_header, h => h.StartsWith(id + "," + id + ",3,\"Upload\""));
             Assert.True(device.xRetrieveReaderMemoryTags(id));
-            Assert.Equal(new[] { "982123456789012|" + time.ToString("g") + "|Angus|Bull||", "000000000000042|" + time.ToString("g") + "||||" },
+            Assert.Equal(new[] { "982123456789012|" + time.ToString("g") + "|Angus|Bull||", "982123456789013|" + time.ToString("g") + "||||",
+                "000000000000042|" + time.ToString("g") + "||||" },
                 device.reader_data);
+        }
+
+        [Fact]
+        public void SessionIsDownloadedWithEchoOnAndThePortFreedAfter()
+        {
+            Assert.True(device.xSaveConfigSettingsRS420(9, "1"));
+            int read = device.xRetrieveReaderMemoryTags(2) ? device.reader_data.Count : 0;
+            bool free = device.xGetStickVersion(true);
+            Assert.True(device.xSaveConfigSettingsRS420(9, "0"));
+            Assert.Equal(3, read);
+            Assert.True(free);
+        }
+
+        [Fact]
+        public void ClosedOrDisposedReaderLeavesNoTimerOrPortRunning()
+        {
+            using (StandInReader reader = new StandInReader())
+            using (System.ComponentModel.Container container = new System.ComponentModel.Container())
+            {
+                GarlaFen.GarlaFen built = new GarlaFen.GarlaFen(container) { PortName = reader.Name };
+                Assert.True(built.Connect() && built.gPing());
+                built.ClosePort();
+                GarlaFen.GarlaFen own = new GarlaFen.GarlaFen(9600, "None", 8, "1", "None") { PortName = reader.Name };
+                Assert.True(own.Connect() && own.gPing() && own.gGetConfig(true));
+                own.xConfiguratorandStore();
+                Assert.True(own.xSaveConfigSettingsRS420(305, "0"));  // RS3x command mode: ClosePort sends "--"
+                own.ClosePort();
+                Assert.False(Private.Field<System.Timers.Timer>(own, "keepReaderAliveTimer").Enabled);
+                Assert.True(own.Connect());
+                own.Dispose();
+                Assert.False(own.IsOpen);
+            }
         }
 
         [Fact]

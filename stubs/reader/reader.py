@@ -117,7 +117,7 @@ class RS420:
             echo = self.echo
             reply = self.command(text)
             if reply is not None:
-                replies.append((lines(text + '\r') if echo else b'') + reply)
+                replies.append((lines(text) if echo else b'') + reply)  # echo: the command line, then \r\n
         return replies
 
     def command(self, text):
@@ -305,7 +305,7 @@ class RS420:
         code = int(m.group(2), 16)
         eid = '%03d%012d' % ((code >> 38) & 0x3FF, code & ((1 << 38) - 1))
         ts = datetime.datetime.strptime(m.group(3), '%y%m%d%H%M%S')
-        de = (re.findall(r'"([^"]*)"', m.group(4)) + ['', '', '', ''])[:4]
+        de = re.findall(r'"([^"]*)"', m.group(4))[:4]  # a tag written without data entries has none
         self.upload.tags.append(Tag(eid, ts, de))
         return lines('OK')
 
@@ -426,9 +426,12 @@ def main():
     ap.add_argument('--rs3x', action='store_true')
     ap.add_argument('--usb', action='store_true')
     ap.add_argument('--bt', action='store_true')
+    ap.add_argument('--fill', type=int, default=0, help='RS3x: this many more tags in memory')
     ap.add_argument('--registry', action='store_true')
     args = ap.parse_args()
     reader = RS3x() if args.rs3x else RS420()
+    if args.fill:
+        reader.sessions.append(['982000000%06d' % i for i in range(args.fill)])
 
     master, slave = pty.openpty()   # the slave stays open here, so the program can reopen the port
     tty.setraw(slave)
@@ -468,8 +471,7 @@ def main():
                 filler_at = None
                 for reply in reader.feed(os.read(master, 4096)):
                     write_all(master, reply)
-                    if not reader.echo:
-                        filler_at = time.monotonic() + FILLER_DELAY
+                    filler_at = time.monotonic() + FILLER_DELAY
             elif filler_at is not None:
                 os.write(master, b'\0')
                 filler_at = None

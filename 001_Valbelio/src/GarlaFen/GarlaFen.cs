@@ -394,6 +394,8 @@ namespace Valbelio.GarlaFen
             }
 
             m_oSerialPort.DataReceived += new SerialDataReceivedEventHandler(m_oSerialPort_DataReceived);
+            m_oSerialPort.PinChanged += new SerialPinChangedEventHandler(m_oSerialPort_PinChanged);
+            m_oSerialPort.ErrorReceived += new SerialErrorReceivedEventHandler(m_oSerialPort_ErrorReceived);
             m_oSerialPort.ReadTimeout = WAITPING;
             m_oSerialPort.WriteTimeout = WAITPING;
             m_oSerialPort.ReadBufferSize = 16384; //16k byte port buffer
@@ -696,6 +698,10 @@ namespace Valbelio.GarlaFen
             container.Add(this);
             InitializeComponent();
             Initialize();
+            keepReaderAliveTimer = new System.Timers.Timer(10000);
+            keepReaderAliveTimer.Elapsed += new System.Timers.ElapsedEventHandler(keepReaderAliveTier_Elapsed);
+            usbCheckTimer = new System.Timers.Timer(500);
+            usbCheckTimer.Elapsed += new System.Timers.ElapsedEventHandler(usbCheckTimer_Elapsed);
         }
 
         #endregion
@@ -708,6 +714,15 @@ namespace Valbelio.GarlaFen
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                // The parameterised constructor's port and the timers are not in components.
+                keepReaderAliveTimer.Dispose();
+                usbCheckTimer.Dispose();
+                if (usbCheckFirmaware != null)
+                    usbCheckFirmaware.Dispose();
+                m_oSerialPort.Dispose();
             }
             try
             {
@@ -846,6 +861,8 @@ namespace Valbelio.GarlaFen
             if (mode3x)
             {
                 xLastCommandRS420();
+                // The exchange's ResetStd restarted the keep-alive.
+                keepReaderAliveTimer.Stop();
             }
             stickName = "";
             Protocol_RS420 = "";
@@ -1740,8 +1757,8 @@ namespace Valbelio.GarlaFen
             ldata = WriteReadData3x("l", WAITNORM, true);
             ldata.Remove("C");
             ldata.Remove("l");
-            ldata[0].Replace("*L-", "");
-          return Int32.Parse(ldata[0].Substring(4));
+            ldata[0] = ldata[0].Replace("*L-", "");
+          return Int32.Parse(ldata[0]);
 
         }
 
@@ -2465,15 +2482,15 @@ namespace Valbelio.GarlaFen
             {
                 ReturnValue = true;
                 respond = WriteReadData4x("set_date " + date + (char)0x0D, WAITNORM);
-                if (respond.Contains("OK"))
+                if (!respond.Contains("OK"))
                 {
-                    ReturnValue = true;
+                    ReturnValue = false;
                 }
 
                 respond = WriteReadData4x("set_time " + time + "00" + (char)0x0D, WAITNORM);
-                if (respond.Contains("OK"))
+                if (!respond.Contains("OK"))
                 {
-                    ReturnValue = true;
+                    ReturnValue = false;
                 }
             }
             return ReturnValue;
@@ -2650,7 +2667,7 @@ namespace Valbelio.GarlaFen
                 }
                 if (var._id == 305)
                 {
-                    if (value == "1")
+                    if (value.StartsWith("1"))
                         mode3x = false;
                     else mode3x = true;
                 }
@@ -3493,13 +3510,13 @@ namespace Valbelio.GarlaFen
                 state = eReadBinaryState.eRecord_Length;
 
                 // With echo on, the reader first repeats the command line. That line must contain
-                // msg, otherwise the read is abandoned.
+                // msg without its '\r', which ReadLine may strip, otherwise the read is abandoned.
                 if (Echo)
                 {
                     ret = m_oSerialPort.ReadLine();
-                    if (!ret.Contains(msg))
+                    if (!ret.Contains(msg.TrimEnd('\r')))
                     {
-                        m_oSerialPort.DataReceived += new SerialDataReceivedEventHandler(m_oSerialPort_DataReceived);
+                        ResetStd();
                         return results;
                     }
                 }
@@ -3743,6 +3760,8 @@ namespace Valbelio.GarlaFen
                                     ret = animalCountryCode.ToString("000") + animalU64ID.ToString("000000000000") + "|" + dt.ToString("g") + "|" + DEP_bufferArray[0] + "|" + DEP_bufferArray[1] + "|" + DEP_bufferArray[2] + "|" + DEP_bufferArray[3];
 
                                     results.Add(ret);
+                                    // A record without a data-entry field has no text for it.
+                                    Array.Clear(DEP_bufferArray, 0, DEP_bufferArray.Length);
                                     ProgressCout++;
                                     session_counter++;
                                 }
@@ -3776,15 +3795,14 @@ namespace Valbelio.GarlaFen
             //solve data buffered after an echo exception
             try
             {
-                // Clears leftovers, including a reply that arrived after an earlier echo failure.
-                m_oSerialPort.DiscardInBuffer();
-                m_oSerialPort.DiscardOutBuffer();
-
                 if (!m_oSerialPort.IsOpen)
                 {
                     Console.WriteLine("!!! PORT IS NOT OPEN !!!");
                     m_oSerialPort.Open();
                 }
+                // Clears leftovers, including a reply that arrived after an earlier echo failure.
+                m_oSerialPort.DiscardInBuffer();
+                m_oSerialPort.DiscardOutBuffer();
                 m_oSerialPort.Write(msg);
                 Console.WriteLine(msg);
             }
