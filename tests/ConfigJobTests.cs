@@ -163,6 +163,14 @@ namespace Valbelio.Tests
                 Assert.False(rs3x.Settings.TimeOn_HasChanged);
                 Assert.Equal(120, rs3x.Settings.TimeOn);
                 Assert.Equal(120, timeOn.Value);
+
+                // Changes after a BeginUpdate/EndUpdate batch are notified again.
+                int changes = 0;
+                rs3x.Settings.PropertyChanged += delegate { changes++; };
+                rs3x.Settings.BeginUpdate();
+                rs3x.Settings.EndUpdate();
+                rs3x.Settings.TimeOn = 60;
+                Assert.Equal(1, changes);
             }
         }
 

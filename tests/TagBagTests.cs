@@ -47,6 +47,7 @@ namespace Valbelio.Tests
             Assert.Equal(0, restored.FromFile(backup));
             Assert.Equal(bag.Keys.Select(k => k.ToString()).OrderBy(k => k), restored.Keys.Select(k => k.ToString()).OrderBy(k => k));
             Assert.Equal("Cow 7", restored[new EIDTag("982000123456789")].Ear_Tag2);
+            Assert.ThrowsAny<IOException>(() => bag.Save(Path.Combine(dir, "missing", "TagBagBkup.xml")));
         }
 
         [Fact]
@@ -74,6 +75,14 @@ namespace Valbelio.Tests
             Assert.Single(bag);
             Assert.Equal(6, bag.FromFile(Write("bad.xml", "<bags><bag>")));
             Assert.Equal(1, bag.FromFile(Write("bag.txt", "x")));
+        }
+
+        [Fact]
+        public void TagHoldingNullComparesWithoutThrowing()
+        {
+            EarTag none = null, tag = new EarTag("A1", "982000000000001", "V1", "", "", "");
+            Assert.True(none == (EarTag)null && !(none != (EarTag)null) && none != tag && !(none == tag) && tag != none);
+            Assert.True(none != "V1" && !(none == "V1") && "V1" != none && !("V1" == none) && tag == "V1");
         }
     }
 }

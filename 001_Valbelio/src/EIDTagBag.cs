@@ -58,11 +58,9 @@ namespace Valbelio {
 								m_oTagBag.Add(new bag(tag.Bag_ID));
 							m_oTagBag[tag.Bag_ID].tags.Add(tag);
 						}
-						// Write failures are swallowed, so a caller cannot tell whether the file
-						// was written.
-						try {
-							m_oTagBag.ToXMLFile(filename);
-						} catch { }
+						// Write failures reach the caller, so it can tell whether the file was
+						// written.
+						m_oTagBag.ToXMLFile(filename);
 					}
 				}
 
@@ -118,18 +116,19 @@ namespace Valbelio {
 					// HDR=NO makes the first row data rather than headers; IMEX=1 reads mixed
 					// columns as text.
 					connBuilder["Extended Properties"] = "Excel 12.0;HDR=NO;IMEX=1;PLSQLRSet=1;distribtx=0";
-					OleDbConnection myConnection = new OleDbConnection(connBuilder.ConnectionString);
-					OleDbCommand myCommand = myConnection.CreateCommand();
-					myConnection.Open();
-					DataTable sheetTable = myConnection.GetSchema("Tables");
-					// Only the first sheet reported by the schema is read.
-					string theSheetName = sheetTable.Rows[0]["TABLE_NAME"].ToString();
-
-					myCommand.CommandText = string.Format("SELECT *FROM [{0}]", theSheetName);
-					OleDbDataAdapter myTableAdapter = new OleDbDataAdapter(myCommand);
 					DataSet myDataSet = new DataSet();
-					myTableAdapter.Fill(myDataSet);
-					myConnection.Close();
+					using (OleDbConnection myConnection = new OleDbConnection(connBuilder.ConnectionString))
+					using (OleDbCommand myCommand = myConnection.CreateCommand()) {
+						myConnection.Open();
+						DataTable sheetTable = myConnection.GetSchema("Tables");
+						// Only the first sheet reported by the schema is read.
+						string theSheetName = sheetTable.Rows[0]["TABLE_NAME"].ToString();
+
+						myCommand.CommandText = string.Format("SELECT *FROM [{0}]", theSheetName);
+						using (OleDbDataAdapter myTableAdapter = new OleDbDataAdapter(myCommand))
+							myTableAdapter.Fill(myDataSet);
+						myConnection.Close();
+					}
 
 					string BagID, EIDTag, VisTag, AnimalID;
 					string strInvalid = string.Empty;

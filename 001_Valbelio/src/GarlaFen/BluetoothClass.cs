@@ -106,9 +106,10 @@ namespace Valbelio.GarlaFen
             string s;
             int serialportindex;
 
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher(
-                                  "Select * from WIN32_SerialPort");
-            foreach (var obj in searcher.Get())
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(
+                                  "Select * from WIN32_SerialPort"))
+            using (ManagementObjectCollection serialPorts = searcher.Get())
+            foreach (var obj in serialPorts)
             {
                 s = obj.GetPropertyValue("PNPDeviceID").ToString();
                 if (s.StartsWith("BTHENUM"))
@@ -158,9 +159,10 @@ namespace Valbelio.GarlaFen
             string CommsPort = "";
             string s;
             int serialportindex;
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher(
-                                  "Select * from WIN32_SerialPort");
-            foreach (var obj in searcher.Get())
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(
+                                  "Select * from WIN32_SerialPort"))
+            using (ManagementObjectCollection serialPorts = searcher.Get())
+            foreach (var obj in serialPorts)
             {
                 s = obj.GetPropertyValue("PNPDeviceID").ToString();
                 if (s.StartsWith("BTHENUM"))
@@ -191,10 +193,10 @@ namespace Valbelio.GarlaFen
         {
             string s;
             int serialportindex;
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher(
-                                  "Select * from WIN32_SerialPort");
-
-            foreach (var obj in searcher.Get())
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(
+                                  "Select * from WIN32_SerialPort"))
+            using (ManagementObjectCollection serialPorts = searcher.Get())
+            foreach (var obj in serialPorts)
             {
                 s = obj.GetPropertyValue("DeviceID").ToString();
                 if (s.Equals(CommsPort))
@@ -249,14 +251,15 @@ namespace Valbelio.GarlaFen
 
             }
             catch { }
+            reg?.Close();
 
             List<BlueToothClass> devicesFound = new List<BlueToothClass>();
             BlueToothClass dev;
             string address;
             int y = 0;
 
-            // Ports and adress are matched by position, so this assumes each "Device Parameters"
-            // key added exactly one port and one ID.
+            // Ports and adress are matched by position; each "Device Parameters" key adds both a
+            // port and an ID, or neither.
             foreach (string port in adress)
             {
                 dev = new BlueToothClass();
@@ -318,7 +321,8 @@ namespace Valbelio.GarlaFen
                 {
                     foreach (string subKeyName in myKeysSubNames)
                     {
-                        addFoundPortsToList(regkey.OpenSubKey(subKeyName), ref Ports, ref adress);
+                        using (RegistryKey subKey = regkey.OpenSubKey(subKeyName))
+                            addFoundPortsToList(subKey, ref Ports, ref adress);
                     }
                 }
 
@@ -327,13 +331,11 @@ namespace Valbelio.GarlaFen
                 {
                     string port = Convert.ToString(regkey.GetValue("PortName"));
                     string btunique = Convert.ToString(regkey.GetValue("Bluetooth_UniqueID"));
-                    if (!string.IsNullOrEmpty(port))
+                    // A key lacking either value, as for a non-serial service, adds neither, so
+                    // the two lists stay paired by position.
+                    if (!string.IsNullOrEmpty(port) && !string.IsNullOrEmpty(btunique))
                     {
                         Ports.Add(port);
-                    }
-
-                    if (!string.IsNullOrEmpty(btunique))
-                    {
                         adress.Add(btunique);
                     }
                 }

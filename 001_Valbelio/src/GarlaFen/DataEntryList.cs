@@ -25,9 +25,8 @@ namespace Valbelio.GarlaFen
             _index = index;
             _is_active = false;
             _name = name;
-            // The name must have at least 3 characters, or Substring throws. Example: "Breed"
-            // gives "BRE".
-            _short_name = name.Substring(0, 3).ToUpper();
+            // Up to the first 3 characters, upper-cased. Example: "Breed" gives "BRE".
+            _short_name = name.Substring(0, Math.Min(3, name.Length)).ToUpper();
             _data_entries = new List <string>();
         }
 

@@ -1001,7 +1001,7 @@ namespace Valbelio.GarlaFen
             this.VariousSettings = 0x00000000;
             this.IdMemoryFillLevel = -1;
             this.IdCodeMemorySetings = 0x00000000;
-            this.Set_BluetoothReaderName("");
+            this.Set_BluetoothPairingID("");
             this.Set_BluetoothReaderName("");
 
             // Handlers attached after construction receive events from here on.
@@ -1023,7 +1023,7 @@ namespace Valbelio.GarlaFen
         /// Signals to the ReaderSettings that all changes to the object are now complete.
         /// This permits events to be fired.
         /// </summary>
-        private void EndUpdate() // This version is not available for external use
+        public void EndUpdate()
         {
             this.m_bCanRaiseEvent = true;
         }

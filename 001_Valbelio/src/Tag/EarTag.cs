@@ -151,9 +151,8 @@ namespace Valbelio.Tag
         /// </summary>
         public static bool operator ==(EarTag left, EarTag right)
         {
-            // Throws NullReferenceException when left is null, so "tag == null" cannot be used to
-            // test for null; use ReferenceEquals or "is null" instead.
-            return left.Equals((object)right);
+            // A null left operand equals only null, so "tag == null" tests for null.
+            return ReferenceEquals(left, null) ? ReferenceEquals(right, null) : left.Equals((object)right);
         }
 
         /// <summary>
@@ -161,7 +160,7 @@ namespace Valbelio.Tag
         /// </summary>
         public static bool operator ==(EarTag left, string right)
         {
-            return left.Equals(right);
+            return ReferenceEquals(left, null) ? ReferenceEquals(right, null) : left.Equals(right);
         }
 
         /// <summary>
@@ -169,8 +168,8 @@ namespace Valbelio.Tag
         /// </summary>
         public static bool operator ==(string left, EarTag right)
         {
-            // Delegates to right, so a null tag on the right throws instead of returning false.
-            return right.Equals(left);
+            // Delegates to right; a null tag on the right equals only a null string.
+            return right == left;
         }
 
         /// <summary>
@@ -178,7 +177,7 @@ namespace Valbelio.Tag
         /// </summary>
         public static bool operator !=(EarTag left, EarTag right)
         {
-            return !left.Equals((object)right);
+            return !(left == right);
         }
 
         /// <summary>
@@ -186,7 +185,7 @@ namespace Valbelio.Tag
         /// </summary>
         public static bool operator !=(EarTag left, string right)
         {
-            return !left.Equals(right);
+            return !(left == right);
         }
 
         /// <summary>
@@ -194,7 +193,7 @@ namespace Valbelio.Tag
         /// </summary>
         public static bool operator !=(string left, EarTag right)
         {
-            return !right.Equals(left);
+            return !(right == left);
         }
 
         /// <summary>

@@ -236,11 +236,11 @@ namespace Valbelio.GarlaFen.Collections
             public bool TryAdd(EIDTag item)
             {
                 bool isAdded = false;
-                // The duplicate check happens outside the lock, so two threads adding the same tag
-                // at once could both enqueue it.
-                if (!m_oTagQueue.Contains(item))
+                // The duplicate check happens inside the lock, so two threads adding the same tag at
+                // once enqueue it only once.
+                lock (m_oLockValue)
                 {
-                    lock (m_oLockValue)
+                    if (!m_oTagQueue.Contains(item))
                     {
                         m_oTagQueue.Enqueue(item);
                         // Capacity 0 empties the queue straight after the enqueue, yet isAdded
