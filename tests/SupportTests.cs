@@ -91,5 +91,13 @@ namespace Valbelio.Tests
             Settings.Default.Application_Update = Update_freq.Update_Always;
             Assert.True(Tools.TimeForUpdate(dir, true));
         }
+
+        [Fact]
+        public void PlainFtpAddressIsStoredEncodedAndTheOtherEntriesStay()
+        {
+            File.WriteAllText(Path.Combine(dir, "eid_update.config"), "ftp://127.0.0.1:2121/" + Environment.NewLine + "date :1/2/2020" + Environment.NewLine);
+            Assert.Equal("ftp://127.0.0.1:2121/", Tools.GetFtpAddress(dir));
+            Assert.Equal("1/2/2020", Tools.GetVariable("date :", dir));
+        }
     }
 }

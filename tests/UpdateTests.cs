@@ -92,6 +92,12 @@ namespace Valbelio.Tests
                     Assert.True((bool)work.Result);
                     Assert.Equal(File.ReadAllBytes(Path.Combine(ftp.Dir, "root/RS420/TagManager/EidTagManagerSetup.exe")),
                         File.ReadAllBytes(Field<string>(frm, "tempPath")));
+
+                    // The stand-in resets this download within its last read block (a hundredth of the file).
+                    frm.GetType().GetField("filedownload", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, "EidTagManagerSetup_cut.exe");
+                    work = new DoWorkEventArgs(null);
+                    Call(frm, "BGW_CheckUpdate_DoWork", null, work);
+                    Assert.False((bool)work.Result);
                 }
             }
             finally
@@ -155,6 +161,17 @@ namespace Valbelio.Tests
             }
         }
 
+        private static void WaitFor(BackgroundWorker worker)
+        {
+            // Runs the messages until the worker's completion has run.
+            Stopwatch time = Stopwatch.StartNew();
+            while (worker.IsBusy && time.ElapsedMilliseconds < 30000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
         [Fact]
         public void FirmwareListHoldsNewerFirmwareOfThisCompanyRegionAndPartOnly()
         {
@@ -172,6 +189,32 @@ namespace Valbelio.Tests
                     // An entry for the user's region replaces the global ones.
                     Settings.Default.Application_Region = Region_code.Region_USA;
                     Assert.Equal(new[] { "Valbeli 1.11.00 USA" }, FirmwareList(device));
+
+                    using (frmAdvanced frm = new frmAdvanced(device, true))
+                    using (System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 100 })
+                    {
+                        // The automatic form's update button checks synchronously and gives its buttons back.
+                        Click(frm, "m_buttUpdate_Click");
+                        Assert.True(Field<Button>(frm, "m_buttUpdate").Enabled);
+
+                        // A selection change while the firmware downloads leaves it to go on to the flashing.
+                        bool flashing = false;
+                        watch.Tick += delegate
+                        {
+                            foreach (frmFwUpdate form in Application.OpenForms.OfType<frmFwUpdate>().ToArray())
+                            {
+                                flashing = true;
+                                form.Close();
+                            }
+                        };
+                        Field<ListBox>(frm, "listFirmware").SelectedIndex = 0;
+                        WaitFor(Field<BackgroundWorker>(frm, "bgw_ftpDownload"));
+                        Click(frm, "m_buttDownload_Click");
+                        Click(frm, "listBox1_SelectedIndexChanged");
+                        watch.Start();
+                        WaitFor(Field<BackgroundWorker>(frm, "bgw_ftpDownload"));
+                        Assert.True(flashing);
+                    }
                 }
                 finally
                 {

@@ -179,9 +179,10 @@ namespace Valbelio.EidTagManager
         {
             string line;
             string Result="";
+            StreamReader params_read = null;
             try
             {
-                StreamReader params_read = new StreamReader(path + @"\eid_update.config");
+                params_read = new StreamReader(path + @"\eid_update.config");
                 do
                 {
                     line = params_read.ReadLine();
@@ -194,7 +195,7 @@ namespace Valbelio.EidTagManager
                 while (params_read.EndOfStream == false);               
                 params_read.Close();
             }
-            catch { }
+            catch { if (params_read != null) params_read.Close(); }
             return Result;
         }
 
@@ -205,11 +206,12 @@ namespace Valbelio.EidTagManager
         public static void SetVariable(string key, string value, string path)
         {            
             if (File.Exists(path + @"\eid_update1.config")) File.Delete(path + @"\eid_update1.config");
+            if (!File.Exists(path + @"\eid_update.config")) File.WriteAllText(path + @"\eid_update.config", "");
             StreamReader params_read = new StreamReader(path + @"\eid_update.config");
             StreamWriter params_out = new StreamWriter(path + @"\eid_update1.config");
             bool found = false;
 
-            do
+            while (params_read.EndOfStream == false)
             {
                 string line = params_read.ReadLine();
                 if (line.StartsWith(key))
@@ -222,7 +224,7 @@ namespace Valbelio.EidTagManager
                 }
                 else
                     params_out.WriteLine(line);
-            } while (params_read.EndOfStream == false);
+            }
             // A key that is not already in the file is appended at the end.
             if (!found)
                 params_out.WriteLine(key + value);
@@ -235,10 +237,11 @@ namespace Valbelio.EidTagManager
         public static List<string> GetFtpValues(string path)
         {
             List<string> ftp_conf = new List<string>();
+            StreamReader params_read = null;
             try
             {
                 string line;
-                StreamReader params_read = new StreamReader(path + @"\eid_update.config");
+                params_read = new StreamReader(path + @"\eid_update.config");
                 do
                 {
                     line = params_read.ReadLine();
@@ -265,7 +268,7 @@ namespace Valbelio.EidTagManager
             }
             catch (Exception)
             {
-
+                if (params_read != null) params_read.Close();
             }
             return ftp_conf;
         }
@@ -282,6 +285,7 @@ namespace Valbelio.EidTagManager
                     string line;
                     StreamReader params_read = new StreamReader(path + @"\eid_update.config");
                     line = params_read.ReadLine();
+                    string rest = params_read.ReadToEnd();
                     params_read.Close();
                     if (line.StartsWith("ftp"))
                     {
@@ -289,6 +293,7 @@ namespace Valbelio.EidTagManager
                         line = Tools.Encode(Result);
                         StreamWriter new_params = new StreamWriter(path + @"\eid_update.config", false);
                         new_params.WriteLine(line);
+                        new_params.Write(rest);
                         new_params.Close();
                     }
                     else

@@ -268,7 +268,7 @@ namespace Valbelio.EidTagManager
                         regionReader.ReadToFollowing("REGION");
                         do
                         {
-                            xml_company = reader.ReadElementContentAsString();
+                            xml_company = regionReader.ReadElementContentAsString();
                             if (xml_company.Equals(LangManager.GetDefaultLabel("Update_Region_Global")))
                             {
                                 globalRegion = 1;
@@ -301,7 +301,7 @@ namespace Valbelio.EidTagManager
                                     partReader.ReadToFollowing("PN");
                                     do
                                     {
-                                        xml_company = reader.ReadElementContentAsString();
+                                        xml_company = partReader.ReadElementContentAsString();
                                         if (hardwarepart.Contains(xml_company))
                                         {
                                             hardwarematch = true;
@@ -392,7 +392,8 @@ namespace Valbelio.EidTagManager
 
         private bool ftpdownload(bool reportprogress)
         {
-            FtpWebResponse response;
+            FtpWebResponse response = null;
+            FileStream fs = null;
 
             try
             {
@@ -439,7 +440,7 @@ namespace Valbelio.EidTagManager
                     File.Delete(filetostore);
                 }
 
-                FileStream fs = new FileStream(filetostore, FileMode.CreateNew);
+                fs = new FileStream(filetostore, FileMode.CreateNew);
                 BinaryWriter writer = new BinaryWriter(fs);
                 //loop to read & write to file
                 int blocksize;
@@ -481,6 +482,8 @@ namespace Valbelio.EidTagManager
             }
             catch (Exception e)
             {
+                if (fs != null) fs.Close();
+                if (response != null) response.Close();
                 if (ftp_msg)
                     MessageBox.Show(LangManager.GetLabel("Update_err1") + " Exception : " + e.Message, LangManager.GetLabel("Update_General"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -545,7 +548,7 @@ namespace Valbelio.EidTagManager
                         if (ftp_pass == 2)
                         {
                             ftp_pass -= 1;
-                            ftp_filetoget = Firmwares[SelectFirmware].releasenotes;
+                            ftp_filetoget = Firmwares[ftp_firmwareidx].releasenotes;
                             progressBar1.Value = 0;
                             progressBar1.Maximum = 100;
                             progressBar1.Visible = true;
@@ -573,7 +576,7 @@ namespace Valbelio.EidTagManager
                     {
                         Tools.SetDate(Application.StartupPath, DateTime.Now);
                         RTF_ReleaseNotes.Clear();
-                        LoadFirmware(System.IO.Path.GetTempPath() + Firmwares[SelectFirmware].filename);
+                        LoadFirmware(System.IO.Path.GetTempPath() + Firmwares[ftp_firmwareidx].filename);
 
                         DialogResult = DialogResult.OK;
                         Close();
@@ -599,7 +602,7 @@ namespace Valbelio.EidTagManager
                             doit = false;
                         }
                     }
-                    if (doit)
+                    if (doit && !bgw_ftpDownload.IsBusy)
                     {
                         ftp_firmwareidx = SelectFirmware;
                         ftp_filetoget = Firmwares[SelectFirmware].filename;
@@ -646,7 +649,8 @@ namespace Valbelio.EidTagManager
             {
                 RTF_ReleaseNotes.Clear();
                 m_buttDownload.Enabled = true;
-                if (Firmwares[SelectFirmware].releasenotes.Length > 0)
+                // A running download keeps its file and command until its completion.
+                if (Firmwares[SelectFirmware].releasenotes.Length > 0 && !bgw_ftpDownload.IsBusy)
                 {
                     string filetocheck;
                     if (Settings.Default.Application_Lang_Short != "EN")
@@ -720,6 +724,9 @@ namespace Valbelio.EidTagManager
                 RTF_ReleaseNotes.Clear();
                 StartStopUploadingInterface(true);
                 GetUpdates();
+                // The automatic form checks synchronously; no worker completion restores the buttons.
+                if (AutomaticUpdate)
+                    StartStopUploadingInterface(false);
             }
         }
 

@@ -1640,7 +1640,7 @@ namespace Valbelio.EidTagManager
                 webRequest.KeepAlive = true;
                 webRequest.UsePassive = false;
 
-                webRequest.GetResponse();
+                webRequest.GetResponse().Close();
 
                 e.Result = true;
 

@@ -125,12 +125,16 @@ namespace Valbelio.EidTagManager
                     }
                     catch (Exception ex)
                     {
-                        Console.WriteLine("Exception : " + ex.Message);
+                        MessageBox.Show(LangManager.GetLabel("Update_err1") + " Exception : " + ex.Message,
+                        LangManager.GetLabel("Update_General"), MessageBoxButtons.OK,
+                        MessageBoxIcon.Error);
                     }
 
                     break;
                 case "download":
                     e.Result = true;
+                    FtpWebResponse resp = null;
+                    FileStream fs = null;
                     try
                     {
                         string downloadURL = FTPRoot + "RS420/TagManager/" + filedownload;
@@ -154,12 +158,12 @@ namespace Valbelio.EidTagManager
                         fr.UsePassive = true;
                         fr.UseBinary = true;
                         fr.KeepAlive = true;
-                        FtpWebResponse resp = fr.GetResponse() as FtpWebResponse;
+                        resp = fr.GetResponse() as FtpWebResponse;
                         Stream stream = resp.GetResponseStream();
                         BinaryReader br = new BinaryReader(stream);
                         if (File.Exists(tempPath))
                             File.Delete(tempPath);
-                        FileStream fs = new FileStream(tempPath, FileMode.CreateNew);
+                        fs = new FileStream(tempPath, FileMode.CreateNew);
                         BinaryWriter bw = new BinaryWriter(fs);
 
                         int fileReadBuffer = (int)(fileSize / 100);
@@ -179,12 +183,12 @@ namespace Valbelio.EidTagManager
                                 bytesRead = br.Read(content, 0, fileReadBuffer);
                                 bap += bytesRead;
                                 bw.Write(content, 0, bytesRead);
+                                this.offset += bytesRead;
                             }
                             catch
                             {
                                 count_err++;
                             }
-                            this.offset += bytesRead;
 
                             if (bap > fileReadBuffer)
                             {
@@ -210,6 +214,8 @@ namespace Valbelio.EidTagManager
                     catch (Exception ex)
                     {
                         e.Result = false;
+                        if (fs != null) fs.Close();
+                        if (resp != null) resp.Close();
                         MessageBox.Show(LangManager.GetLabel("Update_err1") + " Exception : " + ex.Message,
                         LangManager.GetLabel("Update_General"), MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
@@ -348,6 +354,7 @@ namespace Valbelio.EidTagManager
             }
             while (!success && attempts != 0);
 
+            FileStream fs = null;
             try
             {
 
@@ -355,7 +362,7 @@ namespace Valbelio.EidTagManager
                 Stream stream = resp.GetResponseStream();
                 if (File.Exists(notesPath))
                     File.Delete(notesPath);
-                FileStream fs = new FileStream(notesPath, FileMode.CreateNew);
+                fs = new FileStream(notesPath, FileMode.CreateNew);
                 BinaryWriter bw = new BinaryWriter(fs);
                 BinaryReader br = new BinaryReader(stream);
 
@@ -390,6 +397,8 @@ namespace Valbelio.EidTagManager
             }
             catch (Exception ex)
             {
+                if (fs != null) fs.Close();
+                resp.Close();
                 MessageBox.Show("Error processing release notes. Exception : " + ex.Message, LangManager.GetLabel("Update_General"), MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
             }
@@ -452,7 +461,7 @@ namespace Valbelio.EidTagManager
                         RegionNodes.ReadToFollowing("REGION");
                         do
                         {
-                            company = reader.ReadElementContentAsString();
+                            company = RegionNodes.ReadElementContentAsString();
                             if (company.Equals(LangManager.GetDefaultLabel("Update_Region_Global")))
                             {
                                 type = 1;
