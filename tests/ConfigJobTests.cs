@@ -158,11 +158,18 @@ namespace Valbelio.Tests
                 timeOn.DataBindings["Value"].WriteValue();
                 Assert.True(rs3x.Settings.TimeOn_HasChanged);
 
+                // Save starts off, as a failed read leaves it; the re-read turns it on from the UI thread.
+                Button save = Field<Button>(panel, "m_buttSaveConfig");
+                save.Enabled = false;
+                int thread = 0;
+                save.EnabledChanged += delegate { thread = Environment.CurrentManagedThreadId; };
                 Click(panel, "SaveConfig_Click");
                 Wait(() => !Field<BackgroundWorker>(panel, "bgW_RS320").IsBusy);
                 Assert.False(rs3x.Settings.TimeOn_HasChanged);
                 Assert.Equal(120, rs3x.Settings.TimeOn);
                 Assert.Equal(120, timeOn.Value);
+                Assert.True(save.Enabled);
+                Assert.Equal(Environment.CurrentManagedThreadId, thread);
             }
         }
 
@@ -192,6 +199,37 @@ namespace Valbelio.Tests
             }
             device.xConfiguratorandStore();
             Assert.Equal("600", Value(21));
+        }
+
+        [Fact]
+        public void AdvancedViewWithAnEmptyPageAndAPageOutOfOrderIsBuiltOnTheUiThreadAndApplied()
+        {
+            // A variable with no editor alone on page 1.6, then the volume moved to a page 1.7 of its own.
+            GarlaFen.ReaderConfigVar volume = device.var_tree.First(v => v.id == 40);
+            device.var_tree.Remove(volume);
+            volume.location = "1.7";
+            device.var_tree.Add(new GarlaFen.ReaderConfigVar { id = 50, location = "1.6", type = 5, value = "0" });
+            device.var_tree.Add(volume);
+            using (Form host = new Form())
+            {
+                ctrlConfigureReader panel = ConfigurePanel(host);
+                TabControl tabs = Field<TabControl>(panel, "tabMainadvanced");
+                int thread = 0;
+                tabs.ControlRemoved += delegate { thread = Environment.CurrentManagedThreadId; };
+                Click(panel, "m_buttChange_Click");
+                Func<string, LabeledBox> box = id => tabs.TabPages.Cast<TabPage>().Select(p => p.Controls[id]).OfType<LabeledBox>().SingleOrDefault();
+                Wait(() => tabs.Visible && !Field<BackgroundWorker>(panel, "bkw_ConfigRS420Advanced").IsBusy);
+                Assert.Equal(Environment.CurrentManagedThreadId, thread);
+                Assert.Equal(6, tabs.TabCount);
+
+                box("21").Value = "700";
+                box("40").Value = volume.value == "7" ? "6" : "7";
+                string written = box("40").Value;
+                Answering(() => Click(panel, "m_buttApply_Click"), host);
+                device.xConfiguratorandStore();
+                Assert.Equal("700", Value(21));
+                Assert.Equal(written, Value(40));
+            }
         }
 
         [Fact]

@@ -150,6 +150,7 @@ namespace Valbelio.EidTagManager
                     configAdvanced.Add(read.Value);
                 }
             }
+            read.Close();
             configAdvanced.Remove("");
             return configAdvanced;
         }
@@ -169,6 +170,8 @@ namespace Valbelio.EidTagManager
             // fire OnStartStop
 
             DoOnStartStop(false);
+            // Each rebuild subscribes again, so an earlier subscription is removed first.
+            device5.IdReveived -= new IdReveivedEventHandler(device_IdReveived);
             device5.IdReveived += new IdReveivedEventHandler(device_IdReveived);
         }
 
@@ -247,6 +250,8 @@ namespace Valbelio.EidTagManager
                         {
                             currentTab = new TabPage(LangManager.GetLabel("ConfigRS420_Tab" + section.location.Substring(0, 3).Replace(".", "")));
                             currentTab.AutoScroll = true;
+                            // The page is named after its location prefix, which the advanced save reads back.
+                            currentTab.Name = section.location.Substring(0, 3);
                             currentTab.BackColor = System.Drawing.SystemColors.Control;
 
                             // The page is created on the worker thread but added to the tab
@@ -402,14 +407,17 @@ namespace Valbelio.EidTagManager
                     i++;
                 }
 
-                // Remove empty TabPages
-                foreach (TabPage tab in tabMainadvanced.TabPages)
+                // Remove empty TabPages, on the UI thread like the pages' creation
+                this.Invoke(new MethodInvoker(delegate
                 {
-                    if (tab.Controls.Count == 0)
+                    foreach (TabPage tab in tabMainadvanced.TabPages)
                     {
-                        tabMainadvanced.TabPages.Remove(tab);
+                        if (tab.Controls.Count == 0)
+                        {
+                            tabMainadvanced.TabPages.Remove(tab);
+                        }
                     }
-                }
+                }));
 
                 this.Invoke(new MethodInvoker(delegate
                 {
@@ -626,6 +634,7 @@ namespace Valbelio.EidTagManager
                     configBasic.Add(read.Value);
                 }
             }
+            read.Close();
             configBasic.Remove("");
             return configBasic;
         }
@@ -929,6 +938,7 @@ namespace Valbelio.EidTagManager
                     LangManager.GetLabel("ConfigRS420_m_general"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 m_GroupSettings.Enabled = true;
                 m_buttApply.Enabled = false;
+                butt_aplly = 0;
             }
 			Application.UseWaitCursor = false;
          }
@@ -942,15 +952,12 @@ namespace Valbelio.EidTagManager
 		}
 
         // recup de la partie tableau
-        private List<ReaderConfigVar> sectionPage(int tabidx)
+        private List<ReaderConfigVar> sectionPage(string labelSection)
         {
-            // Returns copies of the variables whose location starts with "1." plus the index; e.g.
-            // 2 gives "1.2". Locations of two characters or fewer are skipped because Substring(0,
-            // 3) would throw on them.
-            string labelSection = string.Empty;
+            // Returns copies of the variables whose location starts with the page's prefix, e.g.
+            // "1.2". Locations of two characters or fewer are skipped because Substring(0, 3)
+            // would throw on them.
             string loc = LangManager.GetLabel("ConfigRS420_Tab11");
-            // on détermine la page concernée dans l'arbre qui sera modifié
-            labelSection = "1." + tabidx.ToString();
 
             List<ReaderConfigVar> listVarPage = new List<ReaderConfigVar>();
             ReaderConfigVar variable = null;
@@ -993,6 +1000,7 @@ namespace Valbelio.EidTagManager
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     m_buttApply.Enabled = false;
+                    butt_aplly = 0;
                     if (Basic == true)
                     {
                         m_buttChange.Text = LangManager.GetLabel("ConfigRS420_m_Basic");
@@ -1015,6 +1023,7 @@ namespace Valbelio.EidTagManager
             {
 
                 m_buttApply.Enabled = false;
+                butt_aplly = 0;
                 if (Basic == true)
                 {
                     m_buttChange.Text = LangManager.GetLabel("ConfigRS420_m_Basic");
@@ -1051,14 +1060,11 @@ namespace Valbelio.EidTagManager
             SB.Append(LangManager.GetLabel("ConfigRS420_m_buttSaveConfig") + Environment.NewLine + Environment.NewLine);
 			Application.UseWaitCursor = true;
 			Application.DoEvents();
-            int idx = 1;
             string txt;
             foreach (TabPage page in tabMainadvanced.TabPages)
             {
-                // Pages are matched by position: the nth page is read as location prefix "1.n"
-                // through sectionPage.
-                listvariable = sectionPage(idx);
-                idx++;
+                // Each page is read through sectionPage by the location prefix it is named after.
+                listvariable = sectionPage(page.Name);
                 if (listvariable != null)
                 {
                     foreach (ReaderConfigVar section in listvariable)
@@ -1067,6 +1073,9 @@ namespace Valbelio.EidTagManager
                             continue;
 
                         IVAriableControl control = (IVAriableControl)page.Controls[section.id.ToString()];
+                        // Variables without an editor, such as enumeration options, have nothing to save.
+                        if (control == null)
+                            continue;
                         txt = control.Value;
                         if (section.type == 10) txt = "\"" + txt + "\""; // Safety!
 
@@ -1094,11 +1103,9 @@ namespace Valbelio.EidTagManager
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 tabMainadvanced.Visible = false;
-                idx = 1;
                 foreach (TabPage page in tabMainadvanced.TabPages)
                 {
-                    listvariable = sectionPage(idx);
-                    idx++;
+                    listvariable = sectionPage(page.Name);
                     if (listvariable != null)
                     {
                         foreach (ReaderConfigVar section in listvariable)
@@ -1106,6 +1113,8 @@ namespace Valbelio.EidTagManager
                             if(section.id == 0)
                                 continue;
                             IVAriableControl control = (IVAriableControl)page.Controls[section.id.ToString()];
+                            if (control == null)
+                                continue;
                             txt = control.Value;
                             if (section.type == 10) txt = "\"" + txt + "\""; // Safety!
 
@@ -1138,6 +1147,7 @@ namespace Valbelio.EidTagManager
 				MessageBox.Show(LangManager.GetLabel("ConfigRS420_m_update"), LangManager.GetLabel("ConfigRS420_m_general"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 tabMainadvanced.Enabled = true;
 				m_buttApply.Enabled = false;
+                butt_aplly = 0;
 			}
 			Application.UseWaitCursor = false;
         }
@@ -1172,6 +1182,7 @@ namespace Valbelio.EidTagManager
         {
             frmClockRS420 date = new frmClockRS420(device5);
             date.ShowDialog();
+            date.Dispose();
         }
 
         /// <summary>
@@ -1216,11 +1227,11 @@ namespace Valbelio.EidTagManager
                             continue;
                         saveFile.WriteLine("<VARIABLE>");
 
-                        saveFile.WriteLine("<NAME>" + var._name + "</NAME>");
+                        saveFile.WriteLine("<NAME>" + System.Security.SecurityElement.Escape(var._name) + "</NAME>");
 
                         saveFile.WriteLine("<ID>" + var.id + "</ID>");
 
-                        saveFile.WriteLine("<VALUE>" + var._value + "</VALUE>");
+                        saveFile.WriteLine("<VALUE>" + System.Security.SecurityElement.Escape(var._value) + "</VALUE>");
 
                         saveFile.WriteLine("<TYPE>" + var._type + "</TYPE>");
 
@@ -1262,6 +1273,7 @@ namespace Valbelio.EidTagManager
             // After a profile change the basic form is rebuilt through ReaderConfiguration_Change.
             prof.OnConfigChange += new OnReaderConfigChangedLv1(ReaderConfiguration_Change);
             prof.ShowDialog();
+            prof.Dispose();
         }
 
         private void m_buttManageDataEntry_Click(object sender, EventArgs e)
@@ -1273,14 +1285,18 @@ namespace Valbelio.EidTagManager
         }
 
         /// <summary>
-        /// A new Font is built on each change so that pending changes show in bold.
+        /// A new Font is built on each change so that pending changes show in bold; the one it
+        /// replaces is disposed unless it is the parent's.
         /// </summary>
         private void m_buttApply_EnabledChanged(object sender, EventArgs e)
         {
+            System.Drawing.Font old = m_buttApply.Font;
             if (m_buttApply.Enabled)
                 m_buttApply.Font = new System.Drawing.Font(m_buttApply.Font, System.Drawing.FontStyle.Bold);
             else
                 m_buttApply.Font = new System.Drawing.Font(m_buttApply.Font, System.Drawing.FontStyle.Regular);
+            if (old != m_buttApply.Parent.Font)
+                old.Dispose();
         }
 
         private void toolStripLoadConfig_Click(object sender, EventArgs e)
@@ -1325,9 +1341,10 @@ namespace Valbelio.EidTagManager
 
             filename = (string)e.Argument;
 
+            XmlTextReader reader = null;
             try
             {
-                XmlTextReader reader = new XmlTextReader(filename);
+                reader = new XmlTextReader(filename);
                 reader.XmlResolver = null;
 
                 while (reader.Read())
@@ -1413,8 +1430,6 @@ namespace Valbelio.EidTagManager
 
 
                 }
-
-                reader.Close();
             }
             catch (Exception ex)
             {
@@ -1422,6 +1437,11 @@ namespace Valbelio.EidTagManager
                 // point. Values already applied stay in the controls.
                 MessageBox.Show(LangManager.GetLabel("ConfigRS420_XML_error") + ex.Message,
                     LangManager.GetLabel("ConfigRS420_m_general"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (reader != null)
+                    reader.Close();
             }
         }
 
@@ -1434,6 +1454,7 @@ namespace Valbelio.EidTagManager
         {
             frmAboutStickReader frm = new frmAboutStickReader(device5);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void toolStripSessionNames_Click(object sender, EventArgs e)

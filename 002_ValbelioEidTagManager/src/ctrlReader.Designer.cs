@@ -220,7 +220,7 @@ namespace Valbelio.EidTagManager {
             // m_buttApplyTagFormatPreset
             // 
             resources.ApplyResources(this.m_buttApplyTagFormatPreset, "m_buttApplyTagFormatPreset");
-            appearance20.Image = "SaveTagFromRead.png";
+            appearance20.Image = "SaveTagToFile.png";
             resources.ApplyResources(appearance20, "appearance20");
             this.m_buttApplyTagFormatPreset.Appearance = appearance20;
             this.m_buttApplyTagFormatPreset.ImageList = this.m_imageList_16;

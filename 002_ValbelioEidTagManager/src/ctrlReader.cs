@@ -162,7 +162,7 @@ namespace Valbelio.EidTagManager
         /// <summary>
         /// After saving, the config is read again in the background so the controls show what the
         /// reader holds. The re-read also runs when the save fails. RunWorkerAsync throws while a
-        /// read is still running, and the empty catch swallows that.
+        /// read is still running, and the catch swallows that; any other exception is shown.
         /// </summary>
         private void SaveConfig_Click(object sender, System.EventArgs e)
         {
@@ -174,12 +174,16 @@ namespace Valbelio.EidTagManager
                 }
                 this.bgW_RS320.RunWorkerAsync(this.device4);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                if (!this.bgW_RS320.IsBusy)
+                    MessageBox.Show(LangManager.GetLabel("ReaderConfig_FailedToConnect") + "\r\n" + ex.Message, LangManager.GetLabel("ReaderConfig_UpdateError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
-        /// As with saving, a background re-read follows, and a click during a running read is
-        /// swallowed by the catch.
+        /// As with saving, a background re-read follows, a click during a running read is
+        /// swallowed by the catch, and any other exception is shown.
         /// </summary>
         private void ApplyTagFormatPreset_Click(object sender, System.EventArgs e)
         {
@@ -191,7 +195,11 @@ namespace Valbelio.EidTagManager
                 }
                 this.bgW_RS320.RunWorkerAsync(this.device4);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                if (!this.bgW_RS320.IsBusy)
+                    MessageBox.Show(LangManager.GetLabel("ReaderConfig_FailedToConnect") + "\r\n" + ex.Message, LangManager.GetLabel("ReaderConfig_UpdateError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void BluetoothPairedDevice_Click(Object sender, Infragistics.Win.UltraWinEditors.EditorButtonEventArgs e)
@@ -210,6 +218,7 @@ namespace Valbelio.EidTagManager
         {
             String result = String.Empty;
             System.Management.ManagementObjectCollection moc = null;
+            System.Management.ManagementObjectSearcher searcher = null;
 
             System.Management.ManagementScope ms = null;
             // The WMI scope is the local machine's root\cimv2 namespace.
@@ -222,7 +231,7 @@ namespace Valbelio.EidTagManager
 
                 System.Management.ObjectQuery oq = new System.Management.ObjectQuery(query.ToString());
 
-                System.Management.ManagementObjectSearcher searcher = new System.Management.ManagementObjectSearcher(ms, oq);
+                searcher = new System.Management.ManagementObjectSearcher(ms, oq);
                 moc = searcher.Get();
                 foreach (System.Management.ManagementObject response in moc)
                 {
@@ -240,6 +249,13 @@ namespace Valbelio.EidTagManager
             catch
             {
                 result = string.Empty;
+            }
+            finally
+            {
+                if (moc != null)
+                    moc.Dispose();
+                if (searcher != null)
+                    searcher.Dispose();
             }
 
             return result;
@@ -296,7 +312,7 @@ namespace Valbelio.EidTagManager
                 if (device4.rGetBluetoothPairedId())
                 {
                     connected = true;
-                    m_buttSaveConfig.Enabled = true;
+                    this.Invoke((MethodInvoker)delegate() { m_buttSaveConfig.Enabled = true; });
                 }
                 else
                 {
