@@ -97,6 +97,27 @@ namespace Valbelio.Tests
         }
 
         [Fact]
+        public void ProfileSavedAfterAFailedFirstListingIsListed()
+        {
+            using (StandInReader reader = new StandInReader())
+            {
+                // The reader is not on its port yet when the dialog first lists the profiles.
+                GarlaFen.GarlaFen late = new GarlaFen.GarlaFen(9600, "None", 8, "1", "None") { PortName = "COMNONE" };
+                using (frmProfiles form = new frmProfiles(late))
+                {
+                    form.Show();
+                    late.PortName = reader.Name;
+                    Assert.True(late.Connect());
+                    Field<TextBox>(form, "textBox1").Text = "Spring";
+                    Answering(() => Click(form, "m_proSave_Click"), form);
+                    Assert.Equal(new[] { "Spring", "<empty>", "<empty>", "<empty>" },
+                        Field<ListView>(form, "listProfiles").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
+                }
+                late.ClosePort();
+            }
+        }
+
+        [Fact]
         public void PredefinedConfigurationWritesItsDifferingVariables()
         {
             Assert.True(device.xSaveConfigSettingsRS420(1, "1 (ISO)"));

@@ -177,6 +177,27 @@ namespace Valbelio.Tests
             File.Delete(csv);
         }
 
+        /// <summary>A reader call that throws in the download worker is reported, and the panel and cursor are given back.</summary>
+        [Fact]
+        public void SortPanelIsGivenBackWhenTheReaderCallFails()
+        {
+            ctrlSortMode panel = new ctrlSortMode();
+            panel.OnStartStop += delegate (bool starting) { busy = starting; };
+            using (Form host = new Form())
+            using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                host.Controls.Add(panel);
+                host.Show();
+                answer.Tick += delegate { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != host).ToList()) box.Close(); };
+                answer.Start();
+                // A reader component as the designer makes it has no keep-alive timer: its first exchange throws.
+                panel.SendDevice(new GarlaFen.GarlaFen(new Container()));
+                PumpUntil(() => !busy);
+                Assert.False(Application.UseWaitCursor);
+                Assert.True(Field<Button>(panel, "m_buttUploadStart").Enabled);
+            }
+        }
+
         [Fact]
         public void SyncClockTickedInTheParametersPanelAppliesOnceTheMainWindowLeavesIt()
         {

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using Valbelio.EidTagManager;
 using Valbelio.GarlaFen.Collections;
 using Valbelio.Tag;
 using Xunit;
@@ -62,6 +64,21 @@ namespace Valbelio.Tests
             EarTag tag = bag.Values.Single();
             Assert.Equal("C3", tag.Bag_ID);
             Assert.Equal("V1", tag.Ear_tag);
+        }
+
+        [Fact]
+        public void TagBagPanelOffersUploadOnlyWhileItHoldsABag()
+        {
+            using (ctrlTagBag panel = new ctrlTagBag())
+            {
+                Button upload = Private.Field<Button>(panel, "m_buttUploadStart");
+                Assert.False(upload.Enabled);
+                panel.TagBag = new EIDTagBag();
+                Assert.True(upload.Enabled);
+                panel.TagBag = null;
+                panel.SendDevice(new GarlaFen.GarlaFen(9600, "None", 8, "1", "None"));
+                Assert.False(upload.Enabled);
+            }
         }
 
         [Fact]

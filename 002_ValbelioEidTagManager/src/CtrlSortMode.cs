@@ -223,10 +223,14 @@ namespace Valbelio.EidTagManager
 
                     cnnXLS.Close();
 
-                    // The temporary copy and schema.ini are removed only after a successful read.
-                    // If an exception is thrown, they stay in the working directory.
-                    if (File.Exists(csvname)) File.Delete(csvname);
-                    if (File.Exists("schema.ini")) File.Delete("schema.ini");
+                    // The temporary copy and schema.ini, made only for a custom separator, are removed
+                    // only after a successful read. If an exception is thrown, they stay in the
+                    // working directory. The user's own file is never removed.
+                    if (CSV == true && Tools.GetSeparator() != ",")
+                    {
+                        if (File.Exists(csvname)) File.Delete(csvname);
+                        if (File.Exists("schema.ini")) File.Delete("schema.ini");
+                    }
 
                     // memorize name and EID
                     int cpt1 = 0;
@@ -436,7 +440,11 @@ namespace Valbelio.EidTagManager
         void Bkw_Download_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             List<string> liheader = new List<string>();
-            switch (s_command)
+            // A reader call that threw in the worker is reported, and the panel is then given back
+            // below.
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, LangManager.GetLabel("Sort_Module"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else switch (s_command)
             {
                 case "Headers":
                     comboSession.Items.Clear();//Clear de select combo AP

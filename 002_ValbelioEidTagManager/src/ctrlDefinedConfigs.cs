@@ -375,13 +375,13 @@ namespace Valbelio.EidTagManager
 								{
 									if (subReader.Name.Equals(ttl))
 									{
-										item.title = reader.ReadElementContentAsString();
+										item.title = subReader.ReadElementContentAsString();
 									}
 									else
 									{
 										if ((item.title.Length == 0) && (subReader.Name.Equals("TITLE")))
 										{
-											item.title = reader.ReadElementContentAsString();
+											item.title = subReader.ReadElementContentAsString();
 										}
 									}
 								}

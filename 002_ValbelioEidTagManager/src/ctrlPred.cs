@@ -195,6 +195,11 @@ namespace Valbelio.EidTagManager
                 MessageBox.Show(LangManager.GetLabel("AppConfig_Change"), LangManager.GetLabel("AppConfig_General"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 
             }
+            else
+            {
+                // Back to the language the panel opened with: no change is pending.
+                Properties.Settings.Default.New_Application_Lang = "";
+            }
 
             
         }

@@ -78,12 +78,13 @@ namespace Valbelio.EidTagManager
                 }
                 this.m_buttClearTagBag.Enabled = this.m_oTagBag != null;
                 this.m_buttLoadTagBagFile.Enabled = this.m_oTagBag != null;
+                this.m_buttUploadStart.Enabled = this.m_oTagBag != null && (this.device6 == null || this.device6.Protocol_RS420 != "RS3x");
             }
         }
 
         private void Initialize()
         {
-            // Starts with no bag, so Load and Clear stay disabled until TagBag is assigned.
+            // Starts with no bag, so Load, Clear and Upload stay disabled until TagBag is assigned.
             this.TagBag = null;
             this.m_openFileDialog.Title = LangManager.GetLabel("TagBag_LoadFile_FormTitle");
         }
@@ -91,13 +92,14 @@ namespace Valbelio.EidTagManager
         public void SendDevice(GarlaFen device)
         {
             this.device6 = device;
-            // The upload button is disabled for the "RS3x" protocol. The device must not be null.
+            // The upload button is disabled for the "RS3x" protocol and while no bag is assigned.
+            // The device must not be null.
             if (this.device6.Protocol_RS420 == "RS3x")
             {
                 this.m_buttUploadStart.Enabled = false;
                 return;
             }
-            this.m_buttUploadStart.Enabled = true;
+            this.m_buttUploadStart.Enabled = this.m_oTagBag != null;
         }
 
         private void LoadTagBagFile_Click(object sender, EventArgs e)

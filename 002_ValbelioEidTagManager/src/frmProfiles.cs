@@ -89,7 +89,7 @@ namespace Valbelio.EidTagManager
             if (device9.xSaveProfile(s))
             {
                 profiles = new List<string>();
-                device9.xRetrieveProfiles();
+                gotprofiles = device9.xRetrieveProfiles();
                 profiles = device9.reader_data;
                 if (profiles == null || profiles.Count == 0)
                 {
