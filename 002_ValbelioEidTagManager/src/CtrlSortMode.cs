@@ -180,6 +180,7 @@ namespace Valbelio.EidTagManager
             }
             else CSV = false;
 
+                OleDbConnection cnnXLS = null;
                 try
                 {
                     // The Text driver only reads a non-comma separator from a schema.ini placed
@@ -199,7 +200,7 @@ namespace Valbelio.EidTagManager
 
                     }
 
-                    OleDbConnection cnnXLS = new OleDbConnection(OrdersConnectionString);
+                    cnnXLS = new OleDbConnection(OrdersConnectionString);
 
                     // creation of a command
                     OleDbCommand cmdXLS = cnnXLS.CreateCommand();
@@ -259,6 +260,7 @@ namespace Valbelio.EidTagManager
                 }
                 catch (Exception ex)
                 {
+                    if (cnnXLS != null) cnnXLS.Close();
                     MessageBox.Show(ex.Message, LangManager.GetLabel("Sort_Module"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 

@@ -243,6 +243,7 @@ namespace Valbelio.EidTagManager
 		/// bkw_Predefined_RunWorkerCompleted once this returns.
 		/// </summary>
 		private void bkw_Predefined_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e) {
+			XmlTextReader reader = null;
 			try {
 			VarError = false;
 			VarChanged = 0;
@@ -252,7 +253,7 @@ namespace Valbelio.EidTagManager
 			String varval;
 			int result;
 
-			XmlTextReader reader = new XmlTextReader(ConfigtoLoad);
+			reader = new XmlTextReader(ConfigtoLoad);
 			reader.XmlResolver = null;
 				while (reader.Read()) {
 					reader.ReadToFollowing("VARIABLE");
@@ -286,6 +287,7 @@ namespace Valbelio.EidTagManager
 				}
 				reader.Close();
           	} catch(System.Exception ee) {
+				if (reader != null) reader.Close();
 				System.Windows.Forms.MessageBox.Show(LangManager.GetLabel("ConfigRS420_XML_error") + ee.Message, LangManager.GetLabel("ConfigRS420_m_general"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 			}
 		}
@@ -330,7 +332,7 @@ namespace Valbelio.EidTagManager
 			System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(Application.StartupPath + @"\Config");
 			// Every .xml file in Config is opened. A file with no PROTOCOL element is skipped.
 			System.IO.FileInfo[] files = di.GetFiles("*.xml",System.IO.SearchOption.TopDirectoryOnly);
-			XmlTextReader reader;
+			XmlTextReader reader = null;
 			XmlReader subReader;
 			String tmp;
 			String fn = "";
@@ -429,6 +431,7 @@ namespace Valbelio.EidTagManager
 			} catch (System.Exception e) {
 				// An exception stops the scan of the remaining files for this type. fn names the
 				// file that failed.
+				if (reader != null) reader.Close();
 				System.Windows.Forms.MessageBox.Show(LangManager.GetLabel("ConfigRS420_XML_error") + fn + " : " + e.Message, LangManager.GetLabel("ConfigRS420_m_general"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 			}
 		}
