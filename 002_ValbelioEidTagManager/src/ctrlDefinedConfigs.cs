@@ -72,9 +72,10 @@ namespace Valbelio.EidTagManager
 		private void ReadExistingTypes()
 		{
 			int i = 0;
+			XmlTextReader reader = null;
 
 			try {
-				XmlTextReader reader = new XmlTextReader(Application.StartupPath + @"\Config\ConfigTypes.xml");
+				reader = new XmlTextReader(Application.StartupPath + @"\Config\ConfigTypes.xml");
 				// With no resolver, external DTDs and entities in the file are not fetched.
 				reader.XmlResolver = null;
 				XMLConfigs = new List<ReaderConfigHeader>();
@@ -178,6 +179,7 @@ namespace Valbelio.EidTagManager
 				reader.Close();
 
 			} catch (System.Exception e) {
+				if (reader != null) reader.Close();
 				System.Windows.Forms.MessageBox.Show(LangManager.GetLabel("ConfigRS420_XML_error") + e.Message, LangManager.GetLabel("ConfigRS420_m_general"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 			}
 		}
