@@ -180,6 +180,7 @@ namespace Valbelio.EidTagManager
             }
             else CSV = false;
 
+                OleDbConnection cnnXLS = null;
                 try
                 {
                     // The Text driver only reads a non-comma separator from a schema.ini placed
@@ -199,7 +200,7 @@ namespace Valbelio.EidTagManager
 
                     }
 
-                    OleDbConnection cnnXLS = new OleDbConnection(OrdersConnectionString);
+                    cnnXLS = new OleDbConnection(OrdersConnectionString);
 
                     // creation of a command
                     OleDbCommand cmdXLS = cnnXLS.CreateCommand();
@@ -223,10 +224,14 @@ namespace Valbelio.EidTagManager
 
                     cnnXLS.Close();
 
-                    // The temporary copy and schema.ini are removed only after a successful read.
-                    // If an exception is thrown, they stay in the working directory.
-                    if (File.Exists(csvname)) File.Delete(csvname);
-                    if (File.Exists("schema.ini")) File.Delete("schema.ini");
+                    // The temporary copy and schema.ini, made only for a custom separator, are removed
+                    // only after a successful read. If an exception is thrown, they stay in the
+                    // working directory. The user's own file is never removed.
+                    if (CSV == true && Tools.GetSeparator() != ",")
+                    {
+                        if (File.Exists(csvname)) File.Delete(csvname);
+                        if (File.Exists("schema.ini")) File.Delete("schema.ini");
+                    }
 
                     // memorize name and EID
                     int cpt1 = 0;
@@ -255,6 +260,7 @@ namespace Valbelio.EidTagManager
                 }
                 catch (Exception ex)
                 {
+                    if (cnnXLS != null) cnnXLS.Close();
                     MessageBox.Show(ex.Message, LangManager.GetLabel("Sort_Module"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
@@ -436,7 +442,11 @@ namespace Valbelio.EidTagManager
         void Bkw_Download_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             List<string> liheader = new List<string>();
-            switch (s_command)
+            // A reader call that threw in the worker is reported, and the panel is then given back
+            // below.
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, LangManager.GetLabel("Sort_Module"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else switch (s_command)
             {
                 case "Headers":
                     comboSession.Items.Clear();//Clear de select combo AP

@@ -72,9 +72,10 @@ namespace Valbelio.EidTagManager
 		private void ReadExistingTypes()
 		{
 			int i = 0;
+			XmlTextReader reader = null;
 
 			try {
-				XmlTextReader reader = new XmlTextReader(Application.StartupPath + @"\Config\ConfigTypes.xml");
+				reader = new XmlTextReader(Application.StartupPath + @"\Config\ConfigTypes.xml");
 				// With no resolver, external DTDs and entities in the file are not fetched.
 				reader.XmlResolver = null;
 				XMLConfigs = new List<ReaderConfigHeader>();
@@ -178,6 +179,7 @@ namespace Valbelio.EidTagManager
 				reader.Close();
 
 			} catch (System.Exception e) {
+				if (reader != null) reader.Close();
 				System.Windows.Forms.MessageBox.Show(LangManager.GetLabel("ConfigRS420_XML_error") + e.Message, LangManager.GetLabel("ConfigRS420_m_general"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 			}
 		}
@@ -243,6 +245,7 @@ namespace Valbelio.EidTagManager
 		/// bkw_Predefined_RunWorkerCompleted once this returns.
 		/// </summary>
 		private void bkw_Predefined_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e) {
+			XmlTextReader reader = null;
 			try {
 			VarError = false;
 			VarChanged = 0;
@@ -252,7 +255,7 @@ namespace Valbelio.EidTagManager
 			String varval;
 			int result;
 
-			XmlTextReader reader = new XmlTextReader(ConfigtoLoad);
+			reader = new XmlTextReader(ConfigtoLoad);
 			reader.XmlResolver = null;
 				while (reader.Read()) {
 					reader.ReadToFollowing("VARIABLE");
@@ -286,6 +289,7 @@ namespace Valbelio.EidTagManager
 				}
 				reader.Close();
           	} catch(System.Exception ee) {
+				if (reader != null) reader.Close();
 				System.Windows.Forms.MessageBox.Show(LangManager.GetLabel("ConfigRS420_XML_error") + ee.Message, LangManager.GetLabel("ConfigRS420_m_general"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 			}
 		}
@@ -330,7 +334,7 @@ namespace Valbelio.EidTagManager
 			System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(Application.StartupPath + @"\Config");
 			// Every .xml file in Config is opened. A file with no PROTOCOL element is skipped.
 			System.IO.FileInfo[] files = di.GetFiles("*.xml",System.IO.SearchOption.TopDirectoryOnly);
-			XmlTextReader reader;
+			XmlTextReader reader = null;
 			XmlReader subReader;
 			String tmp;
 			String fn = "";
@@ -375,13 +379,13 @@ namespace Valbelio.EidTagManager
 								{
 									if (subReader.Name.Equals(ttl))
 									{
-										item.title = reader.ReadElementContentAsString();
+										item.title = subReader.ReadElementContentAsString();
 									}
 									else
 									{
 										if ((item.title.Length == 0) && (subReader.Name.Equals("TITLE")))
 										{
-											item.title = reader.ReadElementContentAsString();
+											item.title = subReader.ReadElementContentAsString();
 										}
 									}
 								}
@@ -429,6 +433,7 @@ namespace Valbelio.EidTagManager
 			} catch (System.Exception e) {
 				// An exception stops the scan of the remaining files for this type. fn names the
 				// file that failed.
+				if (reader != null) reader.Close();
 				System.Windows.Forms.MessageBox.Show(LangManager.GetLabel("ConfigRS420_XML_error") + fn + " : " + e.Message, LangManager.GetLabel("ConfigRS420_m_general"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 			}
 		}
