@@ -141,6 +141,65 @@ namespace Valbelio.Tests
             }
         }
 
+        /// <summary>The dialog's start-up discovery, with the cross-thread check a debugger turns on.</summary>
+        [Fact]
+        public void BluetoothDialogDiscoveryLeavesItsListToTheDialogsThread()
+        {
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                using (frmDeviceBluetooth dialog = new frmDeviceBluetooth(null, ""))
+                {
+                    Exception error = null;
+                    bool done = false;
+                    Field<BackgroundWorker>(dialog, "BGW_Connection").RunWorkerCompleted += (s, a) => { error = a.Error; done = true; };
+                    ListView list = Field<ListView>(dialog, "listBlutooth");
+                    list.Items.Add("stale row");
+                    dialog.Show();
+                    PumpUntil(() => done);
+                    Assert.Null(error);
+                    Assert.Empty(list.Items);
+                }
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
+        }
+
+        /// <summary>Pair is clicked for an unpaired reader while a paired one's port (no reader on it) is being connected.</summary>
+        [Fact]
+        public void BluetoothDialogFinishesTheConnectWhenPairIsClickedMeanwhile()
+        {
+            using (frmDeviceBluetooth dialog = new frmDeviceBluetooth(null, ""))
+            using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                BackgroundWorker worker = Field<BackgroundWorker>(dialog, "BGW_Connection");
+                dialog.Show();
+                PumpUntil(() => !worker.IsBusy);
+                ListView list = Field<ListView>(dialog, "listBlutooth");
+                list.Items.Add(new ListViewItem(new[] { "Reader01", "COM99999", "00A0961A2B3C" })).Selected = true;
+                Click(dialog, "listBlutooth_Click");
+                Field<Button>(dialog, "m_buttProtocol").PerformClick();
+                Stopwatch watch = Stopwatch.StartNew();
+                PumpUntil(() => watch.ElapsedMilliseconds > 500);
+                list.Items[0].Selected = false;
+                list.Items.Add(new ListViewItem(new[] { "Reader02", "", "00A0961A2B3D" })).Selected = true;
+                Click(dialog, "listBlutooth_Click");
+                // Answers the PIN box and the connect's failure message with OK.
+                answer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != dialog).ToList())
+                        box.AcceptButton.PerformClick();
+                };
+                answer.Start();
+                Field<Button>(dialog, "m_buttPair").PerformClick();
+                // Under Mono an exception in the completion handler is swallowed, so its end is what shows.
+                PumpUntil(() => !worker.IsBusy);
+                Assert.False(Application.UseWaitCursor);
+            }
+        }
+
         /// <summary>The file import's OleDb providers do not exist under Mono: its EIDs go where ListTableEid puts them.</summary>
         [Fact]
         public void SortComparesFileEidsWithASessionAndExportsTheColumnsToCsv()

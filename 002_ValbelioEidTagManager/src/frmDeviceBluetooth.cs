@@ -126,9 +126,9 @@ namespace Valbelio.EidTagManager
         private void m_buttPair_Click(object sender, EventArgs e)
         {
             // InputBox returns an empty string on Cancel, so cancelling or clearing the PIN skips
-            // pairing.
+            // pairing; so does an operation still running, whose command must not be switched.
             btpin =Interaction.InputBox(LangManager.GetLabel("MessageBoxBlueTooth_PIN") , LangManager.GetLabel("MessageBoxBlueTooth_title"), "1234", 200, 200);
-            if (btpin.Length > 0)
+            if (btpin.Length > 0 && !this.BGW_Connection.IsBusy)
             {
 
                 CommCmd = "pair_device";
@@ -195,7 +195,7 @@ namespace Valbelio.EidTagManager
                 Application.UseWaitCursor = false; 
                 
             }
-            else
+            else if (!this.BGW_Connection.IsBusy)
             {
                 device.PortName = _PortCom;
                 device.Link = Valbelio.GarlaFen.GarlaFen.LinkType.Bluetooth;
@@ -239,8 +239,7 @@ namespace Valbelio.EidTagManager
         }
         private void BGW_Connection_DoWork(object sender, DoWorkEventArgs e)
         {
-            Application.UseWaitCursor = true;
-            this.UseWaitCursor = true;
+            this.Invoke(new MethodInvoker(delegate { Application.UseWaitCursor = true; this.UseWaitCursor = true; }));
             Application.DoEvents();
             // RunWorkerCompleted unboxes the result as int for "pair_device" and as bool for
             // "connect_reader", so each case must store exactly that type. The 0 set here is only
@@ -252,7 +251,7 @@ namespace Valbelio.EidTagManager
                     ListViewItem.ListViewSubItem subBT = null;
                     ListViewItem itemBT = null;
                     List<string> myBluetooth = device.GetBluetoothdevices(true);
-                    listBlutooth.Items.Clear();
+                    this.Invoke(new MethodInvoker(delegate { listBlutooth.Items.Clear(); }));
                     string[] DeviceBT;
                     foreach (string one in myBluetooth)
                     {
@@ -333,19 +332,19 @@ namespace Valbelio.EidTagManager
 
 		private void BGW_Connection_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			// The branch is chosen from CommCmd as it stands when the worker finishes, not as it
-			// was when the worker started.
+			// CommCmd changes only while no worker runs, so it names the command this worker ran.
+			// A step that threw leaves no result and counts as a failed pairing or connection.
 			switch (this.CommCmd)
 			{
 				case "pair_device":
-					if ((int)e.Result == 0)
+					if (e.Error == null && (int)e.Result == 0)
 					{
 						this.listBlutooth.SelectedItems[0].SubItems[this.listBlutooth.Columns[1].Index].Text = this.device.PortName;
 						this.listBlutooth.SelectedItems[0].Selected = false;
 						this.listBlutooth.Invalidate();
 
 					}
-					else if ((int)e.Result == 1)
+					else if (e.Error != null || (int)e.Result == 1)
 					{
 						MessageBox.Show(LangManager.GetLabel("MessageBoxBlueTooth_NoPair"), LangManager.GetLabel("MessageBoxBlueTooth_title"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					
@@ -358,7 +357,7 @@ namespace Valbelio.EidTagManager
 
 					break;
 				case "connect_reader":
-					if (!(bool)e.Result)
+					if (e.Error != null || !(bool)e.Result)
 					{
                         MessageBox.Show(this.device.PortName + " " + LangManager.GetLabel("MessageBoxVersionFailure_text"),
                             LangManager.GetLabel("MessageBoxVersionFailure_title"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -417,7 +416,7 @@ namespace Valbelio.EidTagManager
 
 		private void m_buttProtocol_Click(object sender, EventArgs e)
 		{
-			if (_PortCom != "")
+			if (_PortCom != "" && !this.BGW_Connection.IsBusy)
 			{
 
 				Application.UseWaitCursor = true;
