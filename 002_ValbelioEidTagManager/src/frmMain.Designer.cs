@@ -491,8 +491,8 @@ namespace Valbelio.EidTagManager
             // 
             this.m_oMenuManager.DesignerFlags = 1;
             this.m_oMenuManager.DockWithinContainer = this.tableLayoutPanel2;
-            this.m_oMenuManager.ImageListLarge = this.m_imageList_16;
-            this.m_oMenuManager.ImageListSmall = this.m_imageList_48;
+            this.m_oMenuManager.ImageListLarge = this.m_imageList_48;
+            this.m_oMenuManager.ImageListSmall = this.m_imageList_16;
             this.m_oMenuManager.RuntimeCustomizationOptions = Infragistics.Win.UltraWinToolbars.RuntimeCustomizationOptions.None;
             this.m_oMenuManager.ShowFullMenusDelay = 500;
             this.m_oMenuManager.Style = Infragistics.Win.UltraWinToolbars.ToolbarStyle.Office2007;

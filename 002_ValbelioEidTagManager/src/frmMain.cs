@@ -1293,6 +1293,7 @@ namespace Valbelio.EidTagManager
                     MessageBox.Show(LangManager.GetLabel("toolStripStatusLabel_Nocomms"), LangManager.GetLabel("AppConfig_General"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                     e.Result = false;
+                    PortSearch = true;
 
                     return;
                 }
@@ -1513,7 +1514,7 @@ namespace Valbelio.EidTagManager
             }
             else
                 MessageBox.Show(LangManager.GetLabel("MessageBoxDetectionlackBluetooth_text"), LangManager.GetLabel("MessageBoxDetectionFailure_title"), MessageBoxButtons.OK, MessageBoxIcon.Information);
-
+            this.Cursor = Cursors.Default;
         }
 
         private void RS232LinkStripMenuItem_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
