@@ -484,8 +484,8 @@ namespace Valbelio.EidTagManager
 
         /// <summary>
         /// Saves the parameters panel, then the settings, then the tag bag. If an earlier step
-        /// throws, the later ones are skipped. The empty catch means a save failure never stops the
-        /// window from closing.
+        /// throws, the later ones are skipped. A save failure is shown, but never stops the window
+        /// from closing.
         /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
@@ -501,8 +501,9 @@ namespace Valbelio.EidTagManager
 
                 m_oTagBag.Save(strXmlFile);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, LangManager.GetLabel("Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
             base.OnClosing(e);
@@ -1323,10 +1324,10 @@ namespace Valbelio.EidTagManager
                             String portname = item;
 
                             device.PortName = item;
-                            toolStripStatusLabel3.Text = item;
 
                             this.Invoke(new MethodInvoker(delegate
                             {
+                                toolStripStatusLabel3.Text = portname;
                                 this.Cursor = Cursors.WaitCursor;
 
                                 toolStripProgressBarConection.Value += 1;
