@@ -135,8 +135,13 @@ namespace InTheHand.Net.Sockets
         }
     }
 
-    public class BluetoothClient
+    public class BluetoothClient : IDisposable
     {
+        /// <summary>The stand-in holds no radio handle to release.</summary>
+        public void Dispose()
+        {
+        }
+
         public BluetoothDeviceInfo[] DiscoverDevices()
         {
             return DiscoverDevices(255, true, true, true, false);

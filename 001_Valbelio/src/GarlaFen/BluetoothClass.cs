@@ -40,6 +40,7 @@ namespace Valbelio.GarlaFen
             // Asks for up to 255 devices, counting authenticated and remembered ones but not
             // unknown ones.
             BluetoothDeviceInfo[]devices = client.DiscoverDevices(255, true, true, false, false);
+            client.Dispose();
             
             //Query registry for bluetooth devices.
             List<BlueToothClass> DevicesFoundInRegistry = BlueToothClass.GetRegistryDevicesBluetooth();
@@ -86,6 +87,7 @@ namespace Valbelio.GarlaFen
             string st;
             BluetoothClient client = new BluetoothClient();
             BluetoothDeviceInfo[] devices = client.DiscoverDevices();
+            client.Dispose();
 
             // Rebuilding the map here leaves each PortMap.name null, so BtNameLookup returns null
             // rather than "" after this call.
