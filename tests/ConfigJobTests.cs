@@ -20,30 +20,6 @@ namespace Valbelio.Tests
             device = fixture.Device;
         }
 
-        /// <summary>Runs the action while a timer answers every other open form: Yes/OK, or the given answer.</summary>
-        private static void Answering(Action action, Form keep, Func<Form, bool> answer = null)
-        {
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += delegate
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != keep).ToList())
-                        if (answer == null || !answer(box))
-                            box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes" || b.Text == "OK")?.PerformClick();
-                };
-                timer.Start();
-                action();
-            }
-        }
-
-        private static void Wait(Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 30000)
-                Application.DoEvents();
-            Assert.True(done());
-        }
-
         /// <summary>The RS420 configuration panel in the shown host, its basic view built.</summary>
         private ctrlConfigureReader ConfigurePanel(Form host)
         {
@@ -51,7 +27,7 @@ namespace Valbelio.Tests
             host.Controls.Add(panel);
             host.Show();
             panel.SendDevice(device);
-            Wait(() => !Field<BackgroundWorker>(panel, "bkw_ConfigRS420Basic").IsBusy);
+            PumpUntil(() => !Field<BackgroundWorker>(panel, "bkw_ConfigRS420Basic").IsBusy);
             return panel;
         }
 
@@ -136,7 +112,7 @@ namespace Valbelio.Tests
                 Answering(delegate
                 {
                     output.Controls.OfType<Button>().Single().PerformClick();
-                    Wait(() => cleared && !worker.IsBusy);
+                    PumpUntil(() => cleared && !worker.IsBusy);
                 }, host);
             }
             device.xConfiguratorandStore();
@@ -185,7 +161,7 @@ namespace Valbelio.Tests
                 int thread = 0;
                 save.EnabledChanged += delegate { thread = Environment.CurrentManagedThreadId; };
                 Click(panel, "SaveConfig_Click");
-                Wait(() => !Field<BackgroundWorker>(panel, "bgW_RS320").IsBusy);
+                PumpUntil(() => !Field<BackgroundWorker>(panel, "bgW_RS320").IsBusy);
                 Assert.False(rs3x.Settings.TimeOn_HasChanged);
                 Assert.Equal(120, rs3x.Settings.TimeOn);
                 Assert.Equal(120, timeOn.Value);
@@ -214,7 +190,7 @@ namespace Valbelio.Tests
                 Click(panel, "m_buttChange_Click");
                 TabControl tabs = Field<TabControl>(panel, "tabMainadvanced");
                 Func<LabeledBox> timeOut = () => tabs.TabPages.Cast<TabPage>().Select(p => p.Controls["21"]).OfType<LabeledBox>().SingleOrDefault();
-                Wait(() => timeOut() != null && !Field<BackgroundWorker>(panel, "bkw_ConfigRS420Advanced").IsBusy);
+                PumpUntil(() => timeOut() != null && !Field<BackgroundWorker>(panel, "bkw_ConfigRS420Advanced").IsBusy);
 
                 // Above the variable's maximum (86400): marked as an error, Apply stays off.
                 timeOut().Value = "90000";
@@ -247,7 +223,7 @@ namespace Valbelio.Tests
                 tabs.ControlRemoved += delegate { thread = Environment.CurrentManagedThreadId; };
                 Click(panel, "m_buttChange_Click");
                 Func<string, LabeledBox> box = id => tabs.TabPages.Cast<TabPage>().Select(p => p.Controls[id]).OfType<LabeledBox>().SingleOrDefault();
-                Wait(() => tabs.Visible && !Field<BackgroundWorker>(panel, "bkw_ConfigRS420Advanced").IsBusy);
+                PumpUntil(() => tabs.Visible && !Field<BackgroundWorker>(panel, "bkw_ConfigRS420Advanced").IsBusy);
                 Assert.Equal(Environment.CurrentManagedThreadId, thread);
                 Assert.Equal(6, tabs.TabCount);
 
@@ -289,7 +265,7 @@ namespace Valbelio.Tests
                 TabControl tabs = Field<TabControl>(panel, "tabMainadvanced");
                 Func<Control> volume = () => tabs.TabPages.Cast<TabPage>().Select(p => p.Controls["40"]).SingleOrDefault(c => c != null);
                 Answering(() => Click(panel, "toolStripLoadConfig_Click"), host, header);
-                Wait(() => volume() != null && tabs.Visible);
+                PumpUntil(() => volume() != null && tabs.Visible);
                 Assert.Equal("3", ((LabeledBox)volume()).Value);
                 File.Delete(file);
             }

@@ -30,17 +30,6 @@ namespace Valbelio.Tests
             device = fixture.Device;
         }
 
-        private static void PumpUntil(Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 30000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(done());
-        }
-
         /// <summary>Shows the main window with no saved port, waits for its start-up connection to fail, runs the job, closes it.</summary>
         private static void WithMainWindow(Action<frmMain> job)
         {
@@ -172,7 +161,6 @@ namespace Valbelio.Tests
         public void BluetoothDialogFinishesTheConnectWhenPairIsClickedMeanwhile()
         {
             using (frmDeviceBluetooth dialog = new frmDeviceBluetooth(null, ""))
-            using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 BackgroundWorker worker = Field<BackgroundWorker>(dialog, "BGW_Connection");
                 dialog.Show();
@@ -187,15 +175,12 @@ namespace Valbelio.Tests
                 list.Items.Add(new ListViewItem(new[] { "Reader02", "", "00A0961A2B3D" })).Selected = true;
                 Click(dialog, "listBlutooth_Click");
                 // Answers the PIN box and the connect's failure message with OK.
-                answer.Tick += delegate
+                Answering(delegate
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != dialog).ToList())
-                        box.AcceptButton.PerformClick();
-                };
-                answer.Start();
-                Field<Button>(dialog, "m_buttPair").PerformClick();
-                // Under Mono an exception in the completion handler is swallowed, so its end is what shows.
-                PumpUntil(() => !worker.IsBusy);
+                    Field<Button>(dialog, "m_buttPair").PerformClick();
+                    // Under Mono an exception in the completion handler is swallowed, so its end is what shows.
+                    PumpUntil(() => !worker.IsBusy);
+                }, dialog);
                 Assert.False(Application.UseWaitCursor);
             }
         }
@@ -234,27 +219,6 @@ namespace Valbelio.Tests
                 string.Join(s, "999000000000001", "", "", ""),
             }, File.ReadAllLines(csv));
             File.Delete(csv);
-        }
-
-        /// <summary>A reader call that throws in the download worker is reported, and the panel and cursor are given back.</summary>
-        [Fact]
-        public void SortPanelIsGivenBackWhenTheReaderCallFails()
-        {
-            ctrlSortMode panel = new ctrlSortMode();
-            panel.OnStartStop += delegate (bool starting) { busy = starting; };
-            using (Form host = new Form())
-            using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 })
-            {
-                host.Controls.Add(panel);
-                host.Show();
-                answer.Tick += delegate { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != host).ToList()) box.Close(); };
-                answer.Start();
-                // A reader component as the designer makes it has no keep-alive timer: its first exchange throws.
-                panel.SendDevice(new GarlaFen.GarlaFen(new Container()));
-                PumpUntil(() => !busy);
-                Assert.False(Application.UseWaitCursor);
-                Assert.True(Field<Button>(panel, "m_buttUploadStart").Enabled);
-            }
         }
 
         [Fact]

@@ -161,17 +161,6 @@ namespace Valbelio.Tests
             }
         }
 
-        private static void WaitFor(BackgroundWorker worker)
-        {
-            // Runs the messages until the worker's completion has run.
-            Stopwatch time = Stopwatch.StartNew();
-            while (worker.IsBusy && time.ElapsedMilliseconds < 30000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
         [Fact]
         public void FirmwareListHoldsNewerFirmwareOfThisCompanyRegionAndPartOnly()
         {
@@ -208,11 +197,11 @@ namespace Valbelio.Tests
                             }
                         };
                         Field<ListBox>(frm, "listFirmware").SelectedIndex = 0;
-                        WaitFor(Field<BackgroundWorker>(frm, "bgw_ftpDownload"));
+                        PumpUntil(() => !Field<BackgroundWorker>(frm, "bgw_ftpDownload").IsBusy);
                         Click(frm, "m_buttDownload_Click");
                         Click(frm, "listBox1_SelectedIndexChanged");
                         watch.Start();
-                        WaitFor(Field<BackgroundWorker>(frm, "bgw_ftpDownload"));
+                        PumpUntil(() => !Field<BackgroundWorker>(frm, "bgw_ftpDownload").IsBusy);
                         Assert.True(flashing);
                     }
                 }
