@@ -239,8 +239,7 @@ namespace Valbelio.EidTagManager
         }
         private void BGW_Connection_DoWork(object sender, DoWorkEventArgs e)
         {
-            this.Invoke(new MethodInvoker(delegate { Application.UseWaitCursor = true; this.UseWaitCursor = true; }));
-            Application.DoEvents();
+            this.Invoke(new MethodInvoker(delegate { Application.UseWaitCursor = true; this.UseWaitCursor = true; Application.DoEvents(); }));
             // RunWorkerCompleted unboxes the result as int for "pair_device" and as bool for
             // "connect_reader", so each case must store exactly that type. The 0 set here is only
             // read as an int by the pairing branch.
