@@ -63,11 +63,11 @@ namespace Valbelio.EidTagManager
         private int FTP_State;
 
         /// <summary>
-        /// The meaning is inverted. true means no port search is running; false means
+        /// True means no port search is running; false means
         /// BGW_PortsBlutoothSerial is scanning. The scan loop reads this flag after each port to
         /// learn that the user asked it to stop.
         /// </summary>
-        private bool PortSearch = true;
+        private bool PortSearchStopped = true;
 
         private string PathAppData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
@@ -1231,9 +1231,9 @@ namespace Valbelio.EidTagManager
         {
             // The first click starts the scan and relabels the item as a stop command. The second
             // click asks the scan to stop and restores the labels.
-            if (this.PortSearch == true)
+            if (this.PortSearchStopped == true)
             {
-                this.PortSearch = false;
+                this.PortSearchStopped = false;
                 DisconnectionUpdate();
                 device.Link = Valbelio.GarlaFen.GarlaFen.LinkType.Bluetooth;
                 connectiontoolstripButton.Image = BluetoothlinktoolStripMenuItem.Image;
@@ -1265,7 +1265,7 @@ namespace Valbelio.EidTagManager
                 }
                 // Uses the splash created by the scan worker.
                 m_CommsSplash.CommsMsg(LangManager.GetLabel("toolStripStatusLabel1_Stopping"));
-                this.PortSearch = true;
+                this.PortSearchStopped = true;
                 PortSearchtoolStripMenuItem.Text = LangManager.GetLabel("MenuItemPortSearch_conneting");
                 toolStripStatusLabelConnection.Text = LangManager.GetLabel("toolStripStatusLabel1_notConnected");
                 toolStripStatusLabelConnection.Image = Properties.Resources.off;
@@ -1294,7 +1294,7 @@ namespace Valbelio.EidTagManager
                     MessageBox.Show(LangManager.GetLabel("toolStripStatusLabel_Nocomms"), LangManager.GetLabel("AppConfig_General"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                     e.Result = false;
-                    PortSearch = true;
+                    PortSearchStopped = true;
 
                     return;
                 }
@@ -1375,7 +1375,7 @@ namespace Valbelio.EidTagManager
                             // The cancel request is checked before the success check. A port that
                             // has just connected is still dropped if the user clicked stop
                             // meanwhile.
-                            if (PortSearch == true)
+                            if (PortSearchStopped == true)
                             {
                                 DisconnectionUpdate();
 
@@ -1386,7 +1386,7 @@ namespace Valbelio.EidTagManager
 
                                     m_CommsSplash.Close();
                                     m_CommsSplash.Dispose();
-                                    PortSearch = true;
+                                    PortSearchStopped = true;
                                 }));
 
                                 e.Result = false;
@@ -1415,7 +1415,7 @@ namespace Valbelio.EidTagManager
 
                                     m_CommsSplash.Close();
                                     m_CommsSplash.Dispose();
-                                    PortSearch = true;
+                                    PortSearchStopped = true;
                                 }));
 
                                 e.Result = true;
@@ -1455,7 +1455,7 @@ namespace Valbelio.EidTagManager
 
                         m_CommsSplash.Close();
                         m_CommsSplash.Dispose();
-                        PortSearch = true;
+                        PortSearchStopped = true;
                     }));
 
                     e.Result = false;
