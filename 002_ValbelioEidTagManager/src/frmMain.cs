@@ -297,9 +297,9 @@ namespace Valbelio.EidTagManager
                 if (!BGW_Connection.IsBusy)
                     BGW_Connection.RunWorkerAsync(device);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                Console.WriteLine(ex2.ToString());
+                Console.WriteLine(ex.ToString());
             }
             m_oDownloadReader.Visible = true;
             this.Visible = true;
@@ -346,9 +346,9 @@ namespace Valbelio.EidTagManager
                 if (!BGW_Connection.IsBusy)
                     BGW_Connection.RunWorkerAsync(device);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                Console.WriteLine(ex2.ToString());
+                Console.WriteLine(ex.ToString());
             }
         }
 
@@ -1205,10 +1205,10 @@ namespace Valbelio.EidTagManager
                 if (!BGW_Connection.IsBusy)
                     BGW_Connection.RunWorkerAsync(device);//device
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
 
-                Console.WriteLine(ex2.ToString());
+                Console.WriteLine(ex.ToString());
             }
 
         }
@@ -1244,10 +1244,10 @@ namespace Valbelio.EidTagManager
                     if (!BGW_PortsBlutoothSerial.IsBusy)
                         BGW_PortsBlutoothSerial.RunWorkerAsync();
                 }
-                catch (Exception ex2)
+                catch (Exception ex)
                 {
 
-                    Console.WriteLine(ex2.ToString());
+                    Console.WriteLine(ex.ToString());
                 }
             }
             else
@@ -1258,10 +1258,10 @@ namespace Valbelio.EidTagManager
                     if (BGW_PortsBlutoothSerial.IsBusy)
                         BGW_PortsBlutoothSerial.CancelAsync();
                 }
-                catch (Exception ex2)
+                catch (Exception ex)
                 {
 
-                    Console.WriteLine(ex2.ToString());
+                    Console.WriteLine(ex.ToString());
                 }
                 // Uses the splash created by the scan worker.
                 m_CommsSplash.CommsMsg(LangManager.GetLabel("toolStripStatusLabel1_Stopping"));
@@ -1505,10 +1505,10 @@ namespace Valbelio.EidTagManager
                         if (!BGW_Connection.IsBusy)
                             BGW_Connection.RunWorkerAsync(device); //Executes the ConnectionWorker
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
 
-                        Console.WriteLine(ex2.ToString());
+                        Console.WriteLine(ex.ToString());
                     }
                 }
 
@@ -1711,10 +1711,10 @@ namespace Valbelio.EidTagManager
                 if (!BGW_Connection.IsBusy)
                     BGW_Connection.RunWorkerAsync(device);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
 
-                Console.WriteLine(ex2.ToString());
+                Console.WriteLine(ex.ToString());
             }
         }
 
