@@ -1771,7 +1771,7 @@ namespace Valbelio.EidTagManager
         {
            
 
-            bool blnOutOfSync = false;
+            bool blnStepFailed = false;
             
 
             
@@ -1787,7 +1787,7 @@ namespace Valbelio.EidTagManager
                     string timebd = dateA.ToString("HHmm");
 
                     if (device.xSaveDateTimeRS420(datebd, timebd) == false)
-                        blnOutOfSync = true;
+                        blnStepFailed = true;
                 }
                 
             }
@@ -1799,7 +1799,7 @@ namespace Valbelio.EidTagManager
             if (Valbelio.EidTagManager.Properties.Settings.Default.APP_headers == 1)
             {
                  if (device.gPreLoadSessionheader() == false)
-                     blnOutOfSync = true;
+                     blnStepFailed = true;
             }
             else if (Valbelio.EidTagManager.Properties.Settings.Default.APP_headprompt == 1)
             {
@@ -1812,7 +1812,7 @@ namespace Valbelio.EidTagManager
                    if (MessageBox.Show(LangManager.GetLabel("AppConfig_Headers"), LangManager.GetLabel("AppConfig_General"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                    {
                       if (device.gPreLoadSessionheader() == false)
-                           blnOutOfSync = true;
+                           blnStepFailed = true;
 
                   }
             }            
@@ -1820,7 +1820,7 @@ namespace Valbelio.EidTagManager
 
             // Any failed step, clock or headers, leads to one shared error message after the
             // splash is disposed.
-            if (blnOutOfSync)
+            if (blnStepFailed)
             {
                 this.Invoke(new MethodInvoker(delegate
                 {
