@@ -132,9 +132,7 @@ namespace Valbelio.EidTagManager
                 // If the stored date is missing or unreadable, GetDate stores and returns the
                 // current time. That makes the delta zero, so no check is due on that call.
                 DateTime compare_date = GetDate(path);
-                DateTime cur_date = DateTime.Now;
-                TimeSpan leltemp = cur_date - compare_date;
-                double deltadays = leltemp.TotalDays;
+                double deltadays = (DateTime.Now - compare_date).TotalDays;
                 if ((Properties.Settings.Default.Application_Update == Valbelio.GarlaFen.Update_freq.Update_Weekly) && (deltadays > 7))
                     return true;
                 else if ((Properties.Settings.Default.Application_Update == Valbelio.GarlaFen.Update_freq.Update_Monthly) && (deltadays > 29))
@@ -324,8 +322,7 @@ namespace Valbelio.EidTagManager
         {
             // The date is written with the current culture's format, which is the same culture
             // DateTime.Parse uses in GetDate.
-            string ddtemp = Convert.ToString(dd);
-            Tools.SetVariable("date :", ddtemp, path); 
+            Tools.SetVariable("date :", Convert.ToString(dd), path); 
         }
 
 
