@@ -63,11 +63,11 @@ namespace Valbelio.EidTagManager
         private int FTP_State;
 
         /// <summary>
-        /// The meaning is inverted. true means no port search is running; false means
+        /// True means no port search is running; false means
         /// BGW_PortsBlutoothSerial is scanning. The scan loop reads this flag after each port to
         /// learn that the user asked it to stop.
         /// </summary>
-        private bool PortSearch = true;
+        private bool PortSearchStopped = true;
 
         private string PathAppData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
@@ -297,9 +297,9 @@ namespace Valbelio.EidTagManager
                 if (!BGW_Connection.IsBusy)
                     BGW_Connection.RunWorkerAsync(device);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                Console.WriteLine(ex2.ToString());
+                Console.WriteLine(ex.ToString());
             }
             m_oDownloadReader.Visible = true;
             this.Visible = true;
@@ -346,9 +346,9 @@ namespace Valbelio.EidTagManager
                 if (!BGW_Connection.IsBusy)
                     BGW_Connection.RunWorkerAsync(device);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                Console.WriteLine(ex2.ToString());
+                Console.WriteLine(ex.ToString());
             }
         }
 
@@ -1205,10 +1205,10 @@ namespace Valbelio.EidTagManager
                 if (!BGW_Connection.IsBusy)
                     BGW_Connection.RunWorkerAsync(device);//device
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
 
-                Console.WriteLine(ex2.ToString());
+                Console.WriteLine(ex.ToString());
             }
 
         }
@@ -1231,9 +1231,9 @@ namespace Valbelio.EidTagManager
         {
             // The first click starts the scan and relabels the item as a stop command. The second
             // click asks the scan to stop and restores the labels.
-            if (this.PortSearch == true)
+            if (this.PortSearchStopped == true)
             {
-                this.PortSearch = false;
+                this.PortSearchStopped = false;
                 DisconnectionUpdate();
                 device.Link = Valbelio.GarlaFen.GarlaFen.LinkType.Bluetooth;
                 connectiontoolstripButton.Image = BluetoothlinktoolStripMenuItem.Image;
@@ -1244,10 +1244,10 @@ namespace Valbelio.EidTagManager
                     if (!BGW_PortsBlutoothSerial.IsBusy)
                         BGW_PortsBlutoothSerial.RunWorkerAsync();
                 }
-                catch (Exception ex2)
+                catch (Exception ex)
                 {
 
-                    Console.WriteLine(ex2.ToString());
+                    Console.WriteLine(ex.ToString());
                 }
             }
             else
@@ -1258,14 +1258,14 @@ namespace Valbelio.EidTagManager
                     if (BGW_PortsBlutoothSerial.IsBusy)
                         BGW_PortsBlutoothSerial.CancelAsync();
                 }
-                catch (Exception ex2)
+                catch (Exception ex)
                 {
 
-                    Console.WriteLine(ex2.ToString());
+                    Console.WriteLine(ex.ToString());
                 }
                 // Uses the splash created by the scan worker.
                 m_CommsSplash.CommsMsg(LangManager.GetLabel("toolStripStatusLabel1_Stopping"));
-                this.PortSearch = true;
+                this.PortSearchStopped = true;
                 PortSearchtoolStripMenuItem.Text = LangManager.GetLabel("MenuItemPortSearch_conneting");
                 toolStripStatusLabelConnection.Text = LangManager.GetLabel("toolStripStatusLabel1_notConnected");
                 toolStripStatusLabelConnection.Image = Properties.Resources.off;
@@ -1294,7 +1294,7 @@ namespace Valbelio.EidTagManager
                     MessageBox.Show(LangManager.GetLabel("toolStripStatusLabel_Nocomms"), LangManager.GetLabel("AppConfig_General"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                     e.Result = false;
-                    PortSearch = true;
+                    PortSearchStopped = true;
 
                     return;
                 }
@@ -1375,7 +1375,7 @@ namespace Valbelio.EidTagManager
                             // The cancel request is checked before the success check. A port that
                             // has just connected is still dropped if the user clicked stop
                             // meanwhile.
-                            if (PortSearch == true)
+                            if (PortSearchStopped == true)
                             {
                                 DisconnectionUpdate();
 
@@ -1386,7 +1386,7 @@ namespace Valbelio.EidTagManager
 
                                     m_CommsSplash.Close();
                                     m_CommsSplash.Dispose();
-                                    PortSearch = true;
+                                    PortSearchStopped = true;
                                 }));
 
                                 e.Result = false;
@@ -1415,7 +1415,7 @@ namespace Valbelio.EidTagManager
 
                                     m_CommsSplash.Close();
                                     m_CommsSplash.Dispose();
-                                    PortSearch = true;
+                                    PortSearchStopped = true;
                                 }));
 
                                 e.Result = true;
@@ -1455,7 +1455,7 @@ namespace Valbelio.EidTagManager
 
                         m_CommsSplash.Close();
                         m_CommsSplash.Dispose();
-                        PortSearch = true;
+                        PortSearchStopped = true;
                     }));
 
                     e.Result = false;
@@ -1505,10 +1505,10 @@ namespace Valbelio.EidTagManager
                         if (!BGW_Connection.IsBusy)
                             BGW_Connection.RunWorkerAsync(device); //Executes the ConnectionWorker
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
 
-                        Console.WriteLine(ex2.ToString());
+                        Console.WriteLine(ex.ToString());
                     }
                 }
 
@@ -1711,10 +1711,10 @@ namespace Valbelio.EidTagManager
                 if (!BGW_Connection.IsBusy)
                     BGW_Connection.RunWorkerAsync(device);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
 
-                Console.WriteLine(ex2.ToString());
+                Console.WriteLine(ex.ToString());
             }
         }
 
@@ -1771,7 +1771,7 @@ namespace Valbelio.EidTagManager
         {
            
 
-            bool blnOutOfSync = false;
+            bool blnStepFailed = false;
             
 
             
@@ -1787,7 +1787,7 @@ namespace Valbelio.EidTagManager
                     string timebd = dateA.ToString("HHmm");
 
                     if (device.xSaveDateTimeRS420(datebd, timebd) == false)
-                        blnOutOfSync = true;
+                        blnStepFailed = true;
                 }
                 
             }
@@ -1799,7 +1799,7 @@ namespace Valbelio.EidTagManager
             if (Valbelio.EidTagManager.Properties.Settings.Default.APP_headers == 1)
             {
                  if (device.gPreLoadSessionheader() == false)
-                     blnOutOfSync = true;
+                     blnStepFailed = true;
             }
             else if (Valbelio.EidTagManager.Properties.Settings.Default.APP_headprompt == 1)
             {
@@ -1812,7 +1812,7 @@ namespace Valbelio.EidTagManager
                    if (MessageBox.Show(LangManager.GetLabel("AppConfig_Headers"), LangManager.GetLabel("AppConfig_General"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                    {
                       if (device.gPreLoadSessionheader() == false)
-                           blnOutOfSync = true;
+                           blnStepFailed = true;
 
                   }
             }            
@@ -1820,7 +1820,7 @@ namespace Valbelio.EidTagManager
 
             // Any failed step, clock or headers, leads to one shared error message after the
             // splash is disposed.
-            if (blnOutOfSync)
+            if (blnStepFailed)
             {
                 this.Invoke(new MethodInvoker(delegate
                 {
