@@ -613,8 +613,8 @@ namespace Valbelio.GarlaFen
         {
             // Same edge detection for the HID firmware device, driven by the 600 ms timer from
             // UsbBootfirmwareTimer.
-            bool b = USBClassLibrary.USBClass.TryToFindHIDDeviceFromVIDPID();
-            if (b != _isfirmwareattached)
+            bool firmwareFound = USBClassLibrary.USBClass.TryToFindHIDDeviceFromVIDPID();
+            if (firmwareFound != _isfirmwareattached)
             {
                 if (!_isfirmwareattached)
                 {
@@ -648,8 +648,8 @@ namespace Valbelio.GarlaFen
             // only once a COM port is reported; until then _isUsbAttached stays false and the
             // check repeats each tick. Exceptions from subscribers, including a missing
             // subscriber, are swallowed.
-            Boolean g = USBClassLibrary.USBClass.GetUSBDevice(VID, PID, ref USBDeviceProperties, true, "Ports");
-            if (g != _isUsbAttached)
+            Boolean deviceFound = USBClassLibrary.USBClass.GetUSBDevice(VID, PID, ref USBDeviceProperties, true, "Ports");
+            if (deviceFound != _isUsbAttached)
             {
                 if (!_isUsbAttached)
                 {
@@ -678,7 +678,7 @@ namespace Valbelio.GarlaFen
                 }
             }
             else //dual mode
-                if (g && USBDeviceProperties.DeviceClass == "HIDClass" && _isUsbAttached)
+                if (deviceFound && USBDeviceProperties.DeviceClass == "HIDClass" && _isUsbAttached)
                 {
                     // A device found as HIDClass while marked attached counts as detached, so a
                     // reader switching to its HID identity is reported as gone.
