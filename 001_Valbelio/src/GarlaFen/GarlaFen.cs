@@ -1440,7 +1440,6 @@ namespace Valbelio.GarlaFen
         public List<String> GetBluetoothdevices(Boolean Remembered)
         {
 
-            List<GarlaFen> li_bleutoothdevice = new List<GarlaFen>();
             List<String> listPort = null;
             try
             {
@@ -1465,8 +1464,7 @@ namespace Valbelio.GarlaFen
 
         public string GetLocalBluetoothAddress()
         {
-            string a_sAddress = BlueToothClass.GetLocalBluetoothAddr();
-            return a_sAddress;
+            return BlueToothClass.GetLocalBluetoothAddr();
         }
 
         public String GetFriendlyBluetoothName(String a_port)
@@ -1594,8 +1592,7 @@ namespace Valbelio.GarlaFen
         public bool UsbBootLoader(System.Windows.Forms.Form f)
         {
             USBPort.RegisterFornDeviceUM(f);
-            Boolean b = USBClassLibrary.USBClass.TryToFindHIDDeviceFromVIDPID();
-            return b;
+            return USBClassLibrary.USBClass.TryToFindHIDDeviceFromVIDPID();
          }
 
         public bool ReaderInBootloaderMode()
@@ -1908,7 +1905,6 @@ namespace Valbelio.GarlaFen
         public bool xGetStickVersion(bool echo_prehaps)
         {
             Last_Error = "";
-            string ret;
 
             if (_serialPortBusy)
             {
@@ -2213,7 +2209,6 @@ namespace Valbelio.GarlaFen
                 reader_data.Clear();
                 return null;
             }
-            DataEntryList temp;
             string name;
             string shortname;
             foreach (string line in reader_data)
@@ -2238,8 +2233,7 @@ namespace Valbelio.GarlaFen
                     return null;
                 }
 
-                temp = new DataEntryList(Int32.Parse(line.Split(',')[0]), name, shortname, line.Split(',')[3].Equals("1"));
-                _rez.Add(temp);
+                _rez.Add(new DataEntryList(Int32.Parse(line.Split(',')[0]), name, shortname, line.Split(',')[3].Equals("1")));
             }
             return _rez;
         }
