@@ -493,8 +493,8 @@ namespace Valbelio.GarlaFen
             mykey = mykey.OpenSubKey("DEVICEMAP");
             mykey = mykey.OpenSubKey("SERIALCOMM");
 
-            String[] regUsb = mykey.GetValueNames();
-            foreach (string key in regUsb)
+            String[] keys = mykey.GetValueNames();
+            foreach (string key in keys)
             {
                 regName = key.Split('\\');
 
@@ -546,10 +546,10 @@ namespace Valbelio.GarlaFen
                 mykey = mykey.OpenSubKey("DEVICEMAP");
                 mykey = mykey.OpenSubKey("SERIALCOMM");
 
-                String[] regUsb = mykey.GetValueNames();
-                string manufacturer;
+                String[] keys = mykey.GetValueNames();
+                string devicePath;
                 int pos;
-                foreach (string key in regUsb)
+                foreach (string key in keys)
                 {
                     _port = new Port();
 
@@ -559,9 +559,9 @@ namespace Valbelio.GarlaFen
                     pos = key.IndexOf("\\");
                     if (pos != -1)
                     {
-                        manufacturer =  key.Substring(pos + 1);
+                        devicePath =  key.Substring(pos + 1);
                         // Only names with a second backslash ("\Device\Name") are taken.
-                        if (manufacturer.Contains("\\"))
+                        if (devicePath.Contains("\\"))
                         {
                             _port.RegName = key.Split('\\')[2];
                             _port.RegPortName = valueName;
@@ -1445,10 +1445,10 @@ namespace Valbelio.GarlaFen
             {
                 if (Remembered)
                 {
-                    List<String> SerialPort = new List<string>();
-                    GetAllPortList(SerialPort);
+                    List<String> physicalPorts = new List<string>();
+                    GetAllPortList(physicalPorts);
 
-                    listPort = BlueToothClass.GetRememberedDevicesBluetooth(SerialPort);
+                    listPort = BlueToothClass.GetRememberedDevicesBluetooth(physicalPorts);
                 }
                 else //found
                 {
