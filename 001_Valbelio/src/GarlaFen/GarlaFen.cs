@@ -466,9 +466,9 @@ namespace Valbelio.GarlaFen
                             }
                         }
                     }
-                    catch (Exception y)
+                    catch (Exception ex)
                     {
-                        Last_Error = ("KA : Exception : " + y.Message);
+                        Last_Error = ("KA : Exception : " + ex.Message);
                     }
                     _keepingAlive = false;
                 }
@@ -2016,10 +2016,10 @@ namespace Valbelio.GarlaFen
         {
             String li_sMessage = String.Empty;
             String oMessage = "write_tag " + Id;
-            String number = ConvertDec_Hex(Number);
+            String hexCode = ConvertDec_Hex(Number);
             string fieldstr = string.Empty;
             Last_Error = "";
-            oMessage = oMessage + "," + number + ",";
+            oMessage = oMessage + "," + hexCode + ",";
             oMessage += dt.ToString("yyMMddHHmmss");
             foreach (String st in Fields)
             {
@@ -2849,10 +2849,10 @@ namespace Valbelio.GarlaFen
                         {
                             try
                             {
-                                // m_total is a double, so the division below is floating point;
+                                // total is a double, so the division below is floating point;
                                 // integer division would turn 250 / 1000 into 0.
-                                double m_total = Int32.Parse(m_sMemoryLevel) + Int32.Parse(m_sMemorytotal);
-                                double memper = Int32.Parse(m_sMemoryLevel) / m_total;
+                                double total = Int32.Parse(m_sMemoryLevel) + Int32.Parse(m_sMemorytotal);
+                                double memper = Int32.Parse(m_sMemoryLevel) / total;
                                 memper = memper * 100;
                                 memLevel = String.Format("{0:0.00} %", memper);
                             }
