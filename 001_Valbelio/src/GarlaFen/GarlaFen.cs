@@ -3469,13 +3469,13 @@ namespace Valbelio.GarlaFen
             bool fend = false;
             MemoryStream msSerial = new MemoryStream();
 
-            int data_length = 0;
+            int payload_read = 0;
             int data_type = (int)eDataType.eDataType_Undefined;
             int ret_length = 0;
             int byte_counter = 0;
             int l_bytes = 0;
             int session_counter = 0;
-            int data_bytes_read = 0;
+            int payload_size = 0;
             
             // Filled from the last index down: the first EID byte received goes to index 7. Index
             // 0 therefore ends up as the least significant byte, which is what GetAnimalId and
@@ -3539,7 +3539,7 @@ namespace Valbelio.GarlaFen
                     throw (new Exception());
                 }
 
-                data_bytes_read = 0;
+                payload_size = 0;
 
                 // The binary stream must start within 250 ms of the header line.
                 timer.Reset(); timer.Start();
@@ -3566,18 +3566,18 @@ namespace Valbelio.GarlaFen
                         timer.Stop();
                     }
                     // Walks the record-length bytes already buffered, only to count records for
-                    // ProgressBar(). data_bytes_read holds the offset of the next length byte: a
+                    // ProgressBar(). payload_size holds the offset of the next length byte: a
                     // record with length byte L at offset p puts the next one at p + L + 1.
                     // Example: lengths 12 at offset 0 and 9 at offset 13 give offsets 0, 13 and
                     // 23. The walk needs the byte at the offset plus at least one more. The
                     // variable is reused as a field size during parsing below.
-                    if (data_bytes_read + 1 < msSerial.Length)
+                    if (payload_size + 1 < msSerial.Length)
                     {
-                        while (data_bytes_read + 1 < msSerial.Length)
+                        while (payload_size + 1 < msSerial.Length)
                         {
                             ProgressCout++;
-                            msSerial.Seek(data_bytes_read, SeekOrigin.Begin);
-                            data_bytes_read = data_bytes_read + msSerial.ReadByte() + 1;
+                            msSerial.Seek(payload_size, SeekOrigin.Begin);
+                            payload_size = payload_size + msSerial.ReadByte() + 1;
                         }
                         // Moves back to the end so the next WriteByte appends.
                         msSerial.Seek(0, SeekOrigin.End);
@@ -3617,57 +3617,57 @@ namespace Valbelio.GarlaFen
 
                             data_type = l_bytes;
                             // Sets the expected payload size: EID 8 bytes, timestamp 6, tag type
-                            // 1. Data-entry fields start at 0, which data_length never equals
+                            // 1. Data-entry fields start at 0, which payload_read never equals
                             // after its first increment. They therefore run until their
                             // terminating zero byte sets the real size.
                             switch ((eDataType)data_type)
                             {
                                 case eDataType.eDataType_Index:
-                                    data_length = 0;
-                                    data_bytes_read = 2;
+                                    payload_read = 0;
+                                    payload_size = 2;
                                     break;
 
                                 case eDataType.eDataType_EID:
 
                                     EID_bufferArray.Initialize();
-                                    data_bytes_read = 8;
+                                    payload_size = 8;
                                     break;
 
                                 case eDataType.eDataType_TagType:
 
-                                    data_bytes_read = 1;
+                                    payload_size = 1;
                                     break;
 
                                 case eDataType.eDataType_TimeStamp:
 
                                     DTS_bufferArray.Initialize();
-                                    data_bytes_read = 6;
+                                    payload_size = 6;
                                     break;
 
                                 case eDataType.eDataType_DataEntry1:
 
                                     DEP_bufferArray[0] = "";
-                                    data_bytes_read = 0;
+                                    payload_size = 0;
                                     break;
                                 case eDataType.eDataType_DataEntry2:
 
                                     DEP_bufferArray[1] = "";
-                                    data_bytes_read = 0;
+                                    payload_size = 0;
                                     break;
                                 case eDataType.eDataType_DataEntry3:
 
                                     DEP_bufferArray[2] = "";
-                                    data_bytes_read = 0;
+                                    payload_size = 0;
                                     break;
                                 case eDataType.eDataType_DataEntry4:
 
                                     DEP_bufferArray[3] = "";
-                                    data_bytes_read = 0;
+                                    payload_size = 0;
                                     break;
                             }
                             // The type byte counts toward the record length.
                             ret_length--;
-                            data_length = 0;
+                            payload_read = 0;
                             state = eReadBinaryState.eData;
 
                             break;
@@ -3684,13 +3684,13 @@ namespace Valbelio.GarlaFen
                                     // Bytes arrive most significant first, and writing to 7 - n
                                     // reverses them. Example: wire bytes 80 00 3A C0 00 00 00 7B
                                     // leave index 0 = 0x7B, index 4 = 0xC0 and index 5 = 0x3A.
-                                    EID_bufferArray[7 - data_length] = (Byte)l_bytes;
+                                    EID_bufferArray[7 - payload_read] = (Byte)l_bytes;
                                     break;
 
                                 case eDataType.eDataType_TimeStamp:
 
                                     // Timestamp bytes keep their arrival order.
-                                    DTS_bufferArray[data_length] = BCD2Bin(l_bytes);
+                                    DTS_bufferArray[payload_read] = BCD2Bin(l_bytes);
                                     break;
 
                                 case eDataType.eDataType_DataEntry1:
@@ -3700,7 +3700,7 @@ namespace Valbelio.GarlaFen
                                     if (l_bytes != 0)
                                         DEP_bufferArray[0] = DEP_bufferArray[0] + (char)l_bytes;
                                     else
-                                        data_bytes_read = data_length + 1;
+                                        payload_size = payload_read + 1;
                                     break;
 
                                 case eDataType.eDataType_DataEntry2:
@@ -3708,7 +3708,7 @@ namespace Valbelio.GarlaFen
                                     if (l_bytes != 0)
                                         DEP_bufferArray[1] = DEP_bufferArray[1] + (char)l_bytes;
                                     else
-                                        data_bytes_read = data_length + 1;
+                                        payload_size = payload_read + 1;
                                     break;
 
                                 case eDataType.eDataType_DataEntry3:
@@ -3716,7 +3716,7 @@ namespace Valbelio.GarlaFen
                                     if (l_bytes != 0)
                                         DEP_bufferArray[2] = DEP_bufferArray[2] + (char)l_bytes;
                                     else
-                                        data_bytes_read = data_length + 1;
+                                        payload_size = payload_read + 1;
                                     break;
 
                                 case eDataType.eDataType_DataEntry4:
@@ -3724,17 +3724,17 @@ namespace Valbelio.GarlaFen
                                     if (l_bytes != 0)
                                         DEP_bufferArray[3] = DEP_bufferArray[3] + (char)l_bytes;
                                     else
-                                        data_bytes_read = data_length + 1;
+                                        payload_size = payload_read + 1;
                                     break;
                             }
                             // When a field is complete, its payload is subtracted from the record
                             // count. At zero the record is finished and emitted; otherwise the
                             // next byte is another type byte. Example: a record with only an EID
                             // and a timestamp has length 1 + 8 + 1 + 6 = 16.
-                            data_length++;
-                            if (data_length == data_bytes_read)
+                            payload_read++;
+                            if (payload_read == payload_size)
                             {
-                                ret_length -= data_length;
+                                ret_length -= payload_read;
                                 if (ret_length == 0)
                                 {
                                     state = eReadBinaryState.eRecord_Length;
