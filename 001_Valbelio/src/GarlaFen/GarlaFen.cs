@@ -3812,7 +3812,7 @@ namespace Valbelio.GarlaFen
                 // more, so the loop below exits on its first idle pass.
                 do
                 {
-                } while ((m_oSerialPort.BytesToRead <= 0) && (timer.ElapsedMilliseconds < 2000));
+                } while ((m_oSerialPort.BytesToRead <= 0) && (timer.ElapsedMilliseconds < WAITNORM));
                 timer.Stop();
             }
 
