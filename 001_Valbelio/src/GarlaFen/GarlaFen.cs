@@ -466,9 +466,9 @@ namespace Valbelio.GarlaFen
                             }
                         }
                     }
-                    catch (Exception y)
+                    catch (Exception ex)
                     {
-                        Last_Error = ("KA : Exception : " + y.Message);
+                        Last_Error = ("KA : Exception : " + ex.Message);
                     }
                     _keepingAlive = false;
                 }
@@ -493,8 +493,8 @@ namespace Valbelio.GarlaFen
             mykey = mykey.OpenSubKey("DEVICEMAP");
             mykey = mykey.OpenSubKey("SERIALCOMM");
 
-            String[] regUsb = mykey.GetValueNames();
-            foreach (string key in regUsb)
+            String[] keys = mykey.GetValueNames();
+            foreach (string key in keys)
             {
                 regName = key.Split('\\');
 
@@ -546,10 +546,10 @@ namespace Valbelio.GarlaFen
                 mykey = mykey.OpenSubKey("DEVICEMAP");
                 mykey = mykey.OpenSubKey("SERIALCOMM");
 
-                String[] regUsb = mykey.GetValueNames();
-                string manufacturer;
+                String[] keys = mykey.GetValueNames();
+                string devicePath;
                 int pos;
-                foreach (string key in regUsb)
+                foreach (string key in keys)
                 {
                     _port = new Port();
 
@@ -559,9 +559,9 @@ namespace Valbelio.GarlaFen
                     pos = key.IndexOf("\\");
                     if (pos != -1)
                     {
-                        manufacturer =  key.Substring(pos + 1);
+                        devicePath =  key.Substring(pos + 1);
                         // Only names with a second backslash ("\Device\Name") are taken.
-                        if (manufacturer.Contains("\\"))
+                        if (devicePath.Contains("\\"))
                         {
                             _port.RegName = key.Split('\\')[2];
                             _port.RegPortName = valueName;
@@ -613,8 +613,8 @@ namespace Valbelio.GarlaFen
         {
             // Same edge detection for the HID firmware device, driven by the 600 ms timer from
             // UsbBootfirmwareTimer.
-            bool b = USBClassLibrary.USBClass.TryToFindHIDDeviceFromVIDPID();
-            if (b != _isfirmwareattached)
+            bool firmwareFound = USBClassLibrary.USBClass.TryToFindHIDDeviceFromVIDPID();
+            if (firmwareFound != _isfirmwareattached)
             {
                 if (!_isfirmwareattached)
                 {
@@ -648,8 +648,8 @@ namespace Valbelio.GarlaFen
             // only once a COM port is reported; until then _isUsbAttached stays false and the
             // check repeats each tick. Exceptions from subscribers, including a missing
             // subscriber, are swallowed.
-            Boolean g = USBClassLibrary.USBClass.GetUSBDevice(VID, PID, ref USBDeviceProperties, true, "Ports");
-            if (g != _isUsbAttached)
+            Boolean deviceFound = USBClassLibrary.USBClass.GetUSBDevice(VID, PID, ref USBDeviceProperties, true, "Ports");
+            if (deviceFound != _isUsbAttached)
             {
                 if (!_isUsbAttached)
                 {
@@ -678,7 +678,7 @@ namespace Valbelio.GarlaFen
                 }
             }
             else //dual mode
-                if (g && USBDeviceProperties.DeviceClass == "HIDClass" && _isUsbAttached)
+                if (deviceFound && USBDeviceProperties.DeviceClass == "HIDClass" && _isUsbAttached)
                 {
                     // A device found as HIDClass while marked attached counts as detached, so a
                     // reader switching to its HID identity is reported as gone.
@@ -1440,16 +1440,15 @@ namespace Valbelio.GarlaFen
         public List<String> GetBluetoothdevices(Boolean Remembered)
         {
 
-            List<GarlaFen> li_bleutoothdevice = new List<GarlaFen>();
             List<String> listPort = null;
             try
             {
                 if (Remembered)
                 {
-                    List<String> SerialPort = new List<string>();
-                    GetAllPortList(SerialPort);
+                    List<String> physicalPorts = new List<string>();
+                    GetAllPortList(physicalPorts);
 
-                    listPort = BlueToothClass.GetRememberedDevicesBluetooth(SerialPort);
+                    listPort = BlueToothClass.GetRememberedDevicesBluetooth(physicalPorts);
                 }
                 else //found
                 {
@@ -1465,8 +1464,7 @@ namespace Valbelio.GarlaFen
 
         public string GetLocalBluetoothAddress()
         {
-            string a_sAddress = BlueToothClass.GetLocalBluetoothAddr();
-            return a_sAddress;
+            return BlueToothClass.GetLocalBluetoothAddr();
         }
 
         public String GetFriendlyBluetoothName(String a_port)
@@ -1594,8 +1592,7 @@ namespace Valbelio.GarlaFen
         public bool UsbBootLoader(System.Windows.Forms.Form f)
         {
             USBPort.RegisterFornDeviceUM(f);
-            Boolean b = USBClassLibrary.USBClass.TryToFindHIDDeviceFromVIDPID();
-            return b;
+            return USBClassLibrary.USBClass.TryToFindHIDDeviceFromVIDPID();
          }
 
         public bool ReaderInBootloaderMode()
@@ -1908,7 +1905,6 @@ namespace Valbelio.GarlaFen
         public bool xGetStickVersion(bool echo_prehaps)
         {
             Last_Error = "";
-            string ret;
 
             if (_serialPortBusy)
             {
@@ -2020,10 +2016,10 @@ namespace Valbelio.GarlaFen
         {
             String li_sMessage = String.Empty;
             String oMessage = "write_tag " + Id;
-            String number = ConvertDec_Hex(Number);
+            String hexCode = ConvertDec_Hex(Number);
             string fieldstr = string.Empty;
             Last_Error = "";
-            oMessage = oMessage + "," + number + ",";
+            oMessage = oMessage + "," + hexCode + ",";
             oMessage += dt.ToString("yyMMddHHmmss");
             foreach (String st in Fields)
             {
@@ -2213,7 +2209,6 @@ namespace Valbelio.GarlaFen
                 reader_data.Clear();
                 return null;
             }
-            DataEntryList temp;
             string name;
             string shortname;
             foreach (string line in reader_data)
@@ -2238,8 +2233,7 @@ namespace Valbelio.GarlaFen
                     return null;
                 }
 
-                temp = new DataEntryList(Int32.Parse(line.Split(',')[0]), name, shortname, line.Split(',')[3].Equals("1"));
-                _rez.Add(temp);
+                _rez.Add(new DataEntryList(Int32.Parse(line.Split(',')[0]), name, shortname, line.Split(',')[3].Equals("1")));
             }
             return _rez;
         }
@@ -2855,10 +2849,10 @@ namespace Valbelio.GarlaFen
                         {
                             try
                             {
-                                // m_total is a double, so the division below is floating point;
+                                // total is a double, so the division below is floating point;
                                 // integer division would turn 250 / 1000 into 0.
-                                double m_total = Int32.Parse(m_sMemoryLevel) + Int32.Parse(m_sMemorytotal);
-                                double memper = Int32.Parse(m_sMemoryLevel) / m_total;
+                                double total = Int32.Parse(m_sMemoryLevel) + Int32.Parse(m_sMemorytotal);
+                                double memper = Int32.Parse(m_sMemoryLevel) / total;
                                 memper = memper * 100;
                                 memLevel = String.Format("{0:0.00} %", memper);
                             }
@@ -3475,13 +3469,13 @@ namespace Valbelio.GarlaFen
             bool fend = false;
             MemoryStream msSerial = new MemoryStream();
 
-            int data_length = 0;
+            int payload_read = 0;
             int data_type = (int)eDataType.eDataType_Undefined;
             int ret_length = 0;
             int byte_counter = 0;
             int l_bytes = 0;
             int session_counter = 0;
-            int data_bytes_read = 0;
+            int payload_size = 0;
             
             // Filled from the last index down: the first EID byte received goes to index 7. Index
             // 0 therefore ends up as the least significant byte, which is what GetAnimalId and
@@ -3545,7 +3539,7 @@ namespace Valbelio.GarlaFen
                     throw (new Exception());
                 }
 
-                data_bytes_read = 0;
+                payload_size = 0;
 
                 // The binary stream must start within 250 ms of the header line.
                 timer.Reset(); timer.Start();
@@ -3572,18 +3566,18 @@ namespace Valbelio.GarlaFen
                         timer.Stop();
                     }
                     // Walks the record-length bytes already buffered, only to count records for
-                    // ProgressBar(). data_bytes_read holds the offset of the next length byte: a
+                    // ProgressBar(). payload_size holds the offset of the next length byte: a
                     // record with length byte L at offset p puts the next one at p + L + 1.
                     // Example: lengths 12 at offset 0 and 9 at offset 13 give offsets 0, 13 and
                     // 23. The walk needs the byte at the offset plus at least one more. The
                     // variable is reused as a field size during parsing below.
-                    if (data_bytes_read + 1 < msSerial.Length)
+                    if (payload_size + 1 < msSerial.Length)
                     {
-                        while (data_bytes_read + 1 < msSerial.Length)
+                        while (payload_size + 1 < msSerial.Length)
                         {
                             ProgressCout++;
-                            msSerial.Seek(data_bytes_read, SeekOrigin.Begin);
-                            data_bytes_read = data_bytes_read + msSerial.ReadByte() + 1;
+                            msSerial.Seek(payload_size, SeekOrigin.Begin);
+                            payload_size = payload_size + msSerial.ReadByte() + 1;
                         }
                         // Moves back to the end so the next WriteByte appends.
                         msSerial.Seek(0, SeekOrigin.End);
@@ -3623,57 +3617,57 @@ namespace Valbelio.GarlaFen
 
                             data_type = l_bytes;
                             // Sets the expected payload size: EID 8 bytes, timestamp 6, tag type
-                            // 1. Data-entry fields start at 0, which data_length never equals
+                            // 1. Data-entry fields start at 0, which payload_read never equals
                             // after its first increment. They therefore run until their
                             // terminating zero byte sets the real size.
                             switch ((eDataType)data_type)
                             {
                                 case eDataType.eDataType_Index:
-                                    data_length = 0;
-                                    data_bytes_read = 2;
+                                    payload_read = 0;
+                                    payload_size = 2;
                                     break;
 
                                 case eDataType.eDataType_EID:
 
                                     EID_bufferArray.Initialize();
-                                    data_bytes_read = 8;
+                                    payload_size = 8;
                                     break;
 
                                 case eDataType.eDataType_TagType:
 
-                                    data_bytes_read = 1;
+                                    payload_size = 1;
                                     break;
 
                                 case eDataType.eDataType_TimeStamp:
 
                                     DTS_bufferArray.Initialize();
-                                    data_bytes_read = 6;
+                                    payload_size = 6;
                                     break;
 
                                 case eDataType.eDataType_DataEntry1:
 
                                     DEP_bufferArray[0] = "";
-                                    data_bytes_read = 0;
+                                    payload_size = 0;
                                     break;
                                 case eDataType.eDataType_DataEntry2:
 
                                     DEP_bufferArray[1] = "";
-                                    data_bytes_read = 0;
+                                    payload_size = 0;
                                     break;
                                 case eDataType.eDataType_DataEntry3:
 
                                     DEP_bufferArray[2] = "";
-                                    data_bytes_read = 0;
+                                    payload_size = 0;
                                     break;
                                 case eDataType.eDataType_DataEntry4:
 
                                     DEP_bufferArray[3] = "";
-                                    data_bytes_read = 0;
+                                    payload_size = 0;
                                     break;
                             }
                             // The type byte counts toward the record length.
                             ret_length--;
-                            data_length = 0;
+                            payload_read = 0;
                             state = eReadBinaryState.eData;
 
                             break;
@@ -3690,13 +3684,13 @@ namespace Valbelio.GarlaFen
                                     // Bytes arrive most significant first, and writing to 7 - n
                                     // reverses them. Example: wire bytes 80 00 3A C0 00 00 00 7B
                                     // leave index 0 = 0x7B, index 4 = 0xC0 and index 5 = 0x3A.
-                                    EID_bufferArray[7 - data_length] = (Byte)l_bytes;
+                                    EID_bufferArray[7 - payload_read] = (Byte)l_bytes;
                                     break;
 
                                 case eDataType.eDataType_TimeStamp:
 
                                     // Timestamp bytes keep their arrival order.
-                                    DTS_bufferArray[data_length] = BCD2Bin(l_bytes);
+                                    DTS_bufferArray[payload_read] = BCD2Bin(l_bytes);
                                     break;
 
                                 case eDataType.eDataType_DataEntry1:
@@ -3706,7 +3700,7 @@ namespace Valbelio.GarlaFen
                                     if (l_bytes != 0)
                                         DEP_bufferArray[0] = DEP_bufferArray[0] + (char)l_bytes;
                                     else
-                                        data_bytes_read = data_length + 1;
+                                        payload_size = payload_read + 1;
                                     break;
 
                                 case eDataType.eDataType_DataEntry2:
@@ -3714,7 +3708,7 @@ namespace Valbelio.GarlaFen
                                     if (l_bytes != 0)
                                         DEP_bufferArray[1] = DEP_bufferArray[1] + (char)l_bytes;
                                     else
-                                        data_bytes_read = data_length + 1;
+                                        payload_size = payload_read + 1;
                                     break;
 
                                 case eDataType.eDataType_DataEntry3:
@@ -3722,7 +3716,7 @@ namespace Valbelio.GarlaFen
                                     if (l_bytes != 0)
                                         DEP_bufferArray[2] = DEP_bufferArray[2] + (char)l_bytes;
                                     else
-                                        data_bytes_read = data_length + 1;
+                                        payload_size = payload_read + 1;
                                     break;
 
                                 case eDataType.eDataType_DataEntry4:
@@ -3730,17 +3724,17 @@ namespace Valbelio.GarlaFen
                                     if (l_bytes != 0)
                                         DEP_bufferArray[3] = DEP_bufferArray[3] + (char)l_bytes;
                                     else
-                                        data_bytes_read = data_length + 1;
+                                        payload_size = payload_read + 1;
                                     break;
                             }
                             // When a field is complete, its payload is subtracted from the record
                             // count. At zero the record is finished and emitted; otherwise the
                             // next byte is another type byte. Example: a record with only an EID
                             // and a timestamp has length 1 + 8 + 1 + 6 = 16.
-                            data_length++;
-                            if (data_length == data_bytes_read)
+                            payload_read++;
+                            if (payload_read == payload_size)
                             {
-                                ret_length -= data_length;
+                                ret_length -= payload_read;
                                 if (ret_length == 0)
                                 {
                                     state = eReadBinaryState.eRecord_Length;
@@ -3818,7 +3812,7 @@ namespace Valbelio.GarlaFen
                 // more, so the loop below exits on its first idle pass.
                 do
                 {
-                } while ((m_oSerialPort.BytesToRead <= 0) && (timer.ElapsedMilliseconds < 2000));
+                } while ((m_oSerialPort.BytesToRead <= 0) && (timer.ElapsedMilliseconds < WAITNORM));
                 timer.Stop();
             }
 
