@@ -18,7 +18,7 @@ namespace Valbelio.EidTagManager
     public partial class ctrlSortMode : UserControl
     {
         // device instance
-        private Valbelio.GarlaFen.GarlaFen device2 = null;
+        private Valbelio.GarlaFen.GarlaFen device = null;
         private FileInfo _ordersFile = null;
         private bool AlreadyLoaded = false;
         private List<string> NumberEIDFile = new List<string>();
@@ -75,18 +75,18 @@ namespace Valbelio.EidTagManager
         public void SendDevice(Valbelio.GarlaFen.GarlaFen device)
         {
             //We pass the reader component to the control
-            device2 = device;
-            m_Textmodel.Text = device2.stickName;
-            m_Textmemory.Text = device2.MemoryLevel;
+            this.device = device;
+            m_Textmodel.Text = device.stickName;
+            m_Textmemory.Text = device.MemoryLevel;
 
             DoOnStartStop(true);
 
             AlreadyLoaded = false;
             // Preloaded data replaces the first reader query. For the RS3x protocol it holds raw
             // memory lines to be parsed; otherwise it is used as ready-made headers.
-            if (device2.datapreloaded)
+            if (device.datapreloaded)
             {
-                StoredHeaders = device2.gGetSessionheader();
+                StoredHeaders = device.gGetSessionheader();
                 AlreadyLoaded = true;
             }
             //Display the Wait cursor while work is under way
@@ -323,7 +323,7 @@ namespace Valbelio.EidTagManager
                 case "Headers":
                     TagsList3 = new List<string>();
                     List<string> liheader = new List<string>();
-                    if (device2.Protocol_RS420 == "RS3x")
+                    if (device.Protocol_RS420 == "RS3x")
                     {
                         if (AlreadyLoaded == true)
                         {
@@ -333,7 +333,7 @@ namespace Valbelio.EidTagManager
                         }
                         else
                         {
-                            liheader = device2.rRetrieveReaderMemory();
+                            liheader = device.rRetrieveReaderMemory();
                         }
                         // This removes only the first entry that equals "G" exactly.
                         liheader.Remove("G");
@@ -390,8 +390,8 @@ namespace Valbelio.EidTagManager
                         }
                         else
                         {
-                            device2.xRetrieveReaderMemoryHeaders();
-                            l = device2.reader_header;
+                            device.xRetrieveReaderMemoryHeaders();
+                            l = device.reader_header;
                         }
                     }
                     // The stored headers are used for one download only. The next header download
@@ -399,7 +399,7 @@ namespace Valbelio.EidTagManager
                     AlreadyLoaded = false;
                     break;
                 case "Tags":
-                    if (device2.Protocol_RS420 == "RS3x")
+                    if (device.Protocol_RS420 == "RS3x")
                     {
                         // The trailing "|" keeps session 1 from also matching the tags of sessions
                         // 10, 11 and so on.
@@ -418,8 +418,8 @@ namespace Valbelio.EidTagManager
                     }
                     else
                     {
-                        device2.xRetrieveReaderMemoryTags(SelectSessionIdx);
-                        l = device2.reader_data;
+                        device.xRetrieveReaderMemoryTags(SelectSessionIdx);
+                        l = device.reader_data;
                     }
                     break;
                 default:

@@ -11,7 +11,7 @@ namespace Valbelio.EidTagManager
     {
         #region Variáveis
 
-        Valbelio.GarlaFen.GarlaFen device4;
+        Valbelio.GarlaFen.GarlaFen device;
         bool First;
         #endregion
 
@@ -30,48 +30,48 @@ namespace Valbelio.EidTagManager
 
         public void SendDevice(Valbelio.GarlaFen.GarlaFen device)
         {
-            this.device4 = device;
+            this.device = device;
             // The name is refreshed on every call. The bindings are added only on the first call,
             // so the controls stay bound to the Settings of the first device passed in.
-            this.m_config3x.Text = device4.stickName;
+            this.m_config3x.Text = device.stickName;
             if (this.First)
             {
                 this.First = false;
-                this.m_checkBluetoothEnable.DataBindings.Add(new Binding("Checked", device4.Settings, "BluetoothOn"));
+                this.m_checkBluetoothEnable.DataBindings.Add(new Binding("Checked", device.Settings, "BluetoothOn"));
                 // The Bluetooth mode, pairing and address controls follow the enable check box's
                 // Checked value and are hidden while Bluetooth is off.
                 this.m_comboBluetoothMasterSlave.DataBindings.Add("Visible", this.m_checkBluetoothEnable, "Checked", true);
                 this.m_lblBluetoothMode.DataBindings.Add("Visible", this.m_checkBluetoothEnable, "Checked", true);
                 // The master/slave combo items carry true and false as data values, matching the
                 // bool setting.
-                this.m_comboBluetoothMasterSlave.DataBindings.Add(new Binding("Value", device4.Settings, "BluetoothMasterMode"));
+                this.m_comboBluetoothMasterSlave.DataBindings.Add(new Binding("Value", device.Settings, "BluetoothMasterMode"));
                 this.m_lblBluetoothDevicePairing.DataBindings.Add("Visible", this.m_checkBluetoothEnable, "Checked", true);
                 this.m_checkBluetoothDevicePairing.DataBindings.Add("Visible", this.m_checkBluetoothEnable, "Checked", true);
-                this.m_checkBluetoothDevicePairing.DataBindings.Add(new Binding("Checked", device4.Settings, "BluetoothPairing"));
+                this.m_checkBluetoothDevicePairing.DataBindings.Add(new Binding("Checked", device.Settings, "BluetoothPairing"));
                 this.m_lblBluetoothPairedDevice.DataBindings.Add("Visible", this.m_checkBluetoothEnable, "Checked", true);
                 this.m_tbBluetoothPairedDevice.DataBindings.Add("Visible", this.m_checkBluetoothEnable, "Checked", true);
                 // The paired address can be edited only while pairing is checked.
                 this.m_tbBluetoothPairedDevice.DataBindings.Add("Enabled", this.m_checkBluetoothDevicePairing, "Checked", true);
                 // OnPropertyChanged writes each edit to BluetoothPairingID immediately instead of
                 // waiting for validation. A null setting shows as an empty editor.
-                this.m_tbBluetoothPairedDevice.DataBindings.Add(new Binding("Value", this.device4.Settings, "BluetoothPairingID", true, DataSourceUpdateMode.OnPropertyChanged, ""));
+                this.m_tbBluetoothPairedDevice.DataBindings.Add(new Binding("Value", this.device.Settings, "BluetoothPairingID", true, DataSourceUpdateMode.OnPropertyChanged, ""));
 
-                this.m_comboTimeOn.DataBindings.Add(new Binding("Value", device4.Settings, "TimeOn"));
-                this.m_comboDuplicatesRead.DataBindings.Add(new Binding("Value", device4.Settings, "SendDuplicatesNew"));
-                this.m_comboDuplicatesSearch.DataBindings.Add(new Binding("Value", device4.Settings, "SearchDuplicates"));
-                this.m_comboInitialCharacter.DataBindings.Add(new Binding("Value", device4.Settings, "InitialCharacter"));
+                this.m_comboTimeOn.DataBindings.Add(new Binding("Value", device.Settings, "TimeOn"));
+                this.m_comboDuplicatesRead.DataBindings.Add(new Binding("Value", device.Settings, "SendDuplicatesNew"));
+                this.m_comboDuplicatesSearch.DataBindings.Add(new Binding("Value", device.Settings, "SearchDuplicates"));
+                this.m_comboInitialCharacter.DataBindings.Add(new Binding("Value", device.Settings, "InitialCharacter"));
 
-                this.m_comboTagTypeID.DataBindings.Add(new Binding("Value", device4.Settings, "TagTypeIdentifier"));
-                this.m_comboFieldDelimiter.DataBindings.Add(new Binding("Value", device4.Settings, "RecordDelimiterCharacter"));
+                this.m_comboTagTypeID.DataBindings.Add(new Binding("Value", device.Settings, "TagTypeIdentifier"));
+                this.m_comboFieldDelimiter.DataBindings.Add(new Binding("Value", device.Settings, "RecordDelimiterCharacter"));
             }
         }
 
         /// <summary>
-        /// SendDevice must run first, because device4 is null until then.
+        /// SendDevice must run first, because device is null until then.
         /// </summary>
         public string Reader_COM {
-            get { return device4.PortName; }
-            set { device4.PortName = value; }
+            get { return device.PortName; }
+            set { device.PortName = value; }
         }
         #endregion
 
@@ -135,9 +135,9 @@ namespace Valbelio.EidTagManager
                     // I'm No Longer Showing
                     try
                     {
-                        if (device4.IsOpen)
+                        if (device.IsOpen)
                         {
-                            device4.Close();
+                            device.Close();
                         }
                     }
                     catch (Exception ex)
@@ -168,11 +168,11 @@ namespace Valbelio.EidTagManager
         {
             try
             {
-                if (!device4.rSaveSettings())
+                if (!device.rSaveSettings())
                 {
                     MessageBox.Show(LangManager.GetLabel("ReaderConfig_FailedToConnect"), LangManager.GetLabel("ReaderConfig_UpdateError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                this.bgW_RS320.RunWorkerAsync(this.device4);
+                this.bgW_RS320.RunWorkerAsync(this.device);
             }
             catch (Exception ex)
             {
@@ -189,11 +189,11 @@ namespace Valbelio.EidTagManager
         {
             try
             {
-                if (!device4.rResetToDefaultSettings())
+                if (!device.rResetToDefaultSettings())
                 {
                     MessageBox.Show(LangManager.GetLabel("ReaderConfig_FailedToConnect"), LangManager.GetLabel("ReaderConfig_UpdateError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                this.bgW_RS320.RunWorkerAsync(this.device4);
+                this.bgW_RS320.RunWorkerAsync(this.device);
             }
             catch (Exception ex)
             {
@@ -300,16 +300,16 @@ namespace Valbelio.EidTagManager
             bool connected = false;
 
             Application.DoEvents();
-            if (!device4.rPing())
+            if (!device.rPing())
             {
                 errMsg += "\r\n- No reponse received to ping request.";
             }
 
-            if (device4.gGetConfig(true))
+            if (device.gGetConfig(true))
             {
                 // The paired ID is read only after the main config read succeeds, so a config
                 // failure produces just one error line.
-                if (device4.rGetBluetoothPairedId())
+                if (device.rGetBluetoothPairedId())
                 {
                     connected = true;
                     this.Invoke((MethodInvoker)delegate() { m_buttSaveConfig.Enabled = true; });

@@ -24,7 +24,7 @@ namespace Valbelio.EidTagManager
     {
         // Fields
         private EIDTagBag m_oTagBag;
-        private GarlaFen device6;
+        private GarlaFen device;
         private IContainer components;
         private UltraGroupBox ultraGroupBox1;
         private TableLayoutPanel tableLayoutPanel1;
@@ -78,7 +78,7 @@ namespace Valbelio.EidTagManager
                 }
                 this.m_buttClearTagBag.Enabled = this.m_oTagBag != null;
                 this.m_buttLoadTagBagFile.Enabled = this.m_oTagBag != null;
-                this.m_buttUploadStart.Enabled = this.m_oTagBag != null && (this.device6 == null || this.device6.Protocol_RS420 != "RS3x");
+                this.m_buttUploadStart.Enabled = this.m_oTagBag != null && (this.device == null || this.device.Protocol_RS420 != "RS3x");
             }
         }
 
@@ -91,10 +91,10 @@ namespace Valbelio.EidTagManager
 
         public void SendDevice(GarlaFen device)
         {
-            this.device6 = device;
+            this.device = device;
             // The upload button is disabled for the "RS3x" protocol and while no bag is assigned.
             // The device must not be null.
-            if (this.device6.Protocol_RS420 == "RS3x")
+            if (this.device.Protocol_RS420 == "RS3x")
             {
                 this.m_buttUploadStart.Enabled = false;
                 return;

@@ -19,7 +19,7 @@ namespace Valbelio.EidTagManager
         // The reader numbers the records of a session in two bytes.
         private const int MaxTags = 65535;
 
-        private Valbelio.GarlaFen.GarlaFen device4;
+        private Valbelio.GarlaFen.GarlaFen device;
         private DataTable m_oTable;
 
         public ctrlUpload()
@@ -49,9 +49,9 @@ namespace Valbelio.EidTagManager
 
         public void SendDevice(Valbelio.GarlaFen.GarlaFen device)
         {
-            device4 = device;
+            this.device = device;
             // Sessions can only be written to an RS420.
-            m_buttUploadStart.Enabled = device4.Protocol_RS420 != "RS3x";
+            m_buttUploadStart.Enabled = device.Protocol_RS420 != "RS3x";
         }
 
         /// <summary>
@@ -171,12 +171,12 @@ namespace Valbelio.EidTagManager
             object[] args = (object[])e.Argument;
             List<string> fields = (List<string>)args[1];
             List<string[]> rows = (List<string[]>)args[2];
-            if (!device4.xCreateHeader((string)args[0], fields))
+            if (!device.xCreateHeader((string)args[0], fields))
             {
-                e.Result = LangManager.GetLabel("up_err") + device4.Last_Error;
+                e.Result = LangManager.GetLabel("up_err") + device.Last_Error;
                 return;
             }
-            int session = int.Parse(device4.reader_data[0]);
+            int session = int.Parse(device.reader_data[0]);
             int sent = 0;
             int errors = 0;
             DateTime now = DateTime.Now;
@@ -184,12 +184,12 @@ namespace Valbelio.EidTagManager
             {
                 List<string> data = new List<string>(values);
                 data.RemoveAt(0);
-                if (Regex.IsMatch(values[0], @"^\d{15}$") && device4.xCreateTags(sent + 1, values[0], now, data))
+                if (Regex.IsMatch(values[0], @"^\d{15}$") && device.xCreateTags(sent + 1, values[0], now, data))
                     sent++;
                 else
                     errors++;
             }
-            device4.xSendOpenCompare(session);
+            device.xSendOpenCompare(session);
             string result = LangManager.GetLabel("up_succ") + ": " + sent;
             if (errors > 0)
                 result += ". " + LangManager.GetLabel("up_err") + errors + " " + LangManager.GetLabel("up_err2");

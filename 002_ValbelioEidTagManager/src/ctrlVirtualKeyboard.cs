@@ -15,7 +15,7 @@ namespace Valbelio.EidTagManager
     /// </summary>
     public partial class ctrlVirtualKeyboard : UserControl
     {
-        private Valbelio.GarlaFen.GarlaFen device5;
+        private Valbelio.GarlaFen.GarlaFen device;
         private EIDTagBag m_oTagBag;
         private string[] readerCom = new string[4];
         private string[] readerName = new string[4];
@@ -75,11 +75,11 @@ namespace Valbelio.EidTagManager
         /// </summary>
         public void SendDevice(Valbelio.GarlaFen.GarlaFen device)
         {
-            if (device5 != null)
-                device5.IdReveived -= new Valbelio.GarlaFen.IdReveivedEventHandler(device_IdReveived);
-            device5 = device;
-            device5.IdReveived += new Valbelio.GarlaFen.IdReveivedEventHandler(device_IdReveived);
-            m_lblReader.Text = device5.IsOpen ? LangManager.GetLabel("WedgeKb_ConnectedOn_1") + " " + device5.PortName : LangManager.GetLabel("WedgeKb_FailedDetect_1");
+            if (this.device != null)
+                this.device.IdReveived -= new Valbelio.GarlaFen.IdReveivedEventHandler(device_IdReveived);
+            this.device = device;
+            device.IdReveived += new Valbelio.GarlaFen.IdReveivedEventHandler(device_IdReveived);
+            m_lblReader.Text = device.IsOpen ? LangManager.GetLabel("WedgeKb_ConnectedOn_1") + " " + device.PortName : LangManager.GetLabel("WedgeKb_FailedDetect_1");
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace Valbelio.EidTagManager
             m_listReaders.Items.Clear();
             for (int i = 0; i < nbReaders; i++)
             {
-                if (String.IsNullOrEmpty(readerCom[i]) || (device5 != null && device5.IsOpen && readerCom[i].Equals(device5.PortName, StringComparison.CurrentCultureIgnoreCase)))
+                if (String.IsNullOrEmpty(readerCom[i]) || (device != null && device.IsOpen && readerCom[i].Equals(device.PortName, StringComparison.CurrentCultureIgnoreCase)))
                     continue;
                 Valbelio.GarlaFen.GarlaFen reader = new Valbelio.GarlaFen.GarlaFen(Int32.Parse(Settings.Default.COM_BitRate), Settings.Default.COM_Paraty, Int32.Parse(Settings.Default.COM_Databits), Settings.Default.COM_StopBits, Settings.Default.COM_FlowControl);
                 reader.PortName = readerCom[i];
@@ -130,7 +130,7 @@ namespace Valbelio.EidTagManager
 
         private void device_IdReveived(object sender, Valbelio.GarlaFen.IdReveivedEventArgs e)
         {
-            string nickname = device5.Nickname;
+            string nickname = device.Nickname;
             BeginInvoke(new MethodInvoker(delegate { TypeTag(e.idCode, nickname); }));
         }
 

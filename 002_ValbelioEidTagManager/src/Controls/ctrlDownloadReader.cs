@@ -23,7 +23,7 @@ namespace Valbelio.EidTagManager
     public class ctrlDownloadReader : UserControl
     {
         // Fields
-        private GarlaFen device3;
+        private GarlaFen device;
         private EIDTagBag m_oTagBag;
         /// <summary>RS3x memory lines as "session|line", filled by the header pass.</summary>
         private List<string> TagsList3 = new List<string>();
@@ -81,7 +81,7 @@ namespace Valbelio.EidTagManager
         public void DoOnStartcontrol(bool isStarting)
         {
             this.m_buttDownloadStart.Enabled = !isStarting;
-            this.m_buttCleanMemory.Enabled = !isStarting && this.device3 != null && this.device3.Protocol_RS420 != "RS3x";
+            this.m_buttCleanMemory.Enabled = !isStarting && this.device != null && this.device.Protocol_RS420 != "RS3x";
             this.m_buttCleanMemoryAll.Enabled = !isStarting;
             this.m_buttSave.Enabled = !isStarting;
             this.m_comboDuplicatesSearchDuringDownload.Enabled = !isStarting;
@@ -117,15 +117,15 @@ namespace Valbelio.EidTagManager
         public void SendDevice(GarlaFen device)
         {
             //We pass the reader component to the control
-            this.device3 = device;
-            this.m_Textmodel.Text = device3.stickName;
-            this.m_Textmemory.Text = device3.MemoryLevel;
+            this.device = device;
+            this.m_Textmodel.Text = device.stickName;
+            this.m_Textmemory.Text = device.MemoryLevel;
             // Headers preloaded at connect time stand in for the first reader query. They are read
             // before returning, so that the caller finds the reader free.
-            this.AlreadyLoaded = device3.datapreloaded;
+            this.AlreadyLoaded = device.datapreloaded;
             this.s_command = "Headers";
             DoWorkEventArgs work = new DoWorkEventArgs(null);
-            if (device3.Protocol_RS420 == "RS3x")
+            if (device.Protocol_RS420 == "RS3x")
                 this.Bgw_DownloadTags3x_DoWork(this, work);
             else
                 this.Bgw_DownloadTags4x_DoWork(this, work);
@@ -137,7 +137,7 @@ namespace Valbelio.EidTagManager
         /// </summary>
         private void RunCommand(string command)
         {
-            BackgroundWorker worker = device3.Protocol_RS420 == "RS3x" ? this.Bgw_DownloadTags3x : this.Bgw_DownloadTags4x;
+            BackgroundWorker worker = device.Protocol_RS420 == "RS3x" ? this.Bgw_DownloadTags3x : this.Bgw_DownloadTags4x;
             if (this.Bgw_DownloadTags3x.IsBusy || this.Bgw_DownloadTags4x.IsBusy)
                 return;
             this.s_command = command;
@@ -155,7 +155,7 @@ namespace Valbelio.EidTagManager
             switch (s_command)
             {
                 case "Headers":
-                    List<string> memory = new List<string>(AlreadyLoaded ? device3.gGetSessionheader() : device3.rRetrieveReaderMemory());
+                    List<string> memory = new List<string>(AlreadyLoaded ? device.gGetSessionheader() : device.rRetrieveReaderMemory());
                     AlreadyLoaded = false;
                     memory.Remove("G");
                     TagsList3.Clear();
@@ -191,8 +191,8 @@ namespace Valbelio.EidTagManager
                     }
                     break;
                 case "ClearAll":
-                    if (!device3.rClearReaderMemory())
-                        l.Add(device3.Last_Error);
+                    if (!device.rClearReaderMemory())
+                        l.Add(device.Last_Error);
                     break;
             }
             e.Result = l;
@@ -209,27 +209,27 @@ namespace Valbelio.EidTagManager
             {
                 case "Headers":
                     if (AlreadyLoaded)
-                        l.AddRange(device3.gGetSessionheader());
+                        l.AddRange(device.gGetSessionheader());
                     else
                     {
-                        device3.xRetrieveReaderMemoryHeaders();
-                        l.AddRange(device3.reader_header);
+                        device.xRetrieveReaderMemoryHeaders();
+                        l.AddRange(device.reader_header);
                     }
                     AlreadyLoaded = false;
                     break;
                 case "Tags":
-                    device3.xRetrieveReaderMemoryTags(SelectSessionIdx);
-                    l.AddRange(device3.reader_data);
+                    device.xRetrieveReaderMemoryTags(SelectSessionIdx);
+                    l.AddRange(device.reader_data);
                     break;
                 case "Clear":
-                    device3.xClearSessionRS420(SelectSessionIdx);
-                    if (device3.Last_Error != "")
-                        l.Add(device3.Last_Error);
+                    device.xClearSessionRS420(SelectSessionIdx);
+                    if (device.Last_Error != "")
+                        l.Add(device.Last_Error);
                     break;
                 case "ClearAll":
-                    device3.xClearAllSessionRS420();
-                    if (device3.Last_Error != "")
-                        l.Add(device3.Last_Error);
+                    device.xClearAllSessionRS420();
+                    if (device.Last_Error != "")
+                        l.Add(device.Last_Error);
                     break;
             }
             e.Result = l;
@@ -253,7 +253,7 @@ namespace Valbelio.EidTagManager
                     // The preloaded headers no longer match the reader, so the list is read again.
                     if (l.Count > 0)
                         MessageBox.Show(LangManager.GetLabel("ReaderDownload_ClearMem_Error"), this.ultraGroupBox1.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    device3.datapreloaded = false;
+                    device.datapreloaded = false;
                     this.m_gridTags.DataSource = null;
                     this.RunCommand("Headers");
                     break;
@@ -298,7 +298,7 @@ namespace Valbelio.EidTagManager
                 string[] fields = (record + "|||||").Split('|');
                 if (removeDuplicates && !seen.Add(fields[0]))
                     continue;
-                ReadEIDTag tag = new ReadEIDTag(new EIDTag(fields[0], device3.Nickname));
+                ReadEIDTag tag = new ReadEIDTag(new EIDTag(fields[0], device.Nickname));
                 EarTag bagTag;
                 if (m_oTagBag != null && m_oTagBag.TryGetValue(tag.EID_Tag, out bagTag))
                     tag.FromEarTag(bagTag);
