@@ -25,7 +25,7 @@ namespace Valbelio.EidTagManager
         private List<string> NumberEIDperSession  = new List<string>();
         private List<string> StoredHeaders = new List<string>();
         private List<Session_Info> ListSessions = new List<Session_Info>();
-        private List<string> TagsList3 = null;
+        private List<string> SessionTagLines = null;
         private string csvname;
         private string csvpath;
         private string s_command = "Headers";
@@ -234,7 +234,7 @@ namespace Valbelio.EidTagManager
                     }
 
                     // memorize name and EID
-                    int cpt1 = 0;
+                    int badRows = 0;
                     // Only the first column is read. Empty cells, including DBNull, which gives
                     // "", are skipped, so the list never holds empty strings.
                     for (int x = 0; x < dsXLS.Tables[0].Rows.Count; x++)
@@ -247,12 +247,12 @@ namespace Valbelio.EidTagManager
                         }
                         catch
                         {
-                            cpt1++;
+                            badRows++;
                         }
                     }
                     // Rows that threw while being read are skipped. The user gets one error
                     // message for all of them.
-                    if (cpt1 > 0)
+                    if (badRows > 0)
                     {
                         MessageBox.Show(LangManager.GetLabel("Sort_File"), LangManager.GetLabel("Sort_Module"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
@@ -321,64 +321,62 @@ namespace Valbelio.EidTagManager
             switch (s_command)
             {
                 case "Headers":
-                    TagsList3 = new List<string>();
-                    List<string> liheader = new List<string>();
+                    SessionTagLines = new List<string>();
+                    List<string> memory = new List<string>();
                     if (device.Protocol_RS420 == "RS3x")
                     {
                         if (AlreadyLoaded == true)
                         {
                             // This is the same list instance as StoredHeaders, not a copy.
-                            liheader = StoredHeaders;
+                            memory = StoredHeaders;
 
                         }
                         else
                         {
-                            liheader = device.rRetrieveReaderMemory();
+                            memory = device.rRetrieveReaderMemory();
                         }
                         // This removes only the first entry that equals "G" exactly.
-                        liheader.Remove("G");
-                        int cpt = 1;
-                        int cpt2 = 0; 
-                        for (int i = 0; i < liheader.Count; i++)
+                        memory.Remove("G");
+                        int session = 1;
+                        int tagCount = 0; 
+                        for (int i = 0; i < memory.Count; i++)
                         {
-                            string str2 = liheader[i];
-                            str2 = str2.Replace("A", "");
-                            str2 = str2.Replace("X", "");
-                            str2 = str2.Replace("F", "");
-                            str2 = str2.Replace("#", "");
-                            str2 = str2.Replace(" ", "");
-                            str2 = str2.Replace("G", "");
-                            str2 = str2.Replace("L", "");
+                            string stripped = memory[i];
+                            stripped = stripped.Replace("A", "");
+                            stripped = stripped.Replace("X", "");
+                            stripped = stripped.Replace("F", "");
+                            stripped = stripped.Replace("#", "");
+                            stripped = stripped.Replace(" ", "");
+                            stripped = stripped.Replace("G", "");
+                            stripped = stripped.Replace("L", "");
                             // After stripping, a line holding twelve zeros marks a session
                             // boundary. It closes the current session with the number of tag lines
                             // counted since the previous boundary, and the next lines belong to
                             // the next session number.
-                            if (str2.Contains("000000000000"))
+                            if (stripped.Contains("000000000000"))
                             {
                                 // A session header has the form "id,id,count,XSESSIONidX", the
                                 // same shape the completion handler parses. For example, the
                                 // second session with 5 tags gives "2,2,5,XSESSION2X", which the
                                 // combo shows as "SESSION2 (5)".
-                                string temp2 = cpt.ToString() + "," + cpt.ToString() + "," + cpt2.ToString() + ",XSESSION" + cpt.ToString() + "X";
-                                cpt2 = 0;
-                                cpt++;
-                                l.Add(temp2);
+                                string header = session.ToString() + "," + session.ToString() + "," + tagCount.ToString() + ",XSESSION" + session.ToString() + "X";
+                                tagCount = 0;
+                                session++;
+                                l.Add(header);
                             }
                             else
                             {
-                                cpt2++;
+                                tagCount++;
                                 // Each tag is stored with its session number as a "session|line"
                                 // prefix. The line stored is the raw one, not the stripped one.
-                                string temp2 = cpt.ToString() + "|" + liheader[i];
-                                TagsList3.Add(temp2);  
+                                SessionTagLines.Add(session.ToString() + "|" + memory[i]);  
                             }
                         }
                         // This closes the last session when no boundary line follows it. If the
-                        // memory ends on a boundary, cpt2 is 0 and no empty session is added.
-                        if (cpt2 > 0)
+                        // memory ends on a boundary, tagCount is 0 and no empty session is added.
+                        if (tagCount > 0)
                         {
-                            string temp2 = cpt.ToString() + "," + cpt.ToString() + "," + cpt2.ToString() + ",XSESSION" + cpt.ToString() + "X";
-                            l.Add(temp2);
+                            l.Add(session.ToString() + "," + session.ToString() + "," + tagCount.ToString() + ",XSESSION" + session.ToString() + "X");
                         }
                     }
                     else
@@ -403,16 +401,15 @@ namespace Valbelio.EidTagManager
                     {
                         // The trailing "|" keeps session 1 from also matching the tags of sessions
                         // 10, 11 and so on.
-                        string temptag = SelectSessionIdx.ToString()+"|";
-                        foreach (string str2 in TagsList3)
+                        string prefix = SelectSessionIdx.ToString()+"|";
+                        foreach (string entry in SessionTagLines)
                         {
-                            if (str2.StartsWith(temptag))
+                            if (entry.StartsWith(prefix))
                             {
                                 // The appended pipes give each line the pipe-delimited shape of
                                 // reader_data, so the completion handler can take field 0 as the
                                 // tag for both protocols.
-                                string str3 = str2.Split('|')[1] + "|||||";
-                                l.Add(str3);
+                                l.Add(entry.Split('|')[1] + "|||||");
                             }
                         }
                     }
@@ -441,7 +438,7 @@ namespace Valbelio.EidTagManager
         /// <param name="e"></param>
         void Bkw_Download_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            List<string> liheader = new List<string>();
+            List<string> result = new List<string>();
             // A reader call that threw in the worker is reported, and the panel is then given back
             // below.
             if (e.Error != null)
@@ -450,9 +447,9 @@ namespace Valbelio.EidTagManager
             {
                 case "Headers":
                     comboSession.Items.Clear();//Clear de select combo AP
-                    liheader = (List<string>)e.Result;
+                    result = (List<string>)e.Result;
                     ListSessions.Clear();
-                    foreach (var item in liheader)
+                    foreach (var item in result)
                     {
                         MethodInvoker action = null;
                         Session_Info tmp_session = new Session_Info();
@@ -474,9 +471,9 @@ namespace Valbelio.EidTagManager
                     break;
                 case "Tags":
                         //Get the result list
-                    liheader = (List<string>)e.Result;
+                    result = (List<string>)e.Result;
                     NumberEIDperSession.Clear();
-                    foreach (string items in liheader)
+                    foreach (string items in result)
                     {
                         NumberEIDperSession.Add(items.Split('|')[0]);
                     }
@@ -535,7 +532,7 @@ namespace Valbelio.EidTagManager
                     if (f != null && f.Handle != IntPtr.Zero)
                     {
                         // Send a WM_SETCURSOR message in order to make the new cursor be displayed immediately
-                        SendMessage(f.Handle, (int)0x0020,  f.Handle, (IntPtr)1);
+                        SendMessage(f.Handle, 0x0020,  f.Handle, (IntPtr)1);
                     }
                 }
             }
@@ -624,15 +621,10 @@ namespace Valbelio.EidTagManager
 
         private void SortNumbers(List<string> orderNumbers, List<string> NumbersEquals, List<string> NumberXlsdif, List<string> NumberSessiondif)
         {
-            List<string> FileEid = new List<string>();
-            List<string> SessionEid = new List<string>();
-
             //First, sort the EIDs to compare
 
-            FileEid = NumberEIDFile;
-            SessionEid = NumberEIDperSession;
-            FileEid.Sort();
-            SessionEid.Sort();
+            NumberEIDFile.Sort();
+            NumberEIDperSession.Sort();
 
             //Get the difference between both lists
 
@@ -806,8 +798,7 @@ namespace Valbelio.EidTagManager
                         {
                             // The file name gets a csv extension in place of its own. For example,
                             // "out.xlsx" becomes "out.csv" and "out.xls" becomes "out.csv".
-                            string temp = m_oSaveResult.FileName.ToUpper();
-                            if (temp.EndsWith("XLSX"))
+                            if (m_oSaveResult.FileName.ToUpper().EndsWith("XLSX"))
                                 m_oSaveResult.FileName = m_oSaveResult.FileName.Substring(0, m_oSaveResult.FileName.Length - 4) + "csv";
                             else
                                 m_oSaveResult.FileName = m_oSaveResult.FileName.Substring(0, m_oSaveResult.FileName.Length - 3) + "csv";
