@@ -26,7 +26,7 @@ namespace Valbelio.EidTagManager
         private GarlaFen device;
         private EIDTagBag m_oTagBag;
         /// <summary>RS3x memory lines as "session|line", filled by the header pass.</summary>
-        private List<string> TagsList3 = new List<string>();
+        private List<string> SessionTagLines = new List<string>();
         private string s_command = "Headers";
         private bool AlreadyLoaded = false;
         private int SelectSessionIdx = -1;
@@ -109,7 +109,7 @@ namespace Valbelio.EidTagManager
         {
             this.m_gridHeader.DataSource = null;
             this.m_gridTags.DataSource = null;
-            this.TagsList3.Clear();
+            this.SessionTagLines.Clear();
             this.m_Textmodel.Text = "";
             this.m_Textmemory.Text = "";
         }
@@ -158,36 +158,36 @@ namespace Valbelio.EidTagManager
                     List<string> memory = new List<string>(AlreadyLoaded ? device.gGetSessionheader() : device.rRetrieveReaderMemory());
                     AlreadyLoaded = false;
                     memory.Remove("G");
-                    TagsList3.Clear();
-                    int cpt = 1;
-                    int cpt2 = 0;
+                    SessionTagLines.Clear();
+                    int session = 1;
+                    int tagCount = 0;
                     foreach (string line in memory)
                     {
-                        string str2 = line;
+                        string stripped = line;
                         foreach (string c in new string[] { "A", "X", "F", "#", " ", "G", "L" })
-                            str2 = str2.Replace(c, "");
-                        if (str2.Contains("000000000000"))
+                            stripped = stripped.Replace(c, "");
+                        if (stripped.Contains("000000000000"))
                         {
-                            l.Add(cpt + "," + cpt + "," + cpt2 + ",XSESSION" + cpt + "X");
-                            cpt2 = 0;
-                            cpt++;
+                            l.Add(session + "," + session + "," + tagCount + ",XSESSION" + session + "X");
+                            tagCount = 0;
+                            session++;
                         }
                         else
                         {
-                            cpt2++;
-                            TagsList3.Add(cpt + "|" + line);
+                            tagCount++;
+                            SessionTagLines.Add(session + "|" + line);
                         }
                     }
-                    if (cpt2 > 0)
-                        l.Add(cpt + "," + cpt + "," + cpt2 + ",XSESSION" + cpt + "X");
+                    if (tagCount > 0)
+                        l.Add(session + "," + session + "," + tagCount + ",XSESSION" + session + "X");
                     break;
                 case "Tags":
-                    string temptag = SelectSessionIdx + "|";
-                    foreach (string str2 in TagsList3)
+                    string prefix = SelectSessionIdx + "|";
+                    foreach (string entry in SessionTagLines)
                     {
                         // The pipes give the line the field layout of an RS420 record.
-                        if (str2.StartsWith(temptag))
-                            l.Add(str2.Substring(temptag.Length).Trim() + "|||||");
+                        if (entry.StartsWith(prefix))
+                            l.Add(entry.Substring(prefix.Length).Trim() + "|||||");
                     }
                     break;
                 case "ClearAll":
