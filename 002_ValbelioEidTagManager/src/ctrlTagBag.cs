@@ -104,23 +104,23 @@ namespace Valbelio.EidTagManager
 
         private void LoadTagBagFile_Click(object sender, EventArgs e)
         {
-            int num = 0;
+            int loadError = 0;
             if (this.m_openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 this.UseWaitCursor = true;
                 // Lets the wait cursor paint before FromFile blocks the UI thread.
                 Application.DoEvents();
-                num = this.m_oTagBag.FromFile(this.m_openFileDialog.FileName);
-                if (num != 0)
+                loadError = this.m_oTagBag.FromFile(this.m_openFileDialog.FileName);
+                if (loadError != 0)
                 {
                     // FromFile returns 0 on success. Any other value picks a message key by
                     // number, e.g. 3 gives "TagBag_Err3".
-                    MessageBox.Show(LangManager.GetLabel("TagBag_Err" + num.ToString()), LangManager.GetLabel("TagBag_Err"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(LangManager.GetLabel("TagBag_Err" + loadError.ToString()), LangManager.GetLabel("TagBag_Err"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
-            // A cancelled dialog leaves num at 0, so the grid is rebound even when no file was
+            // A cancelled dialog leaves loadError at 0, so the grid is rebound even when no file was
             // loaded.
-            if (num == 0)
+            if (loadError == 0)
             {
                 this.ultraGrid1.DataSource = this.m_oTagBag.ValueList;
             }
