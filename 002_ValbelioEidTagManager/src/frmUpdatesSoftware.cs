@@ -171,7 +171,7 @@ namespace Valbelio.EidTagManager
                             fileReadBuffer = 1;
 
                         byte[] content = new byte[fileReadBuffer + 1];
-                        int bap = 0;
+                        int bytesSinceReport = 0;
 
                         int bytesRead = 0;
                         this.offset = 0;
@@ -181,7 +181,7 @@ namespace Valbelio.EidTagManager
                             try
                             {
                                 bytesRead = br.Read(content, 0, fileReadBuffer);
-                                bap += bytesRead;
+                                bytesSinceReport += bytesRead;
                                 bw.Write(content, 0, bytesRead);
                                 this.offset += bytesRead;
                             }
@@ -190,9 +190,9 @@ namespace Valbelio.EidTagManager
                                 count_err++;
                             }
 
-                            if (bap > fileReadBuffer)
+                            if (bytesSinceReport > fileReadBuffer)
                             {
-                                bap -= fileReadBuffer;
+                                bytesSinceReport -= fileReadBuffer;
                                 double avance = ((double)offset) / ((double)fileSize) * 100.0;
                                 BGW_CheckUpdate.ReportProgress((int)avance);
                             }
