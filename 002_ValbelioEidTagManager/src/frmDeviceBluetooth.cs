@@ -31,7 +31,7 @@ namespace Valbelio.EidTagManager
         #endregion 
         # region Constructors
        
-		 public frmDeviceBluetooth(frmMain ff, string CurrentPort)
+		 public frmDeviceBluetooth(frmMain parent, string CurrentPort)
         {
             InitializeComponent();
 
@@ -46,7 +46,7 @@ namespace Valbelio.EidTagManager
             device = new Valbelio.GarlaFen.GarlaFen(BR,PT,DB,SB,FC);
 
             FormCurrentPort = CurrentPort;
-            m_parent = ff;
+            m_parent = parent;
         }
         #endregion
 
@@ -266,8 +266,7 @@ namespace Valbelio.EidTagManager
                         itemBT.UseItemStyleForSubItems = false;
                         // DoWork runs on the worker thread, so each row is added through Invoke on
                         // the form's thread.
-                        MethodInvoker myAction = delegate { listBlutooth.Items.Add(itemBT); };
-                        this.Invoke(myAction);
+                        this.Invoke(new MethodInvoker(delegate { listBlutooth.Items.Add(itemBT); }));
                         
                     }
                     break;
