@@ -461,12 +461,12 @@ namespace Valbelio.EidTagManager
                         RegionNodes.ReadToFollowing("REGION");
                         do
                         {
-                            company = RegionNodes.ReadElementContentAsString();
-                            if (company.Equals(LangManager.GetDefaultLabel("Update_Region_Global")))
+                            string region = RegionNodes.ReadElementContentAsString();
+                            if (region.Equals(LangManager.GetDefaultLabel("Update_Region_Global")))
                             {
                                 type = 1;
                             }
-                            else if (type != 1 && company.Equals(LangManager.GetRegion()))
+                            else if (type != 1 && region.Equals(LangManager.GetRegion()))
                             {
                                 type = 2;
                                 valbelioRegion = true;
