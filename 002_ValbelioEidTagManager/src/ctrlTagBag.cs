@@ -24,7 +24,7 @@ namespace Valbelio.EidTagManager
     {
         // Fields
         private EIDTagBag m_oTagBag;
-        private GarlaFen device6;
+        private GarlaFen device;
         private IContainer components;
         private UltraGroupBox ultraGroupBox1;
         private TableLayoutPanel tableLayoutPanel1;
@@ -78,7 +78,7 @@ namespace Valbelio.EidTagManager
                 }
                 this.m_buttClearTagBag.Enabled = this.m_oTagBag != null;
                 this.m_buttLoadTagBagFile.Enabled = this.m_oTagBag != null;
-                this.m_buttUploadStart.Enabled = this.m_oTagBag != null && (this.device6 == null || this.device6.Protocol_RS420 != "RS3x");
+                this.m_buttUploadStart.Enabled = this.m_oTagBag != null && (this.device == null || this.device.Protocol_RS420 != "RS3x");
             }
         }
 
@@ -91,10 +91,10 @@ namespace Valbelio.EidTagManager
 
         public void SendDevice(GarlaFen device)
         {
-            this.device6 = device;
+            this.device = device;
             // The upload button is disabled for the "RS3x" protocol and while no bag is assigned.
             // The device must not be null.
-            if (this.device6.Protocol_RS420 == "RS3x")
+            if (this.device.Protocol_RS420 == "RS3x")
             {
                 this.m_buttUploadStart.Enabled = false;
                 return;
@@ -104,23 +104,23 @@ namespace Valbelio.EidTagManager
 
         private void LoadTagBagFile_Click(object sender, EventArgs e)
         {
-            int num = 0;
+            int loadError = 0;
             if (this.m_openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 this.UseWaitCursor = true;
                 // Lets the wait cursor paint before FromFile blocks the UI thread.
                 Application.DoEvents();
-                num = this.m_oTagBag.FromFile(this.m_openFileDialog.FileName);
-                if (num != 0)
+                loadError = this.m_oTagBag.FromFile(this.m_openFileDialog.FileName);
+                if (loadError != 0)
                 {
                     // FromFile returns 0 on success. Any other value picks a message key by
                     // number, e.g. 3 gives "TagBag_Err3".
-                    MessageBox.Show(LangManager.GetLabel("TagBag_Err" + num.ToString()), LangManager.GetLabel("TagBag_Err"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(LangManager.GetLabel("TagBag_Err" + loadError.ToString()), LangManager.GetLabel("TagBag_Err"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
-            // A cancelled dialog leaves num at 0, so the grid is rebound even when no file was
+            // A cancelled dialog leaves loadError at 0, so the grid is rebound even when no file was
             // loaded.
-            if (num == 0)
+            if (loadError == 0)
             {
                 this.ultraGrid1.DataSource = this.m_oTagBag.ValueList;
             }
