@@ -21,7 +21,7 @@ namespace Valbelio.EidTagManager
 		#endregion
 		#region Variable de classe
 
-		private Valbelio.GarlaFen.GarlaFen device5;
+		private Valbelio.GarlaFen.GarlaFen device;
 		private List<string> readerBasicConfig;
 		private List<string> readerAdvancedConfig;
 		/// <summary>
@@ -54,15 +54,15 @@ namespace Valbelio.EidTagManager
         /// </summary>
         public void SendDevice(Valbelio.GarlaFen.GarlaFen device)
         {
-            device5 = device;
-            m_Textmodel.Text = device5.stickName;
-            m_Textmemory.Text = device5.MemoryLevel;
+            this.device = device;
+            m_Textmodel.Text = device.stickName;
+            m_Textmemory.Text = device.MemoryLevel;
             m_txtReceive.Text = "";
             // device does not manage the EEPROM messages if firmware greater 1-10
             m_buttManageDataEntry.Visible = true;
             // When Tools.NewVersion returns true for this firmware against "1.10.00", the
             // data-entry and session-name entries are hidden.
-            if (Tools.NewVersion(device5.x_firmwareVersion, "1.10.00", true))
+            if (Tools.NewVersion(device.x_firmwareVersion, "1.10.00", true))
             {
                 //not displayed with version
                 m_buttManageDataEntry.Visible = false;
@@ -171,8 +171,8 @@ namespace Valbelio.EidTagManager
 
             DoOnStartStop(false);
             // Each rebuild subscribes again, so an earlier subscription is removed first.
-            device5.IdReveived -= new IdReveivedEventHandler(device_IdReveived);
-            device5.IdReveived += new IdReveivedEventHandler(device_IdReveived);
+            device.IdReveived -= new IdReveivedEventHandler(device_IdReveived);
+            device.IdReveived += new IdReveivedEventHandler(device_IdReveived);
         }
 
         private void bkw_ConfigRS420Basic_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -201,7 +201,7 @@ namespace Valbelio.EidTagManager
         private void DisplayconfigAdvanced()
         {
             // Cancel if no variable are defined.
-            if (device5.var_tree == null) return;
+            if (device.var_tree == null) return;
 
                 // Until a section opens a tab, controls land on this page, which is not added to
                 // tabMainadvanced.
@@ -219,7 +219,7 @@ namespace Valbelio.EidTagManager
                 // onlyCheckbox is true only when every variable in the tree is type 1. The
                 // checkboxes are then laid out in one 250 px column per location instead of the
                 // 12-per-column grid.
-                foreach (ReaderConfigVar variable in device5.var_tree)
+                foreach (ReaderConfigVar variable in device.var_tree)
                 {
                     if (variable.type != 1)
                     {
@@ -229,7 +229,7 @@ namespace Valbelio.EidTagManager
                 }
                 string tabLocation = "TAB";
 
-                foreach (ReaderConfigVar section in device5.var_tree)
+                foreach (ReaderConfigVar section in device.var_tree)
                 {
 
                     ControlX = -1;
@@ -341,9 +341,9 @@ namespace Valbelio.EidTagManager
                                 // past the end of the tree, or a value with no leading number,
                                 // throws and is caught, which leaves the remaining options
                                 // unadded.
-                                while (device5.var_tree[j].type == 8)
+                                while (device.var_tree[j].type == 8)
                                 {
-                                    ((LabeledComBox)control).Items.Add(counter + " (" + device5.var_tree[j].name + ")");
+                                    ((LabeledComBox)control).Items.Add(counter + " (" + device.var_tree[j].name + ")");
                                     if (counter == int.Parse(section.value.Split(' ')[0]))
                                     {
                                         ((LabeledComBox)control).SelectedIndex = ((LabeledComBox)control).Items.Count - 1;
@@ -427,7 +427,7 @@ namespace Valbelio.EidTagManager
 
         private void DisplayconfigBasic()
         {
-            if (device5.var_tree == null)
+            if (device.var_tree == null)
                 return;
 
             Control control = null;
@@ -437,7 +437,7 @@ namespace Valbelio.EidTagManager
             string groupLocation = "";
             int otcr = -1;
             bool onlyCheckbox = true;
-            foreach (ReaderConfigVar variable in device5.var_tree)
+            foreach (ReaderConfigVar variable in device.var_tree)
             {
                 if (variable.type != 1)
                 {
@@ -445,7 +445,7 @@ namespace Valbelio.EidTagManager
                     break;
                 }
             }
-            foreach (ReaderConfigVar section in device5.var_tree)
+            foreach (ReaderConfigVar section in device.var_tree)
             {
 
                 ControlX = -1;
@@ -522,9 +522,9 @@ namespace Valbelio.EidTagManager
                         int counter = 1;
                         try
                         {
-                            while (device5.var_tree[j].type == 8)
+                            while (device.var_tree[j].type == 8)
                             {
-                                ((LabeledComBox)control).Items.Add(counter + " (" + device5.var_tree[j].name + ")");
+                                ((LabeledComBox)control).Items.Add(counter + " (" + device.var_tree[j].name + ")");
                                 if (counter == int.Parse(section.value.Split(' ')[0]))
                                 {
                                     ((LabeledComBox)control).SelectedIndex = ((LabeledComBox)control).Items.Count - 1;
@@ -831,7 +831,7 @@ namespace Valbelio.EidTagManager
 		/// </summary>
 		public ReaderConfigVar getSection(string name)
 		{
-			foreach(ReaderConfigVar section in device5.var_tree)
+			foreach(ReaderConfigVar section in device.var_tree)
 			{
 				if(section.id.ToString() == name)
 					return section;
@@ -857,7 +857,7 @@ namespace Valbelio.EidTagManager
             IVAriableControl control;
             string setValue;
             // search all variable to saved
-                    foreach (ReaderConfigVar section in device5.var_tree)
+                    foreach (ReaderConfigVar section in device.var_tree)
                     {
                         // Id 0 is never shown, saved or exported.
                         if(section.id == 0)
@@ -897,7 +897,7 @@ namespace Valbelio.EidTagManager
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                     m_GroupSettings.Visible = false;
-                    foreach (ReaderConfigVar section in device5.var_tree)
+                    foreach (ReaderConfigVar section in device.var_tree)
                     {
                         if (section.id == 0)
                             continue;
@@ -919,7 +919,7 @@ namespace Valbelio.EidTagManager
                                 // which happens only when at least one write was made.
                                 m_GroupSettings.Enabled = false;
                                 // change value device
-                                device5.xSaveConfigSettingsRS420(section.id, setValue);
+                                device.xSaveConfigSettingsRS420(section.id, setValue);
                                 control.Bold = false;
                                 // Updating the tree right after the write makes later comparisons,
                                 // and the next form build, use the written value.
@@ -962,7 +962,7 @@ namespace Valbelio.EidTagManager
             List<ReaderConfigVar> listVarPage = new List<ReaderConfigVar>();
             ReaderConfigVar variable = null;
 
-            foreach (ReaderConfigVar section in device5.var_tree)
+            foreach (ReaderConfigVar section in device.var_tree)
             {
                 if (section.location.Length <= 2)
                     continue;
@@ -1129,7 +1129,7 @@ namespace Valbelio.EidTagManager
                                     tabMainadvanced.Enabled = false;
                                     // change value device
                                     control.Bold = false;
-                                    device5.xSaveConfigSettingsRS420(section.id, txt);
+                                    device.xSaveConfigSettingsRS420(section.id, txt);
                                     // sectionPage hands out copies, so the real tree entry is
                                     // updated here by id.
                                     AlterListVarible(section.id, txt.Replace(":", ""));
@@ -1157,7 +1157,7 @@ namespace Valbelio.EidTagManager
         /// </summary>
         private void AlterListVarible(int Id, string newval)
         {
-            foreach (ReaderConfigVar var in device5.var_tree)
+            foreach (ReaderConfigVar var in device.var_tree)
             {
                 if (var.id == Id)
                 {
@@ -1180,7 +1180,7 @@ namespace Valbelio.EidTagManager
 
         private void m_buttDateTime_Click_1(object sender, EventArgs e)
         {
-            frmClockRS420 date = new frmClockRS420(device5);
+            frmClockRS420 date = new frmClockRS420(device);
             date.ShowDialog();
             date.Dispose();
         }
@@ -1221,7 +1221,7 @@ namespace Valbelio.EidTagManager
 
                     // The VARIABLE layout, with NAME, ID and VALUE in this order, is what
                     // bkw_LoadConfigFromFile reads back.
-                    foreach (ReaderConfigVar var in device5.var_tree)
+                    foreach (ReaderConfigVar var in device.var_tree)
                     {
                         if (var.id == 0)
                             continue;
@@ -1247,7 +1247,7 @@ namespace Valbelio.EidTagManager
 
         private bool IsSame(ReaderConfigVar var)
         {
-            ReaderConfigVar newVar = device5.var_tree.Find(delegate(ReaderConfigVar v) { return v._id == var._id; });
+            ReaderConfigVar newVar = device.var_tree.Find(delegate(ReaderConfigVar v) { return v._id == var._id; });
             if (newVar != null && newVar._value == var.value)
                 return true;
             return false;
@@ -1269,7 +1269,7 @@ namespace Valbelio.EidTagManager
         
         private void m_ButtProfile_Click(object sender, EventArgs e)
         {
-            frmProfiles prof = new frmProfiles(device5);
+            frmProfiles prof = new frmProfiles(device);
             // After a profile change the basic form is rebuilt through ReaderConfiguration_Change.
             prof.OnConfigChange += new OnReaderConfigChangedLv1(ReaderConfiguration_Change);
             prof.ShowDialog();
@@ -1278,7 +1278,7 @@ namespace Valbelio.EidTagManager
 
         private void m_buttManageDataEntry_Click(object sender, EventArgs e)
         {
-            frmDataEntry dataentrykit = new frmDataEntry(device5);
+            frmDataEntry dataentrykit = new frmDataEntry(device);
             dataentrykit.ShowDialog();
             // Forms shown with ShowDialog are not disposed on close, so this is done here.
             dataentrykit.Dispose();
@@ -1375,7 +1375,7 @@ namespace Valbelio.EidTagManager
                     // default branch, so nothing is applied for it.
                     varType = 0;
 
-                    foreach (ReaderConfigVar Variable in device5.var_tree)
+                    foreach (ReaderConfigVar Variable in device.var_tree)
                     {
                         if (Variable._id == ID)
                         {
@@ -1452,14 +1452,14 @@ namespace Valbelio.EidTagManager
 
         private void toolStripAbout_Click(object sender, EventArgs e)
         {
-            frmAboutStickReader frm = new frmAboutStickReader(device5);
+            frmAboutStickReader frm = new frmAboutStickReader(device);
             frm.ShowDialog();
             frm.Dispose();
         }
 
         private void toolStripSessionNames_Click(object sender, EventArgs e)
         {
-            frmCustomSessionNames frm = new frmCustomSessionNames(device5);
+            frmCustomSessionNames frm = new frmCustomSessionNames(device);
             frm.ShowDialog();
             frm.Dispose();
         }
