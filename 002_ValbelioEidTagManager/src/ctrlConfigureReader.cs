@@ -214,7 +214,7 @@ namespace Valbelio.EidTagManager
                 int ControlX = 10;
                 int ControlY = 20;
                 string groupLocation = "";
-                int otcr = -1;
+                int checkboxColumn = -1;
                 bool onlyCheckbox = true;
                 // onlyCheckbox is true only when every variable in the tree is type 1. The
                 // checkboxes are then laid out in one 250 px column per location instead of the
@@ -271,13 +271,13 @@ namespace Valbelio.EidTagManager
                                 if (section.location != groupLocation)
                                 {
                                     groupLocation = section.location;
-                                    otcr++;
+                                    checkboxColumn++;
                                     ControlY = 20;
                                 }
-                                // Example: the third distinct location (otcr 2) goes at x = 2 *
+                                // Example: the third distinct location (checkboxColumn 2) goes at x = 2 *
                                 // 250 + 10 = 510. A location that reappears after another one
                                 // opens a new column.
-                                ControlX = otcr * 250 + 10;
+                                ControlX = checkboxColumn * 250 + 10;
 
                                 // Adds four spaces of indent per location character beyond two.
                                 // Example: location "1.2.3" (5 characters) gets 3 indents, which
@@ -435,7 +435,7 @@ namespace Valbelio.EidTagManager
             int ControlX = 10;
             int ControlY = 20;
             string groupLocation = "";
-            int otcr = -1;
+            int checkboxColumn = -1;
             bool onlyCheckbox = true;
             foreach (ReaderConfigVar variable in device.var_tree)
             {
@@ -467,10 +467,10 @@ namespace Valbelio.EidTagManager
                             if (section.location != groupLocation)
                             {
                                 groupLocation = section.location;
-                                otcr++;
+                                checkboxColumn++;
                                 ControlY = 20;
                             }
-                            ControlX = otcr * 250 + 10;
+                            ControlX = checkboxColumn * 250 + 10;
 
                             for (int y = 0; y < section.location.Length - 2; y++)
                                 labelText = labelText.Insert(0, "    ");
