@@ -29,7 +29,7 @@ namespace Valbelio.EidTagManager
 
         #region Private Attributes
 
-        private GarlaFen.GarlaFen device1;
+        private GarlaFen.GarlaFen device;
         private string Company;
 
         private int state;
@@ -144,7 +144,7 @@ namespace Valbelio.EidTagManager
             currentversion = Application.ProductVersion;
             AutomaticUpdate = automatic;            
 
-            device1 = device;
+            this.device = device;
             this.state = 0;
             firmwareversion = "";
             hardwarepart = "";
@@ -163,16 +163,16 @@ namespace Valbelio.EidTagManager
                 password = FtpValues[2];
             }
         
-            if (device1.Protocol_RS420 == "RS420")
+            if (device.Protocol_RS420 == "RS420")
             {
-                if (device1.xGetStickVersion(false))
+                if (device.xGetStickVersion(false))
                 {
-                    m_lblFirmware.Text = device1.x_firmwareDesc;
-                    firmwareversion = device1.x_firmwareVersion;
-                    hardwarepart = device1.x_hardwareVersion;
+                    m_lblFirmware.Text = device.x_firmwareDesc;
+                    firmwareversion = device.x_firmwareVersion;
+                    hardwarepart = device.x_hardwareVersion;
                     this.state = 1;
                 }
-                if ((AutomaticUpdate) && (device1.Link != GarlaFen.GarlaFen.LinkType.USB))
+                if ((AutomaticUpdate) && (device.Link != GarlaFen.GarlaFen.LinkType.USB))
                 {
                     this.state = 0;
                 }
@@ -689,7 +689,7 @@ namespace Valbelio.EidTagManager
             if (state == 1)
             {
                 buttonpressed = 1;
-                if (device1.Link != GarlaFen.GarlaFen.LinkType.USB)
+                if (device.Link != GarlaFen.GarlaFen.LinkType.USB)
                 {
                     if (!AutomaticUpdate)
                     {
@@ -700,13 +700,13 @@ namespace Valbelio.EidTagManager
             }
             else if (state == 0)
             {
-                if (device1.rPing())
+                if (device.rPing())
                 {
                     MessageBox.Show(LangManager.GetLabel("Update_not420"), LangManager.GetLabel("Update_General"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
                 {
-                    if (device1.IsUsbAttached)
+                    if (device.IsUsbAttached)
                     {
                         if (MessageBox.Show(LangManager.GetLabel("Update_USBnorespond"), LangManager.GetLabel("Update_General"), MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
                         {
@@ -757,9 +757,9 @@ namespace Valbelio.EidTagManager
 
             if (result == DialogResult.Yes)
             {
-                if (device1.xPing())
+                if (device.xPing())
                 {
-                    if (!device1.xFormatFlash())
+                    if (!device.xFormatFlash())
                     {
                         MessageBox.Show(LangManager.GetLabel("ReaderDownload_ClearMem_Error"));
                     }
@@ -778,12 +778,12 @@ namespace Valbelio.EidTagManager
 
             if (result == DialogResult.Yes)
             {
-                if (device1.xPing())
+                if (device.xPing())
                 {
                     StartStopUploadingInterface(true);
-                    if (device1.xLoadDefaults())
+                    if (device.xLoadDefaults())
                     {
-                        device1.xConfiguratorandStore();
+                        device.xConfiguratorandStore();
                         OnConfigDefault();
                     }
                     else
@@ -814,17 +814,17 @@ namespace Valbelio.EidTagManager
 
         private void DownLoad_Firmware_Click(object sender, EventArgs e)
         {
-            if ((state == 1) && (device1.Link != GarlaFen.GarlaFen.LinkType.USB))
+            if ((state == 1) && (device.Link != GarlaFen.GarlaFen.LinkType.USB))
             {
                 MessageBox.Show(LangManager.GetLabel("Update_notUSB"), LangManager.GetLabel("Update_General"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            else if ((state == 0) && (device1.rPing()))
+            else if ((state == 0) && (device.rPing()))
             {
                 MessageBox.Show(LangManager.GetLabel("Update_not420"), LangManager.GetLabel("Update_General"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            else if ((state == 0) && (device1.IsUsbAttached))
+            else if ((state == 0) && (device.IsUsbAttached))
             {
                 if (MessageBox.Show(LangManager.GetLabel("Update_USBnorespond"), LangManager.GetLabel("Update_General"), MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
                 {
@@ -870,7 +870,7 @@ namespace Valbelio.EidTagManager
         private void LoadFirmware(string path)
         {           
             //Show Identify form
-            frmFwUpdate frmFwUpdate = new frmFwUpdate(device1);
+            frmFwUpdate frmFwUpdate = new frmFwUpdate(device);
             if (frmFwUpdate.ShowDialog() == DialogResult.OK)
             {   // Identify
                 HIDBootLoader.Form1 HIDBootLoader = new HIDBootLoader.Form1(VID, PID, true);
