@@ -256,8 +256,8 @@ namespace Valbelio.EidTagManager
                 if (reader.NodeType != XmlNodeType.None)
                 {
                     reader.ReadToFollowing("COMPANY");
-                    string xml_company = reader.ReadElementContentAsString();
-                    if (Company.StartsWith(xml_company))
+                    string xml_text = reader.ReadElementContentAsString();
+                    if (Company.StartsWith(xml_text))
                     {
                         int globalRegion = 0;
 
@@ -268,12 +268,12 @@ namespace Valbelio.EidTagManager
                         regionReader.ReadToFollowing("REGION");
                         do
                         {
-                            xml_company = regionReader.ReadElementContentAsString();
-                            if (xml_company.Equals(LangManager.GetDefaultLabel("Update_Region_Global")))
+                            xml_text = regionReader.ReadElementContentAsString();
+                            if (xml_text.Equals(LangManager.GetDefaultLabel("Update_Region_Global")))
                             {
                                 globalRegion = 1;
                             }
-                            else if ((globalRegion != 1) && (xml_company.Equals(LangManager.GetRegion())))
+                            else if ((globalRegion != 1) && (xml_text.Equals(LangManager.GetRegion())))
                             {
                                 globalRegion = 2;
                                 found = true;
@@ -301,8 +301,8 @@ namespace Valbelio.EidTagManager
                                     partReader.ReadToFollowing("PN");
                                     do
                                     {
-                                        xml_company = partReader.ReadElementContentAsString();
-                                        if (hardwarepart.Contains(xml_company))
+                                        xml_text = partReader.ReadElementContentAsString();
+                                        if (hardwarepart.Contains(xml_text))
                                         {
                                             hardwarematch = true;
                                         }
