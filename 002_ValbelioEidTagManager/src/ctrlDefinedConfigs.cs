@@ -24,7 +24,7 @@ namespace Valbelio.EidTagManager
 		}
 
 		#region variables of the class
-		private GarlaFen.GarlaFen device8;
+		private GarlaFen.GarlaFen device;
 		// @Variable XMLconfigs
 		private List<ReaderConfigHeader> XMLConfigs = null;
 		// @Variable IsDirty
@@ -59,11 +59,11 @@ namespace Valbelio.EidTagManager
 
 		/// <summary>
 		/// Must be called before a config is loaded or the profiles dialog is opened, as both use
-		/// device8.
+		/// device.
 		/// </summary>
 		public void SendDevice(GarlaFen.GarlaFen device)
 		{
-			device8 = device;
+			this.device = device;
 			m_configModel.Text = device.stickName;
 		}
 
@@ -274,7 +274,7 @@ namespace Valbelio.EidTagManager
 					// Results 1 and 3 are recorded as problems, 0 counts as changed, and any other
 					// value as neither. For example, NAME "X", ID 12, VALUE "5" with result 3 is
 					// listed as "X (3) : 5 (12)".
-					result = device8.xSaveConfigIfRequiredRS420(varnum, varval);
+					result = device.xSaveConfigIfRequiredRS420(varnum, varval);
 					if(result== 1) {
 						VarError = true;
 						Varproblems.Add(varname + " (1) : " + varval + " (" + varnum.ToString() + ")");
@@ -443,7 +443,7 @@ namespace Valbelio.EidTagManager
 
 		private void m_butProfiles_Click(object sender, EventArgs e)
 		{
-			frmProfiles window = new frmProfiles(device8);
+			frmProfiles window = new frmProfiles(device);
 			window.OnConfigChange += new OnReaderConfigChangedLv1(ReaderConfiguration_Change);
 			window.ShowDialog();
 		}
