@@ -187,20 +187,20 @@ namespace Valbelio.EidTagManager
 		private void dynamicList_Select(Object sender, EventArgs e){
 			System.Windows.Forms.ListBox lb = (System.Windows.Forms.ListBox)sender;
 			System.Windows.Forms.GroupBox gb;
-			System.Windows.Forms.Label lb2;
+			System.Windows.Forms.Label label;
 			ReaderConfigHeader item;
 
 			if(lb.SelectedIndex != -1) { 
 				gb = (System.Windows.Forms.GroupBox)lb.Parent;
-				lb2 = (System.Windows.Forms.Label)gb.Controls["DESC"];
+				label = (System.Windows.Forms.Label)gb.Controls["DESC"];
 				item = XMLConfigs.Find(g => ((g.title == lb.SelectedItem.ToString())&&(g.type == lb.Name)));
 				if(item != null) { 
-					lb2.Text = item.description;
-					lb2 = (System.Windows.Forms.Label)gb.Controls["EG"];
+					label.Text = item.description;
+					label = (System.Windows.Forms.Label)gb.Controls["EG"];
 					if(item.example.Length == 0) { 
-						lb2.Text = "";
+						label.Text = "";
 					} else {
-						lb2.Text = "Eg : " + item.example;
+						label.Text = "Eg : " + item.example;
 					}
 				}
 			}
