@@ -109,13 +109,13 @@ namespace Valbelio.EidTagManager
         {
             if (listProfiles.SelectedItems.Count <= 0) return;
 
-            String ss = listProfiles.SelectedItems[0].SubItems[1].Text;
+            String profileId = listProfiles.SelectedItems[0].SubItems[1].Text;
             // "-1" marks a placeholder row, which has no profile to load.
-            if (ss.Equals("-1"))
+            if (profileId.Equals("-1"))
                 return;
 
             listProfiles.SelectedItems.Clear();
-            if (device9.xLoadProfile(ss))
+            if (device9.xLoadProfile(profileId))
             {
                 m_proLoad.Enabled = false;
                 m_proDelete.Enabled = false;
@@ -150,11 +150,11 @@ namespace Valbelio.EidTagManager
         private void m_proDelete_Click(object sender, EventArgs e)
         {
             if (listProfiles.SelectedItems.Count <= 0) return;
-            String ss = listProfiles.SelectedItems[0].SubItems[1].Text;
-            if (ss.Equals("-1"))
+            String profileId = listProfiles.SelectedItems[0].SubItems[1].Text;
+            if (profileId.Equals("-1"))
                 return;
 
-            if (device9.xDelProfile(ss))
+            if (device9.xDelProfile(profileId))
             {
                 System.Windows.Forms.MessageBox.Show(LangManager.GetLabel("ConfigRS420_m_update"), LangManager.GetLabel("ConfigRS420_m_general"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 listProfiles.SelectedItems[0].Remove();
