@@ -85,8 +85,7 @@ namespace Valbelio.EidTagManager
         // button SAVE profile
         private void m_proSave_Click(object sender, EventArgs e)
         {
-            String s=textBox1.Text;
-            if (device9.xSaveProfile(s))
+            if (device9.xSaveProfile(textBox1.Text))
             {
                 profiles = new List<string>();
                 gotprofiles = device9.xRetrieveProfiles();
