@@ -112,17 +112,17 @@ namespace Valbelio.EidTagManager
             m_GroupSettings.Controls.Clear();
 		}
 
-		public event OnStartStopDelegate OnStartStop1;
+		public event OnStartStopDelegate OnStartStop;
 		/// <summary>
 		/// Exceptions thrown by subscribers are swallowed so that building the form continues.
 		/// </summary>
 		void DoOnStartStop(bool isStarting)
 		{
-			if (OnStartStop1 != null)
+			if (OnStartStop != null)
 			{
 				try
 				{
-					OnStartStop1(isStarting);
+					OnStartStop(isStarting);
 				}
 				catch
 				{

@@ -184,7 +184,7 @@ namespace Valbelio.EidTagManager
 
             m_oReaderManagementRS420.Location = new System.Drawing.Point(0, 0);
             m_oReaderManagementRS420.Dock = DockStyle.Fill;
-            m_oReaderManagementRS420.OnStartStop1 += new OnStartStopDelegate(VirtualKeyboardManagement_OnStartStop);
+            m_oReaderManagementRS420.OnStartStop += new OnStartStopDelegate(VirtualKeyboardManagement_OnStartStop);
             m_oReaderManagementRS420.Visible = false;
             m_oPanelHost.Controls.Add(this.m_oReaderManagementRS420);
             #endregion

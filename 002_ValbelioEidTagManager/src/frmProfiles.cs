@@ -7,7 +7,7 @@ namespace Valbelio.EidTagManager
 {
     public partial class frmProfiles : Form
     {
-        public GarlaFen.GarlaFen device9;
+        public GarlaFen.GarlaFen device;
         List<String> profiles;
         ListViewItem item;
         OnReaderConfigChangedLv1 _onChange;
@@ -24,10 +24,10 @@ namespace Valbelio.EidTagManager
         public frmProfiles(GarlaFen.GarlaFen device)
         {
             InitializeComponent();
-            device9 = device;
+            this.device = device;
             profiles = new List<string>();
-            gotprofiles=device9.xRetrieveProfiles();
-            profiles = device9.reader_data;
+            gotprofiles=device.xRetrieveProfiles();
+            profiles = device.reader_data;
             DisplayProfiles();
         }
 
@@ -85,11 +85,11 @@ namespace Valbelio.EidTagManager
         // button SAVE profile
         private void m_proSave_Click(object sender, EventArgs e)
         {
-            if (device9.xSaveProfile(textBox1.Text))
+            if (device.xSaveProfile(textBox1.Text))
             {
                 profiles = new List<string>();
-                gotprofiles = device9.xRetrieveProfiles();
-                profiles = device9.reader_data;
+                gotprofiles = device.xRetrieveProfiles();
+                profiles = device.reader_data;
                 if (profiles == null || profiles.Count == 0)
                 {
                     System.Windows.Forms.MessageBox.Show("Error with update !!!!!", LangManager.GetLabel("ConfigRS420_m_general"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -114,7 +114,7 @@ namespace Valbelio.EidTagManager
                 return;
 
             listProfiles.SelectedItems.Clear();
-            if (device9.xLoadProfile(profileId))
+            if (device.xLoadProfile(profileId))
             {
                 m_proLoad.Enabled = false;
                 m_proDelete.Enabled = false;
@@ -125,7 +125,7 @@ namespace Valbelio.EidTagManager
                 // Lets the disabled buttons and the wait cursor paint before the blocking reader
                 // call.
                 Application.DoEvents();
-                device9.xConfiguratorandStore();
+                device.xConfiguratorandStore();
                 // Throws if nothing has subscribed to OnConfigChange.
                 _onChange();
                 this.SuspendLayout();
@@ -153,7 +153,7 @@ namespace Valbelio.EidTagManager
             if (profileId.Equals("-1"))
                 return;
 
-            if (device9.xDelProfile(profileId))
+            if (device.xDelProfile(profileId))
             {
                 System.Windows.Forms.MessageBox.Show(LangManager.GetLabel("ConfigRS420_m_update"), LangManager.GetLabel("ConfigRS420_m_general"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 listProfiles.SelectedItems[0].Remove();
