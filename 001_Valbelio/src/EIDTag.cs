@@ -36,12 +36,12 @@ namespace Valbelio {
 			}
 
 			public override bool Equals(object obj) {
-				bool equalize = false;
+				bool isEqual = false;
 				// A tag also equals a plain string with the same value, compared case-sensitively.
-				if (typeof(EIDTag).IsInstanceOfType(obj)) equalize = m_sValue.Equals(((EIDTag)obj).m_sValue);
-				else if (typeof(string).IsInstanceOfType(obj)) equalize = m_sValue.Equals((string)obj);
-				else equalize = base.Equals(obj);
-				return equalize;
+				if (typeof(EIDTag).IsInstanceOfType(obj)) isEqual = m_sValue.Equals(((EIDTag)obj).m_sValue);
+				else if (typeof(string).IsInstanceOfType(obj)) isEqual = m_sValue.Equals((string)obj);
+				else isEqual = base.Equals(obj);
+				return isEqual;
 			}
 
 			public override int GetHashCode() {

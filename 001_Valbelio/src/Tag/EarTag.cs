@@ -97,28 +97,28 @@ namespace Valbelio.Tag
         /// <param name="obj">Object to be compared with this instance</param>
         public override bool Equals(object obj)
         {
-            bool e = false;
+            bool isEqual = false;
 
             if(typeof(EarTag).IsInstanceOfType(obj))
                 { // EarTag Equals
                     // Only the first visual number is compared; the EID, second visual number,
                     // bag, data and date are ignored, so two scans of different animals sharing
                     // Visual_1 are treated as equal.
-                    e = this.m_sEar_Tag.Equals(((EarTag)obj).m_sEar_Tag);
+                    isEqual = this.m_sEar_Tag.Equals(((EarTag)obj).m_sEar_Tag);
                 }
             else if(typeof(string).IsInstanceOfType(obj))
                 { // string Equals
                     // A plain string compares equal to a tag holding the same first visual number,
                     // so collections of tags can be searched by visual number. The string side is
                     // not made symmetric: "abc".Equals(tag) stays false.
-                    e = this.m_sEar_Tag.Equals((string)obj);
+                    isEqual = this.m_sEar_Tag.Equals((string)obj);
                 }
             else
                 { // Default Equals
-                    e = base.Equals(obj);
+                    isEqual = base.Equals(obj);
                 }
 
-            return e;
+            return isEqual;
         }
 
         /// <summary>
