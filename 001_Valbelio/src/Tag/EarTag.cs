@@ -152,7 +152,7 @@ namespace Valbelio.Tag
         public static bool operator ==(EarTag left, EarTag right)
         {
             // A null left operand equals only null, so "tag == null" tests for null.
-            return ReferenceEquals(left, null) ? ReferenceEquals(right, null) : left.Equals((object)right);
+            return ReferenceEquals(left, null) ? ReferenceEquals(right, null) : left.Equals(right);
         }
 
         /// <summary>
