@@ -92,11 +92,10 @@ namespace Valbelio {
 							string assignment1 = oM.Result("${assn1}").Trim();
 							string assignment2 = oM.Result("${assn2}").Trim();
 							string invalid = string.Empty;
-							string readingDateTime = sDefDateTime;
 
 							// prevent duplicates
 							if (!this.ContainsKey(eidtag))
-								Add(eidtag, new EarTag(bagid, eidtag, assignment1, assignment2, invalid, readingDateTime));
+								Add(eidtag, new EarTag(bagid, eidtag, assignment1, assignment2, invalid, sDefDateTime));
 						} else {
 							// A single non-matching line aborts the import with an error, yet rows
 							// added before it stay in the collection.
