@@ -105,7 +105,7 @@ namespace Valbelio {
 						sLine = oReader.ReadLine();
 					}
 					oReader.Close();
-					return 0;
+					return (int)imftErrors.NO_ERROR;
 				}
 
 				int ImportFromFile_XLS(string fileName) {
@@ -151,11 +151,11 @@ namespace Valbelio {
 							Add(EIDTag, new EarTag(BagID, EIDTag, VisTag, AnimalID, strInvalid, strDefDateTime));
 					}
 
-					return 0;
+					return (int)imftErrors.NO_ERROR;
 				}
 
 				int ImportFromFile_XML(string fileName) {
-					int retValue = 0;
+					int retValue = (int)imftErrors.NO_ERROR;
 					m_oTagBag = new XmlTagBags();
 					lock (m_oTagBag) {
 						m_oTagBag.Clear();
