@@ -262,12 +262,12 @@ namespace Valbelio.GarlaFen
 
             // Ports and adress are matched by position; each "Device Parameters" key adds both a
             // port and an ID, or neither.
-            foreach (string port in adress)
+            foreach (string uniqueId in adress)
             {
                 dev = new BlueToothClass();
 
                 // The address is the 12 characters after the first '#' in Bluetooth_UniqueID.
-                address = port.Substring(port.IndexOf('#') + 1, 12);
+                address = uniqueId.Substring(uniqueId.IndexOf('#') + 1, 12);
                 dev.BluetoothAddress = address;
                 dev.BluetoothPort = Ports[y];
                 devicesFound.Add(dev);
