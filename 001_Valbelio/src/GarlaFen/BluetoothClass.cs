@@ -354,18 +354,14 @@ namespace Valbelio.GarlaFen
         /// </summary>
         public static bool Pairbluetooth(string Address, string Codigo)
         {
-            bool isPaired = true;
             BluetoothAddress addr = InTheHand.Net.BluetoothAddress.Parse(Address);
-            isPaired = BluetoothSecurity.PairRequest(addr, Codigo);
-            return isPaired;
+            return BluetoothSecurity.PairRequest(addr, Codigo);
         }
 
         public static bool RemoveDevice(string Address)
         {
-            bool isRemoved = true;
             BluetoothAddress addr = InTheHand.Net.BluetoothAddress.Parse(Address);
-            isRemoved = BluetoothSecurity.RemoveDevice(addr);
-            return isRemoved;
+            return BluetoothSecurity.RemoveDevice(addr);
         }
 
         /// <summary>
@@ -376,8 +372,7 @@ namespace Valbelio.GarlaFen
         {
             BluetoothAddress addr = InTheHand.Net.BluetoothAddress.Parse(Address);
             BluetoothDeviceInfo device = new BluetoothDeviceInfo(addr);
-            bool state = true;
-            device.SetServiceState(BluetoothService.SerialPort, state, true);
+            device.SetServiceState(BluetoothService.SerialPort, true, true);
             return true;
         }
 
