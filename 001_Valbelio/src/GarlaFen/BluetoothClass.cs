@@ -381,16 +381,16 @@ namespace Valbelio.GarlaFen
         /// </summary>
         public static string GetLocalBluetoothAddr()
         {
-            string GetLocalbluetoothAddr;
+            string localAddress;
             BluetoothAddress address = null;
             BluetoothRadio radio = BluetoothRadio.PrimaryRadio;
-            GetLocalbluetoothAddr = "";
+            localAddress = "";
             if (radio != null)
             {
                 address = radio.LocalAddress;
-                GetLocalbluetoothAddr = address.ToString();
+                localAddress = address.ToString();
             }
-            return GetLocalbluetoothAddr;
+            return localAddress;
         }
 
         /// <summary>
