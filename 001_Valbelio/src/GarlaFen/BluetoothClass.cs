@@ -382,13 +382,11 @@ namespace Valbelio.GarlaFen
         public static string GetLocalBluetoothAddr()
         {
             string localAddress;
-            BluetoothAddress address = null;
             BluetoothRadio radio = BluetoothRadio.PrimaryRadio;
             localAddress = "";
             if (radio != null)
             {
-                address = radio.LocalAddress;
-                localAddress = address.ToString();
+                localAddress = radio.LocalAddress.ToString();
             }
             return localAddress;
         }
