@@ -51,13 +51,13 @@ namespace Valbelio.GarlaFen
 
                 // The registry address is compared exactly with the 32feet address text, so any
                 // difference in case or separators means no match.
-                found = DevicesFoundInRegistry.FindAll(var => var.BluetoothAddress.Equals(address));
+                found = DevicesFoundInRegistry.FindAll(registered => registered.BluetoothAddress.Equals(address));
                 if (found != null && found.Count > 0)
                 {
                     foreach (BlueToothClass devicefound in found)
                     {
                         //Verify that the device is deployed on a physical port (note: we dont need bluetooth ports accessed from outside this program)
-                        if (PhysicalPortsList.Find(var => var == devicefound.BluetoothPort) != null)
+                        if (PhysicalPortsList.Find(physicalPort => physicalPort == devicefound.BluetoothPort) != null)
                         {
                             p = new PortMap();
 
@@ -140,14 +140,14 @@ namespace Valbelio.GarlaFen
         /// </summary>
         private static string BtPortLookup(string f_Address)
         {
-            PortMap p = BtPortAddrMap.Find(var => var.address == f_Address);
+            PortMap p = BtPortAddrMap.Find(map => map.address == f_Address);
             if (p == null) return "";
             else return p.port;
         }
 
         public static string BtNameLookup(string f_port)
         {
-            PortMap p = BtPortAddrMap.Find(var => var.port == f_port);
+            PortMap p = BtPortAddrMap.Find(map => map.port == f_port);
             if (p == null) return "";
             else return p.name;
         }
@@ -211,8 +211,8 @@ namespace Valbelio.GarlaFen
                         if (serialportindex > 0 && serialportindex < s.Length - 12)
                         {
                             s = s.Substring(serialportindex, 12);
-                            BluetoothAddress var = InTheHand.Net.BluetoothAddress.Parse(s);
-                            BluetoothDeviceInfo device = new BluetoothDeviceInfo(var);
+                            BluetoothAddress address = InTheHand.Net.BluetoothAddress.Parse(s);
+                            BluetoothDeviceInfo device = new BluetoothDeviceInfo(address);
                             if (device.Connected)
                             {
                                 return device.DeviceName;
