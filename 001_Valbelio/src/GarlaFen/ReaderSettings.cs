@@ -57,29 +57,29 @@ namespace Valbelio.GarlaFen
             {
                 // The first read comes before the loop. Each later pass starts from the value that
                 // CompareExchange found.
-                PropertyChangedEventHandler h = m_oPropertyChanged;
-                PropertyChangedEventHandler h2;
+                PropertyChangedEventHandler found = m_oPropertyChanged;
+                PropertyChangedEventHandler expected;
                 do
                 {
-                    h2 = h;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)Delegate.Combine(h2, value);
-                    // CompareExchange stores the new delegate only if the field still holds h2. It
-                    // returns whatever it found there.
-                    h = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref m_oPropertyChanged, value2, h2);
+                    expected = found;
+                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Combine(expected, value);
+                    // CompareExchange stores the new delegate only if the field still holds expected.
+                    // It returns whatever it found there.
+                    found = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref m_oPropertyChanged, updated, expected);
                 }
-                while ((object)h != h2);
+                while ((object)found != expected);
             }
             remove
             {
-                PropertyChangedEventHandler h = m_oPropertyChanged;
-                PropertyChangedEventHandler h2;
+                PropertyChangedEventHandler found = m_oPropertyChanged;
+                PropertyChangedEventHandler expected;
                 do
                 {
-                    h2 = h;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)Delegate.Remove(h2, value);
-                    h = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref m_oPropertyChanged, value2, h2);
+                    expected = found;
+                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Remove(expected, value);
+                    found = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref m_oPropertyChanged, updated, expected);
                 }
-                while ((object)h != h2);
+                while ((object)found != expected);
             }
         }
         
