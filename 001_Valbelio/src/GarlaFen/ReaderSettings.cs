@@ -391,9 +391,7 @@ namespace Valbelio.GarlaFen
         /// </summary>
         public bool PowerOnReading
         {
-            // Comparing with 1 gives the same result as comparing with the mask only while the
-            // mask is 0x01.
-            get { return (this.m_iVariousSettings & MASK_PowerOnReading) == 1; }
+            get { return (this.m_iVariousSettings & MASK_PowerOnReading) == MASK_PowerOnReading; }
             set
             {
                 if (this.PowerOnReading != value)
