@@ -19,10 +19,10 @@ namespace Valbelio.GarlaFen
         public ReaderConfigLocation(String Location)
         {
             // Every segment must be an integer; "2..5" or a trailing dot makes int.Parse throw.
-            string[] strlts = Location.Split('.');
-            _location = new int[strlts.Length];
+            string[] segments = Location.Split('.');
+            _location = new int[segments.Length];
             for (int i = 0; i < _location.Length; i++)
-                _location[i] = int.Parse(strlts[i]);
+                _location[i] = int.Parse(segments[i]);
         }
 
         public int[] Location
