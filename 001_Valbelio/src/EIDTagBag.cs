@@ -92,11 +92,10 @@ namespace Valbelio {
 							string assignment1 = oM.Result("${assn1}").Trim();
 							string assignment2 = oM.Result("${assn2}").Trim();
 							string invalid = string.Empty;
-							string readingDateTime = sDefDateTime;
 
 							// prevent duplicates
 							if (!this.ContainsKey(eidtag))
-								Add(eidtag, new EarTag(bagid, eidtag, assignment1, assignment2, invalid, readingDateTime));
+								Add(eidtag, new EarTag(bagid, eidtag, assignment1, assignment2, invalid, sDefDateTime));
 						} else {
 							// A single non-matching line aborts the import with an error, yet rows
 							// added before it stay in the collection.
@@ -106,7 +105,7 @@ namespace Valbelio {
 						sLine = oReader.ReadLine();
 					}
 					oReader.Close();
-					return 0;
+					return (int)imftErrors.NO_ERROR;
 				}
 
 				int ImportFromFile_XLS(string fileName) {
@@ -152,11 +151,11 @@ namespace Valbelio {
 							Add(EIDTag, new EarTag(BagID, EIDTag, VisTag, AnimalID, strInvalid, strDefDateTime));
 					}
 
-					return 0;
+					return (int)imftErrors.NO_ERROR;
 				}
 
 				int ImportFromFile_XML(string fileName) {
-					int retValue = 0;
+					int retValue = (int)imftErrors.NO_ERROR;
 					m_oTagBag = new XmlTagBags();
 					lock (m_oTagBag) {
 						m_oTagBag.Clear();

@@ -51,13 +51,13 @@ namespace Valbelio.GarlaFen
 
                 // The registry address is compared exactly with the 32feet address text, so any
                 // difference in case or separators means no match.
-                found = DevicesFoundInRegistry.FindAll(var => var.BluetoothAddress.Equals(address));
+                found = DevicesFoundInRegistry.FindAll(registered => registered.BluetoothAddress.Equals(address));
                 if (found != null && found.Count > 0)
                 {
                     foreach (BlueToothClass devicefound in found)
                     {
                         //Verify that the device is deployed on a physical port (note: we dont need bluetooth ports accessed from outside this program)
-                        if (PhysicalPortsList.Find(var => var == devicefound.BluetoothPort) != null)
+                        if (PhysicalPortsList.Find(physicalPort => physicalPort == devicefound.BluetoothPort) != null)
                         {
                             p = new PortMap();
 
@@ -140,14 +140,14 @@ namespace Valbelio.GarlaFen
         /// </summary>
         private static string BtPortLookup(string f_Address)
         {
-            PortMap p = BtPortAddrMap.Find(var => var.address == f_Address);
+            PortMap p = BtPortAddrMap.Find(map => map.address == f_Address);
             if (p == null) return "";
             else return p.port;
         }
 
         public static string BtNameLookup(string f_port)
         {
-            PortMap p = BtPortAddrMap.Find(var => var.port == f_port);
+            PortMap p = BtPortAddrMap.Find(map => map.port == f_port);
             if (p == null) return "";
             else return p.name;
         }
@@ -211,8 +211,8 @@ namespace Valbelio.GarlaFen
                         if (serialportindex > 0 && serialportindex < s.Length - 12)
                         {
                             s = s.Substring(serialportindex, 12);
-                            BluetoothAddress var = InTheHand.Net.BluetoothAddress.Parse(s);
-                            BluetoothDeviceInfo device = new BluetoothDeviceInfo(var);
+                            BluetoothAddress address = InTheHand.Net.BluetoothAddress.Parse(s);
+                            BluetoothDeviceInfo device = new BluetoothDeviceInfo(address);
                             if (device.Connected)
                             {
                                 return device.DeviceName;
@@ -262,12 +262,12 @@ namespace Valbelio.GarlaFen
 
             // Ports and adress are matched by position; each "Device Parameters" key adds both a
             // port and an ID, or neither.
-            foreach (string port in adress)
+            foreach (string uniqueId in adress)
             {
                 dev = new BlueToothClass();
 
                 // The address is the 12 characters after the first '#' in Bluetooth_UniqueID.
-                address = port.Substring(port.IndexOf('#') + 1, 12);
+                address = uniqueId.Substring(uniqueId.IndexOf('#') + 1, 12);
                 dev.BluetoothAddress = address;
                 dev.BluetoothPort = Ports[y];
                 devicesFound.Add(dev);
@@ -354,18 +354,14 @@ namespace Valbelio.GarlaFen
         /// </summary>
         public static bool Pairbluetooth(string Address, string Codigo)
         {
-            bool isPaired = true;
             BluetoothAddress addr = InTheHand.Net.BluetoothAddress.Parse(Address);
-            isPaired = BluetoothSecurity.PairRequest(addr, Codigo);
-            return isPaired;
+            return BluetoothSecurity.PairRequest(addr, Codigo);
         }
 
         public static bool RemoveDevice(string Address)
         {
-            bool isRemoved = true;
             BluetoothAddress addr = InTheHand.Net.BluetoothAddress.Parse(Address);
-            isRemoved = BluetoothSecurity.RemoveDevice(addr);
-            return isRemoved;
+            return BluetoothSecurity.RemoveDevice(addr);
         }
 
         /// <summary>
@@ -376,8 +372,7 @@ namespace Valbelio.GarlaFen
         {
             BluetoothAddress addr = InTheHand.Net.BluetoothAddress.Parse(Address);
             BluetoothDeviceInfo device = new BluetoothDeviceInfo(addr);
-            bool state = true;
-            device.SetServiceState(BluetoothService.SerialPort, state, true);
+            device.SetServiceState(BluetoothService.SerialPort, true, true);
             return true;
         }
 
@@ -386,16 +381,14 @@ namespace Valbelio.GarlaFen
         /// </summary>
         public static string GetLocalBluetoothAddr()
         {
-            string GetLocalbluetoothAddr;
-            BluetoothAddress address = null;
+            string localAddress;
             BluetoothRadio radio = BluetoothRadio.PrimaryRadio;
-            GetLocalbluetoothAddr = "";
+            localAddress = "";
             if (radio != null)
             {
-                address = radio.LocalAddress;
-                GetLocalbluetoothAddr = address.ToString();
+                localAddress = radio.LocalAddress.ToString();
             }
-            return GetLocalbluetoothAddr;
+            return localAddress;
         }
 
         /// <summary>
