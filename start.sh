@@ -5,8 +5,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 root=$PWD
-dotnet build -nologo -v q 002_ValbelioEidTagManager/EidTagManager.csproj
-out=$root/002_ValbelioEidTagManager/bin/Debug/net48
+dotnet build -nologo -v q Valbelio.EidTagManager/EidTagManager.csproj
+out=$root/Valbelio.EidTagManager/bin/Debug/net48
 cc -shared -fPIC -o "$out/tiocm_shim.so" stubs/reader/tiocm_shim.c -ldl
 cp stubs/ftp/eid_update.config "$out/"
 export MONO_IOMAP=all MONO_REGISTRY_PATH=$out/registry STUB_DEVICE_TABLE=$out/devices.txt
