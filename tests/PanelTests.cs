@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Valbelio.EidTagManager;
@@ -59,6 +60,12 @@ namespace Valbelio.Tests
             busy = true;
             panel.SendDevice(reader);
             WaitIdle();
+            return DownloadListed(panel, session, count);
+        }
+
+        /// <summary>Downloads the named one of the sessions the panel lists into its tag grid.</summary>
+        private DataTable DownloadListed(ctrlDownloadReader panel, string session, string count)
+        {
             DataTable sessions = (DataTable)Field<UltraGrid>(panel, "m_gridHeader").DataSource;
             DataRow row = sessions.Rows.Cast<DataRow>().Single(r => (string)r["Session"] == session);
             Assert.Equal(count, row["Tags"]);
@@ -89,6 +96,11 @@ namespace Valbelio.Tests
                 File.Delete(file);
                 Assert.Equal(13, lines.Length);
                 Assert.StartsWith("982000123456789" + Tools.GetSeparator(), lines[1]);
+
+                // Another session after a user's pause, with no header read between: a failure's box is answered.
+                Thread.Sleep(500);
+                Answering(() => tags = DownloadListed(panel, "Ewes", "5"), form);
+                Assert.Equal("826000004567040", tags.Rows[4]["EID_Tag"]);
             }
         }
 

@@ -17,7 +17,10 @@ import sys
 import time
 import tty
 
-FILLER_DELAY = 0.35  # one NUL this long after a reply: Mono's ReadExisting throws on an empty buffer
+# One NUL this long after a reply: Mono's ReadExisting throws on an empty buffer. After a session's
+# binary stream the program reads on until 500 ms pass without a byte, so that NUL waits QUIET_DELAY,
+# past that wait, and is still pending when the program's next command begins.
+FILLER_DELAY, QUIET_DELAY = 0.35, 0.7
 NOW = datetime.datetime.now
 
 
@@ -471,7 +474,7 @@ def main():
                 filler_at = None
                 for reply in reader.feed(os.read(master, 4096)):
                     write_all(master, reply)
-                    filler_at = time.monotonic() + FILLER_DELAY
+                    filler_at = time.monotonic() + (QUIET_DELAY if b'START BINARY' in reply else FILLER_DELAY)
             elif filler_at is not None:
                 os.write(master, b'\0')
                 filler_at = None
